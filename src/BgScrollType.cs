@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Horizon is 0, the default for an unset scroll direction.
+/// </summary>
+[XLua.LuaCallCSharp(XLua.GenFlag.No)]
+[XLua.Hotfix(XLua.HotfixFlag.Stateless)]
+public enum BgScrollType
+{
+    Horizon,
+    Vertical
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using XLua;
+
+
+/// <summary>
+/// Exposed to Lua with hotfix support and currently holds no members.
+/// </summary>
+[XLua.LuaCallCSharp]
+[XLua.Hotfix]
+public class SmallItemHelper
+{
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UniLang;
+using XLua;
+/// <summary>
+/// Exposed to Lua; Init currently sets nothing up.
+/// </summary>
+[LuaCallCSharp]
+public class SoundData
+{
+    public void Init()
+    {
+    }
+}

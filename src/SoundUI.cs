@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using XLua;
+
+    /// <summary>
+    /// Lua-visible panel with no members beyond BasePanel.
+    /// </summary>
+    [LuaCallCSharp]
+    public class SoundUI: BasePanel
+    {
+    }
