@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using CMD.Event;
 using CSProto;
-using com.proto.common;
 
 public class ADSGiftsUI : PopUIBase
 {

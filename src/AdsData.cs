@@ -1,4 +1,3 @@
-using cs;
 
 [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
 [XLua.LuaCallCSharp(XLua.GenFlag.No)]

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Telnefen.Core.Patch;
 using UnityEngine;
 using XLua;
 

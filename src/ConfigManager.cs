@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using UnityEngine.Networking;
 using System.Reflection;
 using System.IO;
 using XLua;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using XLua;
-using UnityEngine.UI;
 
 [LuaCallCSharp]
 public struct FrameAnimationChild

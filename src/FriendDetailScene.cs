@@ -1,9 +1,7 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Data;
 using XLua;
 using CSProto;
 

@@ -1,11 +1,9 @@
 using DG.Tweening;
-using DG.Tweening.Plugins;
 using DG.Tweening.Plugins.Core.PathCore;
 using DG.Tweening.Plugins.Options;
 using System;
 using UnityEngine;
 using XLua;
-using XLuaTest;
 
 [Hotfix]
 [LuaCallCSharp(GenFlag.No)]

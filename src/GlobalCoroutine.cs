@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using XLua;
-using UnityEngine.UI;
 
 [Hotfix]
 [LuaCallCSharp(GenFlag.No)]

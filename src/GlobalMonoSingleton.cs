@@ -51,7 +51,7 @@ public class GlobalMonoSingleton<T> : MonoBehaviour where T : GlobalMonoSingleto
         }
     }
 
-    void OnDestory()
+    void OnDestroy()
     {
         UnInit();
     }

@@ -1,5 +1,4 @@
 using CSProto;
-using LitJson;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Data;
 [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
 [XLua.LuaCallCSharp(XLua.GenFlag.No)]
 public class LoginScene : SceneBase

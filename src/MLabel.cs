@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using Framework;
 
 /// <summary>
 /// 重载了NGUI的UILabel

@@ -1,4 +1,3 @@
-using Framework;
 using System;
 using UnityEngine;
 using XLua;

@@ -1,6 +1,4 @@
-using Framework;
 using UnityEngine;
-using UnityEngine.Events;
 using XLua;
 
 /// <summary>

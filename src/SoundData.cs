@@ -1,5 +1,4 @@
 using UnityEngine;
-using UniLang;
 using XLua;
 /// <summary>
 /// Exposed to Lua; Init currently sets nothing up.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UniLua;
 using System;
 using XLua;
 

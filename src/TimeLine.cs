@@ -1,7 +1,5 @@
 using XLua;
 using System;
-using ObviLia.Network.API.ILProtocol;
-using Protocol;
 
 [LuaCallCSharp, Hotfix]
 public class TimeLine

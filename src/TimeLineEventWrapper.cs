@@ -1,4 +1,3 @@
-using ObviLia.Network.API.ILProtocol;
 using ProtoBuf;
 using System.Collections.Generic;
 using XLua;

@@ -1,4 +1,3 @@
-using logic;
 using System.Collections;
 using System.Text;
 using UnityEngine;

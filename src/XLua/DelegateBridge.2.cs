@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
-using LuaDLL = XLua.LuaDLL.Lua;
 
 
 namespace XLua
 {
     public partial class DelegateBridge : DelegateBridgeBase
     {
+        // In namespace XLua, LuaDLL names the namespace before a file alias; this class gives LuaDLL.x and LuaDLL.Lua.x.
+        private class LuaDLL : XLua.LuaDLL.Lua { public class Lua : XLua.LuaDLL.Lua { } }
         /// <summary>
         /// Pushes five arguments in declaration order, so the script function receives them in this
         /// order: vector, color, float, integer, float. The color and vector go through the

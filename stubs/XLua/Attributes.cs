@@ -40,4 +40,13 @@ namespace XLua
     public class DoNotToLuaAttribute : Attribute
     {
     }
+
+    // Marks the wraps' static callbacks for IL2CPP's reverse P/Invoke; nothing reads it here.
+    [AttributeUsage(AttributeTargets.Method)]
+    public class MonoPInvokeCallbackAttribute : Attribute
+    {
+        public MonoPInvokeCallbackAttribute(Type type)
+        {
+        }
+    }
 }

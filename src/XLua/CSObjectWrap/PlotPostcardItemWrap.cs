@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LorleNix.Game.Behaviour.Config.Exterior;
 using XLua;
 using RealStatePtr = System.IntPtr;
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LorleNix.Game.Behaviour.PointAt;
 using XLua;
 using RealStatePtr = System.IntPtr;
 

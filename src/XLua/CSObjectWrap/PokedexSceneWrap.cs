@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LorleNix.Game.Behaviour.PlantsMap.Scene;
 using XLua;
 using RealStatePtr = System.IntPtr;
 

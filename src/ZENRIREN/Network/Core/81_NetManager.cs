@@ -1,7 +1,6 @@
 namespace ZENRIREN.Network.Core
 {
     using ZENRIREN.Network;
-    using ZENRIREN.Network.Core.Communication;
     using System;
     using System.Net.Sockets;
     using UnityEngine;
