@@ -261,7 +261,7 @@ public class LoginModel
         int index = 0;
         for (int count = outDoorData.GrassData.Count; index < count; ++index)
         {
-          Proto_GrassItemFullData grass = outDoorData.GrassData[index];
+          Proto_GrassItem grass = outDoorData.GrassData[index];
           GrassItem grassItem = S2CDataStructSW.ToGrassItem(grass);
           Singleton<PlayerData>.Instance.grass.Add(grassItem);
         }
@@ -280,7 +280,7 @@ public class LoginModel
         int index = 0;
         for (int count = outDoorData.PlantData.Count; index < count; ++index)
         {
-          Proto_PlantItemFullData plant = outDoorData.PlantData[index];
+          Proto_PlantItem plant = outDoorData.PlantData[index];
           PlantItem plantItem = S2CDataStructSW.ToPlantItem(plant, 1);
           Singleton<PlayerData>.Instance.plant.Add(plantItem);
         }
