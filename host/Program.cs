@@ -1,17 +1,173 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Text;
+using System.Threading;
+using UnityEngine;
 
 namespace Host
 {
     /// <summary>
-    /// Plays Unity's part for the game. The start component (GameStart) and the frame loop are
-    /// not in the build yet, so for now it only says so.
+    /// Plays Unity's part: sets the data paths, creates a GameObject with the game's start component
+    /// (GameStart) and runs frames. Standard input takes the screen and touch:
+    ///   screen              prints the active UI tree, with label and input texts
+    ///   click NAME          sends OnClick to the active node of that name (or path a/b/c)
+    ///   input NAME TEXT     sets an input's value
+    ///   wait SECONDS        runs frames for that much game time
+    ///   quit                ends the game
+    /// Options: --data DIR (persistent data), --speed N (frames run N times faster than real time).
+    /// HTTP goes through the usual proxy setting (http_proxy).
     /// </summary>
     public static class Program
     {
+        private static double s_speed = 1.0;
+
         public static int Main(string[] args)
         {
-            Console.WriteLine("host: the game's start is not in the build yet");
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--data")
+                    Engine.persistentDataPath = args[i + 1];
+                else if (args[i] == "--speed")
+                    s_speed = double.Parse(args[i + 1], CultureInfo.InvariantCulture);
+                else
+                {
+                    Console.Error.WriteLine("usage: Host [--data DIR] [--speed N]");
+                    return 2;
+                }
+            }
+            Console.OutputEncoding = Encoding.UTF8;
+            new GameObject("GameStart").AddComponent<GameStart>();
+            RunFor(Engine.FrameTime);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 0)
+                    continue;
+                switch (parts[0])
+                {
+                    case "screen":
+                        Screen();
+                        break;
+                    case "click" when parts.Length >= 2:
+                        Click(parts[1]);
+                        break;
+                    case "input" when parts.Length >= 2:
+                        Input(parts[1], parts.Length > 2 ? parts[2] : "");
+                        break;
+                    case "wait" when parts.Length >= 2:
+                        RunFor(float.Parse(parts[1], CultureInfo.InvariantCulture));
+                        break;
+                    case "quit":
+                        Application.Quit();
+                        return 0;
+                    default:
+                        Console.WriteLine("? " + line);
+                        break;
+                }
+                Console.WriteLine("> done " + parts[0]);
+            }
+            Application.Quit();
             return 0;
+        }
+
+        /// <summary>Runs frames for that much game time, each frame taking its share of real time.</summary>
+        private static void RunFor(float seconds)
+        {
+            int frames = Math.Max(1, (int)Math.Ceiling(seconds / Engine.FrameTime - 1e-4));
+            var clock = Stopwatch.StartNew();
+            for (int i = 1; i <= frames; i++)
+            {
+                Engine.RunFrame();
+                int ahead = (int)(i * Engine.FrameTime * 1000 / s_speed - clock.ElapsedMilliseconds);
+                if (ahead > 0)
+                    Thread.Sleep(ahead);
+            }
+        }
+
+        private static IEnumerable<Transform> Roots()
+        {
+            foreach (UIRoot root in UnityEngine.Object.FindObjectsOfType<UIRoot>())
+                yield return root.transform;
+        }
+
+        private static void Screen()
+        {
+            foreach (Transform root in Roots())
+                Print(root, 0);
+        }
+
+        private static void Print(Transform t, int depth)
+        {
+            if (!t.gameObject.activeInHierarchy)
+                return;
+            var sb = new StringBuilder(new string(' ', depth * 2)).Append(t.name);
+            UIInput input = Existing<UIInput>(t);
+            UILabel label = Existing<UILabel>(t);
+            if (input != null)
+                sb.Append(" [input: ").Append(input.value).Append(']');
+            else if (label != null && !string.IsNullOrEmpty(label.text))
+                sb.Append(" [").Append(label.text.Replace("\n", "\\n")).Append(']');
+            Console.WriteLine(sb);
+            for (int i = 0; i < t.childCount; i++)
+                Print(t.GetChild(i), depth + 1);
+        }
+
+        /// <summary>A component the node has (GetComponent would add one to a blank placeholder node).</summary>
+        private static T Existing<T>(Transform t) where T : Component
+        {
+            T[] found = t.GetComponents<T>();
+            return found.Length > 0 ? found[0] : null;
+        }
+
+        /// <summary>The active node of that name, or whose path ends with "a/b/c"; the deepest-last one wins.</summary>
+        private static GameObject Find(string path)
+        {
+            string[] parts = path.Split('/');
+            GameObject found = null;
+            foreach (Transform root in Roots())
+                Search(root, parts, ref found);
+            if (found == null)
+                Console.WriteLine("no active node " + path);
+            return found;
+        }
+
+        private static void Search(Transform t, string[] parts, ref GameObject found)
+        {
+            if (!t.gameObject.activeInHierarchy)
+                return;
+            Transform p = t;
+            bool match = true;
+            for (int i = parts.Length - 1; i >= 0 && match; i--, p = p == null ? null : p.parent)
+                match = p != null && p.name == parts[i];
+            if (match)
+                found = t.gameObject;
+            for (int i = 0; i < t.childCount; i++)
+                Search(t.GetChild(i), parts, ref found);
+        }
+
+        private static void Click(string name)
+        {
+            GameObject go = Find(name);
+            if (go == null)
+                return;
+            UICamera.Notify(go, "OnClick", null);
+            RunFor(Engine.FrameTime);
+        }
+
+        private static void Input(string name, string text)
+        {
+            GameObject go = Find(name);
+            UIInput input = go == null ? null : Existing<UIInput>(go.transform);
+            if (input == null)
+            {
+                Console.WriteLine("no input " + name);
+                return;
+            }
+            input.value = text;
+            RunFor(Engine.FrameTime);
         }
     }
 }

@@ -2,40 +2,6 @@ using System;
 using UnityEngine;
 using XLua;
 
-public enum Channel
-{
-    Default,
-    XiaoMi,
-    PPS
-}
-
-public enum ResPattern
-{
-    AssetBundleRes,
-    EditorRes
-}
-
-public enum NetGatePattern
-{
-    LocalTest,
-    AliyunTest,
-    OfficeTest,
-    DepartTest,
-    OnlineTest,
-}
-
-public enum LanguageType
-{
-    CN = 0,
-    EN = 1,
-    RU = 2,
-    PT = 3,
-    IND = 4,
-    FR = 5,
-    ZW = 6,
-    Count = 7,
-}
-
 [Serializable]
 [Hotfix]
 public class AppConfig : Singleton<AppConfig>

@@ -3,15 +3,6 @@ using System.Collections;
 using XLua;
 using DataModel;
 
-public enum BlastBallGameState
-{
-	ToStart,//从start画面进入游戏
-	Processing,//游戏进行中
-	Pause,//暂停
-	Fail,//失败
-	Succ,//成功
-}
-
 /// <summary>
 /// Owns the mini-game's object roots and pools. Pools created here are plain objects, so they only
 /// live as long as this singleton.

@@ -13,4 +13,9 @@ public enum Channel
     Taptap = 2,
     IOS = 3,
     NBY = 4,
+    /// <summary>
+    /// The NBY channel under the name DataBlock and the Lua wrap use (DataBlock refreshes the NBY
+    /// animation assets when the channel is VELVOLIN, and the wrap lists it in place of NBY).
+    /// </summary>
+    VELVOLIN = NBY,
 }

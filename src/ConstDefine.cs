@@ -60,6 +60,17 @@ public enum ItemType
     Title,
     PlantFlower = 15,
     SpriteEnegy = 16,  
+    /// <summary>
+    /// Gids under 100000 give type 0: the small items (money, tickets, seeds, hammers, maps, VIP),
+    /// which callers name Currency, Small or SMALLITEM.
+    /// </summary>
+    Currency = None,
+    Small = None,
+    SMALLITEM = None,
+    /// <summary>
+    /// A plain item in a reward list; PrizeDetailUI shows it like any other non-sprite item.
+    /// </summary>
+    Item = 17,
 }
 
 [Hotfix]
@@ -94,5 +105,18 @@ public enum SmallItemType
     GrassMap = 402,
     Vip = 2000,
     AutoHaveMoney = 2001,
+    /// <summary>
+    /// The names ItemModel.AddItem uses: Gold adds money and Ticktet tickets; Map1..Map3 add forest,
+    /// city and grass maps; VipFreecrop turns on auto harvest, as the mail's AutoHaveMoney item does.
+    /// FlowerSprite is a small item that AddItem grants nothing for; it takes the free number after
+    /// RandomEgg in the egg range.
+    /// </summary>
+    Gold = Money,
+    Ticktet = Ticket,
+    Map1 = ForestMap,
+    Map2 = CityMap,
+    Map3 = GrassMap,
+    VipFreecrop = AutoHaveMoney,
+    FlowerSprite = 301,
 }
 #endregion

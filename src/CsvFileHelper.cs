@@ -5,6 +5,7 @@ using System;
 using System.Text;
 using System.Linq;
 using XLua;
+using SuperFighter;
 
 [Hotfix]
 public class configItem

@@ -7,4 +7,9 @@ public enum DragMoveType
 {
     MHorizontal,
     MVertical,
+    /// <summary>
+    /// The names MDragScrollView uses for the same two axes.
+    /// </summary>
+    Horizontal = MHorizontal,
+    Vertical = MVertical,
 }

@@ -9,4 +9,9 @@ public enum FadeType
 {
     In,
     Out,
+    /// <summary>
+    /// The names SceneChangeAnimation uses.
+    /// </summary>
+    FadeIn = In,
+    FadeOut = Out,
 }

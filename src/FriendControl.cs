@@ -1,5 +1,5 @@
 using UnityEngine;
-using PP.Fun;
+using ZENRIREN.Fun;
 
 /// <summary>
 /// Visiting friend: a tap opens the pack to feed it, or, when feeding is not possible, plays a

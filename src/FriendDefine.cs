@@ -30,6 +30,13 @@ public enum FriendPos
     Outdoor0,
     Outdoor1,
     Indoor0,
+    /// <summary>
+    /// Other names for Outdoor0: OutdoorScene draws a friend at ZERO or Outdoor1, and
+    /// FriendControl shows the mood of a friend at Mood (Outdoor1 and Indoor0 have their own
+    /// reactions).
+    /// </summary>
+    ZERO = Outdoor0,
+    Mood = Outdoor0,
 }
 
 [Serializable]
@@ -45,4 +52,8 @@ public enum FriendType
     ATai,
     QuanJi,
     Max,
+    /// <summary>
+    /// The first friend, where FriendData.Init starts its list (type minus one is the index).
+    /// </summary>
+    Doll = ChaCha,
 }

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using DG.Tweening.Plugins.Core.PathCore;
-using DG.Tweening.Plugins.Options;
 using System;
 using UnityEngine;
 using XLua;

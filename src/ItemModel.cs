@@ -157,17 +157,17 @@ public class ItemModel
         {
             PlantModel.AddManureNum(2,count);
         }
-        else if (gid == (int)SmallItemType.Hammer1)
+        else if (gid == (int)SmallItemType.Hammer0)
         {
             // The hammer slots 0 to 2 are written straight into the array, so the array must
             // already hold at least three entries.
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[0] += count;
         }
-        else if (gid == (int)SmallItemType.Hammer2)
+        else if (gid == (int)SmallItemType.Hammer1)
         {
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[1] += count;
         }
-        else if (gid == (int)SmallItemType.Hammer3)
+        else if (gid == (int)SmallItemType.Hammer2)
         {
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[2] += count;
         }

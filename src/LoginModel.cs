@@ -183,7 +183,7 @@ public class LoginModel
 
   public static void ExitLogin()
   {
-    Singleton<PlayerData>.Instance.role.roleId = -1L;
+    Singleton<PlayerData>.Instance.role.roleId = -1;
     GlobalMonoSingleton<NetManager>.Instance.Reconnect();
   }
 

@@ -3,15 +3,6 @@ using System;
 using XLua;
 
 /// <summary>
-/// Axis along which pages move; the other axis is never changed by dragging or paging.
-/// </summary>
-public enum DragMoveType : int
-{
-    Horizontal = 0,
-    Vertical = 1,
-}
-
-/// <summary>
 /// 拖拽滚动组件
 /// </summary>
 [LuaCallCSharp, Hotfix]

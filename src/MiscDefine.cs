@@ -38,6 +38,10 @@ public enum SceneType
     LogoScene,
     LoginScene,
     BlastBallScene,
+    /// <summary>
+    /// No scene recorded: FriendDetailScene's unset return scene, which IncubatorScene calls None.
+    /// </summary>
+    Unknown = None,
 }
 
 [Serializable]
@@ -100,6 +104,12 @@ public enum YouMobRlt
     Failed = 2,
     NoReady = 3,
     NoSupported = 4,
+    /// <summary>
+    /// Other names for Succ (the ad was watched to the end) used by the ad windows.
+    /// </summary>
+    Done = Succ,
+    Ok = Succ,
+    Success = Succ,
 }
 
 [Serializable]
@@ -116,6 +126,10 @@ public enum GuideType
     GuideFriend,
     GuideLottery,
     GuideSpCompound,
+    /// <summary>
+    /// No guide: GuideModel.GuideFinishReq sends nothing for it.
+    /// </summary>
+    GuideNull = None,
 }
 
 [Hotfix]
@@ -166,6 +180,10 @@ public enum SaveImageStatus
 {
     Succ,
     Failed,
+    /// <summary>
+    /// The name ShareModel checks for success.
+    /// </summary>
+    sussess = Succ,
 }
 
 [Hotfix]
@@ -189,6 +207,10 @@ public enum ShareStatus
 {
     Succ,
     Failed,
+    /// <summary>
+    /// The name ShareModel checks for success.
+    /// </summary>
+    sussess = Succ,
 }
 
 [Hotfix]
@@ -203,6 +225,10 @@ public enum SignState
 {
     ToSign,
     Signed,
+    /// <summary>
+    /// Not signed today yet (SignUI's 未签到): the name SignUI gives ToSign.
+    /// </summary>
+    SignNotOpen = ToSign,
 }
 
 [Serializable]
@@ -214,6 +240,11 @@ public enum SoundType
     Special,
     Tool,
     Nature,
+    /// <summary>
+    /// Common sounds, which SoundDetailUI shows with the same play tabs as Special. No sound table
+    /// index gives this type yet, so it takes the next free number.
+    /// </summary>
+    Peasant = 4,
 }
 
 [Hotfix]

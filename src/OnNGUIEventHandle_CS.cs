@@ -1,13 +1,6 @@
 using System;
 using UnityEngine;
 
-public enum EventAniamtionType
-{
-    None,
-    OnClick,
-    OnPress,
-}
-
 /// <summary>
 /// NGUI sends these events to the GameObject. Each handler logs exceptions instead of letting them
 /// out.

@@ -165,7 +165,7 @@ public class OutdoorModel
         if (ret.bSucc)
         {
             Debug.Log("种植植物成功！！！");
-            PlantItem pItem = S2CDataStructSW.ToPlantItem(ret.Plant, PlantStatus.Good);
+            PlantItem pItem = S2CDataStructSW.ToPlantItem(ret.Plant, (int)PlantStatus.Good);
             PlantSeed(pItem);
         }
         else
@@ -185,7 +185,7 @@ public class OutdoorModel
             // One unit of the fertiliser gid echoed by the server is taken from the item store
             // only after the server confirms.
             ItemModel.AddItem(ret.ManuneGid, -1);
-            var pItem = S2CDataStructSW.ToPlantItem(ret.PtItem, PlantStatus.Good);
+            var pItem = S2CDataStructSW.ToPlantItem(ret.PtItem, (int)PlantStatus.Good);
             // The old plant is removed before the server's copy is added, which keeps one entry
             // per position.
             PlantModel.RemovePlant(ret.PtItem.Index);
@@ -237,7 +237,7 @@ public class OutdoorModel
             {
                 for (int i = 0, iMax = ptItemList.Count; i < iMax; i++)
                 {
-                    var pItem = S2CDataStructSW.ToPlantItem(ptItemList[i], PlantStatus.Good);
+                    var pItem = S2CDataStructSW.ToPlantItem(ptItemList[i], (int)PlantStatus.Good);
                     // Changed plants replace any existing entry at the same index, so there is at
                     // most one entry per index.
                     PlantModel.RemovePlant(pItem.index);
@@ -252,7 +252,7 @@ public class OutdoorModel
                 for (int i = 0; i < evList.Count; i++)
                 {
                     var evItem = evList[i];
-                    var ev = S2CDataStructSW.ToTimeLineEvent(evItem);
+                    S2CDataStructSW.ToTimeLineEvent(evItem);
                 }
             }
 

@@ -27,10 +27,20 @@ public enum PlantStatus
     Child = 1,
     Youth = 2,
     Mature = 3,
+    /// <summary>
+    /// Seeds is another name for Seed. Good is what OutdoorModel hands to ToPlantItem with a
+    /// plant from the server; it is no growth stage, so it takes the next free number.
+    /// </summary>
+    Seeds = Seed,
+    Good = 4,
 }
 
 public enum PlantStudyState
 {
     ToStart,
     Processing,
+    /// <summary>
+    /// No research running: the name PlantStudyModel gives ToStart.
+    /// </summary>
+    None = ToStart,
 }

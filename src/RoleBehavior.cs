@@ -84,7 +84,7 @@ public class RoleBehavior:MonoBehaviour
         word.transform.localScale = Vector3.one;
         word.ExSetLocalLabel(lbID);
         word.ExContentResizeBgRefresh();
-        PP.Fun.FunAnimation.PopShowAndHideAnim(word, sayWordTime);
+        ZENRIREN.Fun.FunAnimation.PopShowAndHideAnim(word, sayWordTime);
         yield return new WaitForSeconds(sayWordTime);
         transform.parent.ExComponet<BoxCollider2D>().enabled = true;
     }

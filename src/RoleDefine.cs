@@ -20,6 +20,11 @@ public enum RoleStatus
     Atheistic,  // 开会
     Daze,   // 发呆
     MapTravel, // 地图旅行
+    /// <summary>
+    /// Away from home: RoleModel.IsInHome counts Dream and MapTravel as not at home; the same
+    /// number as Travel (出门), as the server's Proto_RoleStatus has it.
+    /// </summary>
+    Dream = Travel,
 }
 
 [XLua.Hotfix]

@@ -63,7 +63,7 @@ public class SoundItem : Item
         int id = -1;
         // GetCfgIndex splits gid into table index and row id; -1 in either means the gid could not
         // be mapped, and null is returned.
-        ItemModel.GetCfgIndex(gid, out index, out id);
+        ItemModel.GetCfgIndex(gid, ref index, ref id);
         if (index == -1 || id == -1)
             return null;
         cfg_Sound cfg = GameConfig.Sound(index, id);

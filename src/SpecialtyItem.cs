@@ -90,7 +90,7 @@ public class SpecialtyHelper
     {
         int index = -1;
         int id = -1;
-        ItemModel.GetCfgIndex(gid, out index, out id);
+        ItemModel.GetCfgIndex(gid, ref index, ref id);
         if (id == -1 || index == -1)
             return null;
         cfg_Specialty cfg = GameConfig.Specialty(index, id);

@@ -77,7 +77,7 @@ public class SpriteCompoundItem
     {
         int index = -1;
         int id = -1;
-        ItemModel.GetCfgIndex(gid, out index, out id);
+        ItemModel.GetCfgIndex(gid, ref index, ref id);
         if (index == -1 || id == -1)
             return null;
         return GameConfig.SpriteEgg(index, id);

@@ -1,5 +1,5 @@
 using DG.Tweening;
-using PP.Fun;
+using ZENRIREN.Fun;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -35,6 +35,12 @@ public enum SpriteSceneStatus
     Hungry,  // 饥饿
     CollectEnergy, // 正在产出能量
     Full, // 满了
+    /// <summary>
+    /// Hungry under the names the scenes use: Idle shows the feed button, Empty with flowers in
+    /// the basket shows the notice.
+    /// </summary>
+    Idle = Hungry,
+    Empty = Hungry,
 }
 
 /// <summary>

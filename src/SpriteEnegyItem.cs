@@ -56,7 +56,7 @@ public class SpriteEnegyHelper
     {
         int index = -1;
         int id = -1;
-        ItemModel.GetCfgIndex(gid, out index, out id);
+        ItemModel.GetCfgIndex(gid, ref index, ref id);
         // Any unmapped gid yields null rather than throwing.
         if (id == -1 || index == -1)
             return null;

@@ -3,22 +3,6 @@ using UnityEngine;
 using CSProto;
 using XLua;
 
-/// <summary> 广告播放结果 </summary>
-public enum YouMobRlt
-{
-    /// <summary> 广告没有准备好</summary>
-    NoReady = 0,
-
-    /// <summary> 播放失败 </summary>
-    Failed,
-
-    /// <summary> 播放成功 </summary>
-    Succ,
-
-    /// <summary> 跳过 </summary>
-    Skip,
-}
-
 [LuaCallCSharp]
 [Hotfix]
 public class YomobModel

@@ -215,7 +215,8 @@ namespace UnityEngine
                 }
                 foreach (Type t in types)
                 {
-                    if (t.Name == name && !t.IsNested && typeof(Component).IsAssignableFrom(t) && (found == null || t.Namespace == null))
+                    if (string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) && !t.IsNested && typeof(Component).IsAssignableFrom(t)
+                        && (found == null || (t.Name == name && found.Name != name) || (t.Namespace == null && found.Namespace != null && t.Name == found.Name)))
                         found = t;
                 }
             }

@@ -154,6 +154,22 @@ namespace UnityEngine
             return (T)FindObjectOfType(typeof(T));
         }
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            var list = new List<T>();
+            foreach (GameObject go in GameObject.All())
+            {
+                if (!go.activeInHierarchy)
+                    continue;
+                if (go is T g)
+                    list.Add(g);
+                foreach (Component c in go.components)
+                    if (c is T t && !c.destroyed)
+                        list.Add(t);
+            }
+            return list.ToArray();
+        }
+
         public static Object FindObjectOfType(Type type)
         {
             foreach (GameObject go in GameObject.All())

@@ -29,6 +29,11 @@ namespace XLua
             initers.Add(initer);
         }
 
+        public object[] DoString(byte[] chunk, string chunkName = "chunk", LuaTable env = null)
+        {
+            throw NoLuaVM();
+        }
+
         public void ThrowExceptionFromError(int oldTop)
         {
             throw NoLuaVM();
@@ -42,6 +47,10 @@ namespace XLua
         {
             return new InvalidOperationException("xLua stand-in: there is no Lua VM.");
         }
+    }
+
+    public class LuaTable : LuaBase
+    {
     }
 
     public abstract class LuaBase

@@ -1,0 +1,30 @@
+using cn.sharesdk.unity3d;
+using cn.SMSSDK.Unity;
+using UnityEngine;
+using XLua;
+
+/// <summary>
+/// 启动：第一个场景上的组件。建 UI 根，放置 AppDetech 和 SyncEventHelper，初始化各服务，然后进入 LogoScene。
+/// </summary>
+[Hotfix]
+[LuaCallCSharp]
+public class GameStart : MonoBehaviour
+{
+    void Start()
+    {
+        UIRootMgr.GetUIRoot();
+        gameObject.AddComponent<AppDetech>();
+        gameObject.AddComponent<SyncEventHelper>();
+
+        ShareLogin.Init(gameObject.AddComponent<ShareSDK>());
+        SMSVerify.Init(gameObject.AddComponent<SMSSDK>());
+        BuglyHelper.Init();
+        YomobModel.Init();
+        LocalNotificationModel.Init();
+        PayModel.Init();
+        PlatformBridge.Init();
+        NetNotifyHandler.Init();
+
+        GlobalMonoSingleton<SceneManager>.Instance.LoadScene(SceneType.LogoScene);
+    }
+}
