@@ -126,7 +126,7 @@ public class LanguageModel
         }
         catch (Exception)
         {
-            return "err id:" + id + " not found! param:" + param;
+            return "err id:" + id + " not found! param:" + string.Join(",", param);
         }
     }
 }
