@@ -12,8 +12,10 @@ namespace Host
     /// Plays Unity's part: sets the data paths, creates a GameObject with the game's start component
     /// (GameStart) and runs frames. Standard input takes the screen and touch:
     ///   screen              prints the active UI tree, with label and input texts
-    ///   click NAME          sends OnClick to the active node of that name (or path a/b/c)
+    ///   click NAME          sends OnClick to the active node of that name (or path a/b/c; on a blank
+    ///                       placeholder, c is made below a/b when it is not there yet)
     ///   input NAME TEXT     sets an input's value
+    ///   gui LABEL           presses the GUI button of that label (opening the debug menu if needed)
     ///   wait SECONDS        runs frames for that much game time
     ///   quit                ends the game
     /// Options: --data DIR (persistent data), --speed N (frames run N times faster than real time).
@@ -56,6 +58,9 @@ namespace Host
                         break;
                     case "input" when parts.Length >= 2:
                         Input(parts[1], parts.Length > 2 ? parts[2] : "");
+                        break;
+                    case "gui" when parts.Length >= 2:
+                        Gui(line.Trim().Substring(4).Trim());
                         break;
                     case "wait" when parts.Length >= 2:
                         RunFor(float.Parse(parts[1], CultureInfo.InvariantCulture));
@@ -150,11 +155,52 @@ namespace Host
 
         private static void Click(string name)
         {
-            GameObject go = Find(name);
+            GameObject go = Touch(name) ?? Find(name);
             if (go == null)
                 return;
             UICamera.Notify(go, "OnClick", null);
             RunFor(Engine.FrameTime);
+        }
+
+        /// <summary>
+        /// Presses the immediate-mode GUI button of that label (the debug menu's); if none is drawn,
+        /// double-taps the screen first, which opens that menu, and presses again.
+        /// </summary>
+        private static void Gui(string label)
+        {
+            GUI.Press(label);
+            RunFor(Engine.FrameTime);
+            if (!GUI.PressTaken)
+            {
+                UnityEngine.Input.Tap();
+                RunFor(Engine.FrameTime);
+                UnityEngine.Input.Tap();
+                RunFor(Engine.FrameTime);
+                GUI.Press(label);
+                RunFor(Engine.FrameTime);
+            }
+            if (!GUI.PressTaken)
+                Console.WriteLine("no gui button " + label);
+        }
+
+        /// <summary>
+        /// A node "a/b" that is not there yet, below a node a of a blank placeholder prefab: b is
+        /// made there, as the game's own look-ups make the nodes of a blank prefab (a list item's button).
+        /// </summary>
+        private static GameObject Touch(string path)
+        {
+            int cut = path.LastIndexOf('/');
+            if (cut <= 0)
+                return null;
+            GameObject found = null;
+            foreach (Transform root in Roots())
+                Search(root, path.Split('/'), ref found);
+            if (found != null)
+                return null;
+            foreach (Transform root in Roots())
+                Search(root, path.Substring(0, cut).Split('/'), ref found);
+            Transform made = found == null ? null : found.transform.ExChild(path.Substring(cut + 1));
+            return made == null ? null : made.gameObject;
         }
 
         private static void Input(string name, string text)

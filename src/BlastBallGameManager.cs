@@ -33,6 +33,20 @@ public class BlastBallGameManager : GlobalMonoSingleton<BlastBallGameManager>
 	private Transform coinRoot;
 	private Transform tipRoot;
 		
+	/// <summary>
+	/// The manager's object is made by Instance, not from a prefab, so the roots Init looks for are
+	/// made here when it has none.
+	/// </summary>
+	protected override void Awake ()
+	{
+		base.Awake ();
+		foreach (var root in new[] { "fighter_root", "ball_root", "bullet_root", "land_effect_root", "bomb_effect_root", "coin_root", "tip_root" }) {
+			if (transform.Find (root) == null) {
+				new GameObject (root).transform.SetParent (transform, false);
+			}
+		}
+	}
+
 	// Use this for initialization
 	protected override void Init ()
 	{

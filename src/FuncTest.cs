@@ -219,6 +219,12 @@ public class FuncTest : MonoBehaviour
             GlobalMonoSingleton<BlastBallGameManager>.Instance.fighterManager.curFighter.ExComponet<FighterController>().shootPerSecond += 20;
         }
 
+        //打开小游戏
+        if (GUI.Button(GetBtRect(), string.Format("<color=#00FFFF><size=20>{0}</size></color>", "打开小游戏")))
+        {
+            GlobalMonoSingleton<SceneManager>.Instance.LoadScene(SceneType.BlastBallScene);
+        }
+
         //游走杂货铺来访
         if (GUI.Button(GetBtRect(), string.Format("<color=#00FFFF><size=20>{0}</size></color>", "游走杂货铺来访")))
         {

@@ -4,7 +4,7 @@ using UnityEngine;
 using XLua;
 
 /// <summary>
-/// 启动：第一个场景上的组件。建 UI 根，放置 AppDetech 和 SyncEventHelper，初始化各服务，然后进入 LogoScene。
+/// 启动：第一个场景上的组件。建 UI 根，放置 AppDetech、SyncEventHelper 和调试菜单 FuncTest，初始化各服务，然后进入 LogoScene。
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]
@@ -15,6 +15,7 @@ public class GameStart : MonoBehaviour
         UIRootMgr.GetUIRoot();
         gameObject.AddComponent<AppDetech>();
         gameObject.AddComponent<SyncEventHelper>();
+        gameObject.AddComponent<FuncTest>();
 
         ShareLogin.Init(gameObject.AddComponent<ShareSDK>());
         SMSVerify.Init(gameObject.AddComponent<SMSSDK>());

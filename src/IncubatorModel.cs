@@ -253,8 +253,21 @@ public class IncubatorModel
             OnGetGoodsCount(ret.bSucc,ret.ErrorMsg,ret.Gid2Count);
         }
     }
+    /// <summary>
+    /// The server broke the egg of that incubator: its count is used up, so the next
+    /// CheckGainSprite gains the sprite, once, whether or not the taps here had finished it.
+    /// </summary>
     static void SpriteEggBreakNotify(int cmd,S2C_Msg_SpriteEggBreak_Notify notify)
     {
+        IncubatorItem item = GetIncubator(notify.index - 1);
+        if (item != null)
+        {
+            item.lastCount = 0;
+        }
+        if (OnSpriteEggBreakNotify != null)
+        {
+            OnSpriteEggBreakNotify(notify.index - 1, notify.SpriteItem == null ? 0 : notify.SpriteItem.Gid);
+        }
     }
 
 

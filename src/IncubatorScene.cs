@@ -120,6 +120,7 @@ public class IncubatorScene : SceneBase
         IncubatorModel.OnBreakIncubator += BreakIncubator;
         IncubatorModel.OnUseHammerToEgg += UseHammerToEgg;
         IncubatorModel.OnGetGoodsCount += GetGoodsCount;
+        IncubatorModel.OnSpriteEggBreakNotify = SpriteEggBreak;
     }
 
     #region 基础UI部分
@@ -159,6 +160,7 @@ public class IncubatorScene : SceneBase
         IncubatorModel.OnBreakIncubator -= BreakIncubator;
         IncubatorModel.OnUseHammerToEgg -= UseHammerToEgg;
         IncubatorModel.OnGetGoodsCount -= GetGoodsCount;
+        IncubatorModel.OnSpriteEggBreakNotify = null;
     }
 
     public override void Refresh()
@@ -279,6 +281,16 @@ public class IncubatorScene : SceneBase
         else
         {
             Debug.Log("发送失败需要处理");
+        }
+    }
+
+    // The server broke an egg (SpriteEggBreak_Notify): the one shown here hatches now, unless the
+    // taps here already hatched it.
+    public void SpriteEggBreak(int index, int gid)
+    {
+        if (index == m_incubatorIndex)
+        {
+            CheckGainSp();
         }
     }
 
@@ -820,7 +832,7 @@ public class IncubatorScene : SceneBase
         m_eggBtn.ExChild("piano_btn").ExSetActive(false);
         Transform t = m_eggRoot.ExChild("egg_explode_animation");
         t.ExSetActive(true);
-        FrameAnimationChild fac = t.ExComponet<FrameAnimationChild>();
+        FrameAnimationChildBetter fac = t.ExComponet<FrameAnimationChildBetter>();
         fac.Play();
         fac.onStepCallback = delegate
         {

@@ -262,7 +262,7 @@ public class IndoorScene : SceneBase
     // 购买旅行资格
     public void RoleBtn()
     {
-        var xiaofei = GameConfig.Common().TravelMoney;
+        var xiaofei = GameConfig.Common(1, 1).TravelMoney;
         var ui = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<MessageBoxUI>(WindowDef.MessageBoxUI);
         string tipStr = LanguageModel.GetLabel(184);
         tipStr = string.Format(tipStr, xiaofei, RoleModel.GetName());
@@ -464,7 +464,7 @@ public class IndoorScene : SceneBase
         var roleCtrl = m_roleTrans.ExComponet<RoleBehavior>();
         // A result of 0 from the thousand-based table selects the heart-and-mood reaction, and any
         // other result makes the pet speak a line.
-        var temp = RandomUtil.RandomArrayThousand(GameConfig.Common().TouchRewardPro);
+        var temp = RandomUtil.RandomArrayThousand(GameConfig.Common(1, 1).TouchRewardPro);
         if (temp == 0)
         {
             // 播放心形赏心悦目飘字
@@ -473,7 +473,7 @@ public class IndoorScene : SceneBase
         }
         else
         {
-            var wordCount = GameConfig.TouchWords_Num();
+            var wordCount = GameConfig.TouchWords_Num(1);
             // Word indices run from 1 to the word count and are looked up in word group 1.
             var randIndex = RandomUtil.RandomIntClo(1, wordCount);
             var lbID = GameConfig.TouchWords(1, randIndex).WordLbID;

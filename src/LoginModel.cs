@@ -272,7 +272,10 @@ public class LoginModel
       Singleton<PlayerData>.Instance.dayNight.count = outDoorData.WangCount;
       Singleton<PlayerData>.Instance.friend.visiteFrd = Singleton<PlayerData>.Instance.friend[(FriendType) outDoorData.Friend];
       if (Singleton<PlayerData>.Instance.friend.visiteFrd != null)
+      {
         Singleton<PlayerData>.Instance.friend.visiteFrd.mood = (FriendMood) outDoorData.FriendMood;
+        Singleton<PlayerData>.Instance.friend.visiteFrd.pos = (FriendPos) outDoorData.FriendPosIndex;
+      }
       Singleton<PlayerData>.Instance.mysteryShopData.bComing = outDoorData.HaveMysteryShop;
       Singleton<PlayerData>.Instance.plant.Clear();
       if (outDoorData.PlantData != null)

@@ -18,6 +18,9 @@ public class LotteryScene : SceneBase
     public override void Init()
 	{
 		base.Init();
+		// The prefab sets the detail node; a scene made without it finds the node by name.
+		if (m_lottertDetail == null)
+			m_lottertDetail = transform.ExChild("lottery_detail");
 
 		// Subscribed here and removed in UnInit, not in Open/Close, so shaking still triggers a
 		// draw while the scene is closed but initialised.
@@ -62,7 +65,7 @@ public class LotteryScene : SceneBase
     }
 
     // 抽奖结果
-    void OnLottery(bool abSucc, string ErrorMsg, LotteryType Type, int Count, int Gid)
+    void OnLottery(bool abSucc, string ErrorMsg, CSProto.LotteryType Type, int Count, int Gid)
     {
         if (abSucc)
         {

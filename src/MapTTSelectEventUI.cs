@@ -332,6 +332,12 @@ public class MapTTUI : PopUIBase
             }
         }
         m_sv_lb_scroll_view.RestrictWithinBounds(false);
+
+        // A choice that waits for its answer is also asked in its own window (A is 1, B is 2).
+        if (data.Count > 0 && data[data.Count - 1].evtType == MapTTEventType.Select && data[data.Count - 1].IsSelectNone())
+        {
+            GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<MapTTSelectEventUI>((Action<MapTTSelectType>)(select => MapTTModel.AnswerOptionEventReq(select == MapTTSelectType.A ? 1 : 2)));
+        }
     }
 
     void SetItemValue_lb_scroll_view(Transform trans, int index, MapTTEventItem data)

@@ -180,10 +180,6 @@ public enum SaveImageStatus
 {
     Succ,
     Failed,
-    /// <summary>
-    /// The name ShareModel checks for success.
-    /// </summary>
-    sussess = Succ,
 }
 
 [Hotfix]
@@ -207,10 +203,6 @@ public enum ShareStatus
 {
     Succ,
     Failed,
-    /// <summary>
-    /// The name ShareModel checks for success.
-    /// </summary>
-    sussess = Succ,
 }
 
 [Hotfix]

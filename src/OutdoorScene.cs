@@ -144,6 +144,16 @@ public class OutdoorScene : SceneBase
         this.m_plantNoticeRoot = this.GetNode("plant_notice_root");
         this.m_spriteSceneNoticeRoot = this.GetNode("sprite_scene_notice_root");
         this.m_researchNoticeRoot = this.GetNode("research_notice_root");
+        // A blank (placeholder) scene lacks the prefab's plots and wild flowers: they are made, as
+        // many as the garden holds, named as RefreshPlant and RefreshFlower name them.
+        for (int i = this.m_plantRoot.childCount; i < Plant.MaxPlantCount; ++i)
+        {
+            this.m_plantRoot.ExChild((i + 1).ToString()).ExComponet<PlantObj>();
+        }
+        for (int i = this.m_flowerRoot.childCount; i < OutdoorModel.MaxFlower; ++i)
+        {
+            this.m_flowerRoot.ExChild(i.ToString()).ExComponet<FlowerItem>();
+        }
 
         // Model callbacks are subscribed here and removed in UnInit. The two lists must stay
         // paired, or a destroyed scene would still receive callbacks.

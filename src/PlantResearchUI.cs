@@ -54,10 +54,9 @@ public class PlantResearchUI : PopUIBase
 
         PlantStudyModel.OnGetPlantStudyInFoOver += GetPlantStudyInFoOver;
         PlantStudyModel.OnStartPlantStudyOver += StartPlantStudyOver;
-        // PlantStudyCompleteOver is hooked to OnStartPlantStudyOver as well. A successful start
-        // therefore runs Refresh twice, and a failed start shows the error twice. Open and Close
-        // must keep the same pairs so that no handler stays attached after the window closes.
-        PlantStudyModel.OnStartPlantStudyOver += PlantStudyCompleteOver;
+        // Open and Close must keep the same pairs so that no handler stays attached after the
+        // window closes.
+        PlantStudyModel.OnPlantStudyCompleteOver += PlantStudyCompleteOver;
         PlantStudyModel.OnAcceptTaskOver += AcceptTaskOver;
         PlantStudyModel.OnRefuseTaskOver += RefuseTaskOver;
         PlantStudyModel.OnGetNextTaskOver += GetNextTaskOver;
@@ -76,7 +75,7 @@ public class PlantResearchUI : PopUIBase
 
         PlantStudyModel.OnGetPlantStudyInFoOver -= GetPlantStudyInFoOver;
         PlantStudyModel.OnStartPlantStudyOver -= StartPlantStudyOver;
-        PlantStudyModel.OnStartPlantStudyOver -= PlantStudyCompleteOver;
+        PlantStudyModel.OnPlantStudyCompleteOver -= PlantStudyCompleteOver;
         PlantStudyModel.OnAcceptTaskOver -= AcceptTaskOver;
         PlantStudyModel.OnRefuseTaskOver -= RefuseTaskOver;
         PlantStudyModel.OnGetNextTaskOver -= GetNextTaskOver;

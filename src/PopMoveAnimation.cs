@@ -77,9 +77,6 @@ public class PopMoveAnimation : MonoBehaviour
 
     public void ToDefaultImmediate()
     {
-        // Rest position is re-read from the current position, so the assignment below does not
-        // move the panel.
-        ResetPosition();
         transform.localPosition = defaultLocalPos;
     }
 

@@ -71,8 +71,8 @@ public class ShareModel
     /// <param name="status"></param>
     static void ShareCallback(ShareStatus status)
     {
-        // Any status other than sussess, including a cancel, goes down the failure path.
-        if (status == ShareStatus.sussess)
+        // Any status other than Succ, including a cancel, goes down the failure path.
+        if (status == ShareStatus.Succ)
         {
             ShareMsgReq();
         }
@@ -112,7 +112,7 @@ public class ShareModel
     public static void Save2LocalPhotoRlt(SaveImageStatus status)
     {
         string content = string.Empty;
-        if (status == SaveImageStatus.sussess)
+        if (status == SaveImageStatus.Succ)
         {
             content = LanguageModel.GetLabel(231);
         }

@@ -914,6 +914,17 @@ public class SpriteCompoundScene : SceneBase
         yield break;
     }
 
+    //进入精灵研究所：训练师达到开启实验室页面的级别后
+    private IEnumerator OnClick_study_btn(Hashtable param)
+    {
+        GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Sprite/sprite_normalClick", true, false);
+        if (Singleton<PlayerData>.Instance.spriteCompound.trainer_Lv >= SpriteCompoundModel.GetStudyUnlockLv())
+        {
+            GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.SpriteStudyUI);
+        }
+        yield break;
+    }
+
     private IEnumerator OnClick__p__p_flower_item(Hashtable param)
     {
         Transform trans = param["transform"] as Transform;

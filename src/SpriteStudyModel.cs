@@ -348,7 +348,7 @@ public class SpriteStudyModel
         if (SpriteEnegyModel.GetSpriteEnegyByGid(gid).count > MaxPerFlower)
         {
             e = SpriteEnegyItem.Create(gid, MaxPerFlower);
-            FlowerBasketModel.AddFlowerCount(gid, -MaxPerFlower);
+            SpriteEnegyModel.AddEnegyCount(gid, -MaxPerFlower);
         }
         else
         {

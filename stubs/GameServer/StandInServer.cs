@@ -46,6 +46,12 @@ namespace GameServer
         /// <summary>Paths answered with HTTP 500 this many more times (for error paths).</summary>
         public readonly Dictionary<string, int> FailNext = new Dictionary<string, int>();
 
+        /// <summary>
+        /// What a test makes the server answer: by request type name (e.g. "C2S_Msg_GetPostcard_Req"),
+        /// called with the request and the echoed reply before the reply goes out.
+        /// </summary>
+        public readonly Dictionary<string, Action<object, object>> Replies = new Dictionary<string, Action<object, object>>();
+
         /// <summary>Files served under /Res/ (name to bytes), besides ResUpdateInfo.json.</summary>
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
 
@@ -361,6 +367,11 @@ namespace GameServer
             SetField(reply, "ErrorMsg", "");
             Accounts(session, request, reply);
             FillEmpty(reply, 0);
+            Action<object, object> fill;
+            lock (Replies)
+                Replies.TryGetValue(request.GetType().Name, out fill);
+            if (fill != null)
+                fill(request, reply);
             return reply;
         }
 
@@ -385,7 +396,7 @@ namespace GameServer
                     var ret = (S2C_Msg_LoginAccount_Ret)reply;
                     ret.bSucc = ok;
                     ret.ErrorMsg = ok ? "" : "wrong account or password";
-                    ret.RoleID = ok && m_roles.ContainsKey(login.Account) ? RoleId(login.Account) : 0;
+                    ret.RoleID = ok && m_roles.ContainsKey(login.Account) ? RoleId(login.Account) : -1; // -1: no role yet
                 }
                 else if (request is C2S_Msg_CreateNewRole_Req create && session.account != null)
                 {
@@ -408,11 +419,12 @@ namespace GameServer
             return 1 + new List<string>(m_roles.Keys).IndexOf(account);
         }
 
+        /// <summary>Same-named fields: names that differ only in case count as one (the messages spell some both ways, Index/index).</summary>
         private static void CopyFields(object from, object to)
         {
             foreach (FieldInfo f in from.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
-                FieldInfo t = to.GetType().GetField(f.Name, BindingFlags.Public | BindingFlags.Instance);
+                FieldInfo t = to.GetType().GetField(f.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (t != null && t.FieldType.IsAssignableFrom(f.FieldType))
                     t.SetValue(to, f.GetValue(from));
             }

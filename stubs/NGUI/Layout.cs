@@ -1,4 +1,5 @@
-// Stand-in for NGUI: layout components. UIGrid lays its children out in cells; UIScrollView moves
+// Stand-in for NGUI: layout components. UIGrid lays its children out in cells (on a blank
+// placeholder it holds one blank "item"); UIScrollView moves
 // its panel's content within the clip region (ResetPosition, RestrictWithinBounds); SpringPanel
 // eases a panel to a position frame by frame; EnvelopContent sizes a widget around content.
 using System.Collections.Generic;
@@ -16,6 +17,16 @@ public class UIGrid : MonoBehaviour
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
+
+    /// <summary>
+    /// A grid on a blank placeholder prefab holds one blank "item", as a prefab's grid holds the
+    /// item that its list copies.
+    /// </summary>
+    private void Awake()
+    {
+        if (gameObject.placeholder && transform.childCount == 0)
+            transform.Find("item");
+    }
 
     private void Start()
     {

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (namespace UnityEngine): audio, particles, 2D physics, the
-// immediate-mode GUI and asset bundles. Nothing plays, simulates or draws: they keep the state
-// callers set. Physics2D tests points and segments against the world bounds of active 2D colliders.
+// immediate-mode GUI and asset bundles. Nothing plays or draws: they keep the state callers set.
+// Physics2D tests points and segments against the world bounds of active 2D colliders, and reports
+// the contacts that begin between them as triggers; GUI.Button takes the press a host gives it.
 using System;
 using System.Collections.Generic;
 
@@ -126,6 +127,69 @@ namespace UnityEngine
 
     public static class Physics2D
     {
+        private static HashSet<(Collider2D, Collider2D)> s_contacts = new HashSet<(Collider2D, Collider2D)>();
+
+        /// <summary>
+        /// Once a frame: each two enabled 2D colliders of active objects that begin to overlap send
+        /// OnTriggerEnter2D (with the other collider) to both objects. A placeholder prefab cannot say
+        /// which colliders are triggers, so every contact is reported as a trigger.
+        /// </summary>
+        internal static void Step(List<Behaviour> running)
+        {
+            var colliders = new List<Collider2D>();
+            foreach (Behaviour b in running)
+                if (b is Collider2D c && b.running && !b.destroyed)
+                    colliders.Add(c);
+            if (colliders.Count < 2 && s_contacts.Count == 0)
+                return;
+            var bounds = new Bounds[colliders.Count];
+            for (int i = 0; i < colliders.Count; i++)
+                bounds[i] = colliders[i].bounds;
+            var now = new HashSet<(Collider2D, Collider2D)>();
+            var entered = new List<(Collider2D, Collider2D)>();
+            for (int i = 0; i < colliders.Count; i++)
+            {
+                for (int j = i + 1; j < colliders.Count; j++)
+                {
+                    if (!Touch(colliders[i], bounds[i], colliders[j], bounds[j]))
+                        continue;
+                    var pair = (colliders[i], colliders[j]);
+                    if (s_contacts.Contains((colliders[j], colliders[i])))
+                        pair = (colliders[j], colliders[i]);
+                    now.Add(pair);
+                    if (!s_contacts.Contains(pair))
+                        entered.Add(pair);
+                }
+            }
+            s_contacts = now;
+            foreach ((Collider2D a, Collider2D b) in entered)
+            {
+                if (a.running && b.running && !a.destroyed && !b.destroyed)
+                    a.gameObject.SendMessage("OnTriggerEnter2D", b, SendMessageOptions.DontRequireReceiver);
+                if (a.running && b.running && !a.destroyed && !b.destroyed)
+                    b.gameObject.SendMessage("OnTriggerEnter2D", a, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+
+        private static bool Touch(Collider2D a, Bounds ba, Collider2D b, Bounds bb)
+        {
+            if (a is CircleCollider2D && b is CircleCollider2D)
+            {
+                float r = (ba.size.x + bb.size.x) / 2f, cx = ba.center.x - bb.center.x, cy = ba.center.y - bb.center.y;
+                return cx * cx + cy * cy <= r * r;
+            }
+            if (a is CircleCollider2D || b is CircleCollider2D)
+            {
+                Bounds circle = a is CircleCollider2D ? ba : bb;
+                Bounds box = a is CircleCollider2D ? bb : ba;
+                float x = Math.Max(box.min.x, Math.Min(circle.center.x, box.max.x));
+                float y = Math.Max(box.min.y, Math.Min(circle.center.y, box.max.y));
+                float dx = circle.center.x - x, dy = circle.center.y - y, cr = circle.size.x / 2f;
+                return dx * dx + dy * dy <= cr * cr;
+            }
+            return ba.min.x <= bb.max.x && bb.min.x <= ba.max.x && ba.min.y <= bb.max.y && bb.min.y <= ba.max.y;
+        }
+
         private static List<Collider2D> ActiveColliders(int layerMask)
         {
             var list = new List<Collider2D>();
@@ -178,13 +242,45 @@ namespace UnityEngine
         public int fontSize { get; set; }
     }
 
+    /// <summary>
+    /// The immediate-mode GUI draws nothing. A host or test presses a button by its label (rich-text
+    /// tags such as &lt;color&gt; are not part of it): during the next frame's OnGUI pass the Button
+    /// of that label returns true; PressTaken then tells whether one was drawn.
+    /// </summary>
     public static class GUI
     {
+        private static string s_press;
+        private static string s_pressing;
+
         public static Color color { get; set; } = Color.white;
+
+        /// <summary>Whether a button of the last pressed label was drawn in the frame that took it.</summary>
+        public static bool PressTaken { get; private set; }
+
+        /// <summary>Presses the button with this label during the next frame's OnGUI pass.</summary>
+        public static void Press(string label)
+        {
+            s_press = label;
+            PressTaken = false;
+        }
+
+        internal static void BeginFrame()
+        {
+            s_pressing = s_press;
+            s_press = null;
+        }
+
+        internal static void EndFrame()
+        {
+            s_pressing = null;
+        }
 
         public static bool Button(Rect position, string text)
         {
-            return false;
+            if (s_pressing == null || System.Text.RegularExpressions.Regex.Replace(text ?? "", "<[^>]*>", "") != s_pressing)
+                return false;
+            PressTaken = true;
+            return true;
         }
 
         public static void Label(Rect position, string text)
@@ -283,7 +379,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The Android bridge: there is no Java VM here, so calls do nothing and answer defaults.</summary>
+    /// <summary>The Android bridge: there is no Java VM here, so calls do nothing and answer defaults (the game's share plugin has a stand-in, PixelplanShare).</summary>
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args)
@@ -304,6 +400,9 @@ namespace UnityEngine
 
         public void CallStatic(string methodName, params object[] args)
         {
+            // The game's own Java plugins that have a stand-in get their calls.
+            if (className == PixelplanShare.ClassName)
+                PixelplanShare.CallStatic(methodName, args);
         }
 
         public T CallStatic<T>(string methodName, params object[] args)

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (namespace UnityEngine): the device side (Screen, SystemInfo,
-// Input, Handheld). Nothing is drawn and nobody touches a screen here: these keep what callers
-// set and answer plain values; SystemInfo's device id stays the same on one machine.
+// Input, Handheld). Nothing is drawn and the screen is touched only by Input.Tap (a host's tap):
+// these keep what callers set and answer plain values; SystemInfo's device id stays the same on one machine.
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -93,8 +93,16 @@ namespace UnityEngine
             throw new ArgumentException("Index out of bounds.");
         }
 
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
+        private static int s_tapFrame = -1;
+
+        /// <summary>Stand-in: a tap on the screen, seen as mouse button 0 going down during the next frame.</summary>
+        public static void Tap()
+        {
+            s_tapFrame = Time.frameCount + 1;
+        }
+
+        public static bool GetMouseButton(int button) { return button == 0 && Time.frameCount == s_tapFrame; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == s_tapFrame; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop. Not a Unity API: the host calls Engine.RunFrame()
 // once a frame. A frame advances Time by a fixed step, calls Start before a behaviour's first
-// Update, then Update, resumes coroutines, LateUpdate, end-of-frame coroutines, and carries out
-// Destroy. Time is fixed-step so that runs repeat exactly.
+// Update, reports 2D trigger contacts, then Update, resumes coroutines, LateUpdate, OnGUI,
+// end-of-frame coroutines, and carries out Destroy. Time is fixed-step so that runs repeat exactly.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,6 +66,7 @@ namespace UnityEngine
                     Messages.Call(mb, "Start");
                 }
             }
+            Physics2D.Step(s_running);
             foreach (Behaviour b in s_running.ToArray())
             {
                 if (b is MonoBehaviour mb && b.running && mb.started && !b.destroyed)
@@ -78,6 +79,13 @@ namespace UnityEngine
                 if (b is MonoBehaviour mb && b.running && mb.started && !b.destroyed)
                     Messages.Call(mb, "LateUpdate");
             }
+            GUI.BeginFrame();
+            foreach (Behaviour b in s_running.ToArray())
+            {
+                if (b is MonoBehaviour mb && b.running && mb.started && !b.destroyed)
+                    Messages.Call(mb, "OnGUI");
+            }
+            GUI.EndFrame();
             ResumeCoroutines(true);
             RunDestroyQueue();
         }

@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine (namespace UnityEngine): GameObject, a node of the scene graph
-// with its components; activation runs Awake/OnEnable/OnDisable as the engine does.
+// with its components; activation runs Awake/OnEnable/OnDisable as the engine does. A copy of a
+// blank placeholder prefab carries the behaviour of the prefab's name, whose inspector references
+// are blank children named like its fields.
 using System;
 using System.Collections.Generic;
 
@@ -327,7 +329,7 @@ namespace UnityEngine
             {
                 Type rootType = Engine.FindTypeByName(name);
                 if (rootType != null && typeof(MonoBehaviour).IsAssignableFrom(rootType) && copy.FindComponent(rootType) == null)
-                    copy.AddComponentSilently(rootType);
+                    FillReferences(copy, copy.AddComponentSilently(rootType));
             }
             copy.asset = false;
             copy.transform.SetParentRaw(parent, false);
@@ -336,11 +338,32 @@ namespace UnityEngine
             return copy;
         }
 
-        private void AddComponentSilently(Type type)
+        private Component AddComponentSilently(Type type)
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.Attach(this);
             components.Add(c);
+            return c;
+        }
+
+        /// <summary>
+        /// A blank prefab's root behaviour gets its inspector references (serialized fields of a
+        /// GameObject or component type) as blank children named like the fields.
+        /// </summary>
+        private static void FillReferences(GameObject go, Component behaviour)
+        {
+            for (Type t = behaviour.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    if (!f.IsDefined(typeof(SerializeField), false) || f.GetValue(behaviour) != null)
+                        continue;
+                    if (f.FieldType == typeof(GameObject))
+                        f.SetValue(behaviour, go.transform.Find(f.Name).gameObject);
+                    else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)
+                        f.SetValue(behaviour, go.transform.Find(f.Name).gameObject.GetComponent(f.FieldType));
+                }
+            }
         }
 
         private static GameObject CloneTree(GameObject source, Dictionary<Object, Object> map, bool root)

@@ -209,6 +209,8 @@ namespace Game.Tests
             detail.onCloseEvent += () => closes++;
             Windows.CloseWindow(WindowDef.RecordDetailUI);
             Windows.CloseWindow(WindowDef.RecordDetailUI);
+            Assert.Same(detail, Windows.OpenWindow<RecordDetailUI>());
+            Windows.CloseWindow(WindowDef.RecordDetailUI);
             Assert.Equal(1, closes);
             Assert.False(Windows.IsWindowOpen(WindowDef.RecordDetailUI));
             Assert.Same(detail, Windows.GetWindow<RecordDetailUI>());

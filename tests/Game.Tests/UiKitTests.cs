@@ -147,6 +147,9 @@ namespace Game.Tests
             Assert.Equal("(-94, 0)", Pos(grid));
             Engine.RunFor(3f);
             Assert.Equal("(-100, 0)", Pos(grid));
+            Drag(card);
+            Engine.RunFor(3f);
+            Assert.Equal("(-100, 0)", Pos(grid));
             Drag(card, new Vector2(80, 0));
             Engine.RunFor(3f);
             Assert.Equal("(0, 0)", Pos(grid));
@@ -160,12 +163,12 @@ namespace Game.Tests
 
             // Slow drags snap to the nearest card, stop at the start, and stop where the last two cards show.
             view.SetPlace(0);
-            Drag(card, Repeat(-40, 0, 3).Concat(Repeat(-10, 0, 1)).ToArray());
+            Drag(card, Repeat(-40, 0, 4));
             Engine.RunFor(3f);
-            Assert.Equal("(-100, 0)", Pos(grid));
+            Assert.Equal("(-200, 0)", Pos(grid));
             Drag(card, Repeat(-20, 0, 2));
             Engine.RunFor(3f);
-            Assert.Equal("(-100, 0)", Pos(grid));
+            Assert.Equal("(-200, 0)", Pos(grid));
             Drag(card, Repeat(40, 0, 4));
             Engine.RunFor(3f);
             Assert.Equal("(0, 0)", Pos(grid));
@@ -173,7 +176,7 @@ namespace Game.Tests
             Engine.RunFor(3f);
             Assert.Equal("(-300, 0)", Pos(grid));
 
-            // Vertical paging moves y only, and dragging up advances.
+            // Vertically, dragging up advances and slow drags snap on y.
             view = MakePagedView(DragMoveType.Vertical, out grid, out card);
             Drag(card, new Vector2(70, 60));
             Engine.RunFor(3f);
@@ -183,14 +186,14 @@ namespace Game.Tests
             Assert.Equal("(0, 400)", Pos(grid));
         }
 
-        /// <summary>A panel with a view of 300 x 200, its label of that size, and a drag area child.</summary>
+        /// <summary>A panel with a view of 300 x 200 centred at (20, 50), its label of that size, and a drag area child.</summary>
         private static Transform MakeDragLabel(DragMoveType dragType, int width, int height, out Transform area)
         {
             var root = new GameObject("desc_panel").transform;
-            root.localPosition = new Vector3(-140, 90, 0);
+            root.localPosition = new Vector3(-120, 140, 0);
             UIPanel panel = root.gameObject.AddComponent<UIPanel>();
             panel.clipping = UIDrawCall.Clipping.SoftClip;
-            panel.baseClipRegion = new Vector4(0, 0, 300, 200);
+            panel.baseClipRegion = new Vector4(20, 50, 300, 200);
             UILabel label = root.gameObject.AddComponent<UILabel>();
             label.width = width;
             label.height = height;
@@ -207,23 +210,23 @@ namespace Game.Tests
             Transform area;
             Transform label = MakeDragLabel(DragMoveType.MVertical, 280, 500, out area);
             area.gameObject.SendMessage("OnDrag", new Vector2(7, 50));
-            Assert.Equal("(-140, 140)", Pos(label));
+            Assert.Equal("(-120, 190)", Pos(label));
             area.gameObject.SendMessage("OnDrag", new Vector2(0, 400));
-            Assert.Equal("(-140, 410)", Pos(label));
+            Assert.Equal("(-120, 460)", Pos(label));
             area.gameObject.SendMessage("OnDrag", new Vector2(0, -1000));
-            Assert.Equal("(-140, 90)", Pos(label));
+            Assert.Equal("(-120, 140)", Pos(label));
 
             label = MakeDragLabel(DragMoveType.MVertical, 280, 150, out area);
             area.gameObject.SendMessage("OnDrag", new Vector2(0, 50));
-            Assert.Equal("(-140, 90)", Pos(label));
+            Assert.Equal("(-120, 140)", Pos(label));
 
             label = MakeDragLabel(DragMoveType.MHorizontal, 500, 100, out area);
             area.gameObject.SendMessage("OnDrag", new Vector2(-100, 30));
-            Assert.Equal("(-240, 90)", Pos(label));
+            Assert.Equal("(-220, 140)", Pos(label));
             area.gameObject.SendMessage("OnDrag", new Vector2(-500, 0));
-            Assert.Equal("(-360, 90)", Pos(label));
+            Assert.Equal("(-340, 140)", Pos(label));
             area.gameObject.SendMessage("OnDrag", new Vector2(1000, 0));
-            Assert.Equal("(-140, 90)", Pos(label));
+            Assert.Equal("(-120, 140)", Pos(label));
         }
 
         [Fact]
@@ -256,6 +259,8 @@ namespace Game.Tests
             pop.transform.localPosition = new Vector3(50, 0, 0);
             pop.MoveToTarget(immediate: true, bResetPosition: true);
             Assert.Equal("(50, -300)", Pos(pop.transform));
+            pop.MoveToDefault(immediate: true);
+            Assert.Equal("(50, 0)", Pos(pop.transform));
             UnityEngine.Object.Destroy(pop.gameObject);
         }
 
