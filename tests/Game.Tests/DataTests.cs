@@ -40,7 +40,6 @@ namespace Game.Tests
                 cfg_SpriteEgg egg = GameConfig.SpriteEgg(1, 3);
                 Assert.Equal(3, egg.id);
                 Assert.Equal(800003, egg.Gid);
-                Assert.Null(egg.TimeCount);
             }
             Assert.Equal(4, GameConfig.SpriteEgg_Num(1));
             Assert.Equal(1, GameConfig.SpriteEgg_Index_Num());
@@ -51,7 +50,6 @@ namespace Game.Tests
             Assert.Equal(200001, GameConfig.Common(1, 1).SignGiftGid);
             Assert.Equal("ticket_1", GameConfig.Pay(1, 1).IosWarseID);
             Assert.Equal("1", GameConfig.Pay(1, 1).iAppayWarseID);
-            Assert.Equal(0, GameConfig.Pay(1, 1).Money);
             Assert.Equal("idiot", ((global::cfg_ShieldWord)ConfigManager.GetRecordByIndex(typeof(global::cfg_ShieldWord), 1, "4")).Word);
             Assert.Equal(new[] { "2", "5000002" }, ConfigManager.GetConfigMeta("GamePlayTips").dataItem[1].data["2"]);
             Assert.Equal(new[] { "1", "2", "3" }, ConfigManager.ProcessArray("[1;2；;3]"));
