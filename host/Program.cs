@@ -14,9 +14,13 @@ namespace Host
     ///   screen              prints the active UI tree, with label and input texts
     ///   click NAME          sends OnClick to the active node of that name (or path a/b/c; on a blank
     ///                       placeholder, c is made below a/b when it is not there yet)
-    ///   input NAME TEXT     sets an input's value
+    ///   drag FROM TO        drags node FROM onto node TO as a touch would (press, drag, over TO, release, drop)
+    ///   press NAME SECONDS  holds a touch on the node that long, then lets go
+    ///   input NAME TEXT     sets an input's value (a slider's, a popup list's)
     ///   gui LABEL           presses the GUI button of that label (opening the debug menu if needed)
     ///   wait SECONDS        runs frames for that much game time
+    ///   pause SECONDS       the game goes to the background for that long (the device clock moves on)
+    ///   key NAME            presses a key (a KeyCode name, e.g. escape)
     ///   quit                ends the game
     /// Options: --data DIR (persistent data), --speed N (frames run N times faster than real time).
     /// HTTP goes through the usual proxy setting (http_proxy).
@@ -56,6 +60,12 @@ namespace Host
                     case "click" when parts.Length >= 2:
                         Click(parts[1]);
                         break;
+                    case "drag" when parts.Length >= 3:
+                        Drag(parts[1], parts[2]);
+                        break;
+                    case "press" when parts.Length >= 3:
+                        Press(parts[1], float.Parse(parts[2], CultureInfo.InvariantCulture));
+                        break;
                     case "input" when parts.Length >= 2:
                         Input(parts[1], parts.Length > 2 ? parts[2] : "");
                         break;
@@ -64,6 +74,16 @@ namespace Host
                         break;
                     case "wait" when parts.Length >= 2:
                         RunFor(float.Parse(parts[1], CultureInfo.InvariantCulture));
+                        break;
+                    case "pause" when parts.Length >= 2:
+                        Engine.SendApplicationMessage("OnApplicationPause", true);
+                        TimeUtil.clockOffset += (long)(double.Parse(parts[1], CultureInfo.InvariantCulture) * 1000);
+                        Engine.SendApplicationMessage("OnApplicationPause", false);
+                        RunFor(Engine.FrameTime);
+                        break;
+                    case "key" when parts.Length >= 2:
+                        UnityEngine.Input.PressKey(Enum.Parse<KeyCode>(parts[1], true));
+                        RunFor(Engine.FrameTime);
                         break;
                     case "quit":
                         Application.Quit();
@@ -111,8 +131,14 @@ namespace Host
             var sb = new StringBuilder(new string(' ', depth * 2)).Append(t.name);
             UIInput input = Existing<UIInput>(t);
             UILabel label = Existing<UILabel>(t);
+            UIProgressBar slider = Existing<UIProgressBar>(t);
+            UIPopupList popup = Existing<UIPopupList>(t);
             if (input != null)
                 sb.Append(" [input: ").Append(input.value).Append(']');
+            else if (slider != null)
+                sb.Append(" [value: ").Append(slider.value.ToString(CultureInfo.InvariantCulture)).Append(']');
+            else if (popup != null)
+                sb.Append(" [value: ").Append(popup.value).Append(']');
             else if (label != null && !string.IsNullOrEmpty(label.text))
                 sb.Append(" [").Append(label.text.Replace("\n", "\\n")).Append(']');
             Console.WriteLine(sb);
@@ -151,6 +177,45 @@ namespace Host
                 found = t.gameObject;
             for (int i = 0; i < t.childCount; i++)
                 Search(t.GetChild(i), parts, ref found);
+        }
+
+        /// <summary>
+        /// Drags FROM onto TO as a touch would, through UICamera.Notify: OnPress and OnDragStart on
+        /// FROM, OnDrag by the move that brings it onto TO, OnDragOver on TO; then the release:
+        /// OnDragOut on TO, OnDragEnd and OnPress(false) on FROM, OnDrop on TO.
+        /// </summary>
+        private static void Drag(string from, string to)
+        {
+            GameObject a = Find(from), b = Find(to);
+            if (a == null || b == null)
+                return;
+            Transform parent = a.transform.parent;
+            Vector3 target = parent == null ? b.transform.position : parent.InverseTransformPoint(b.transform.position);
+            Vector2 delta = target - a.transform.localPosition;
+            UICamera.Notify(a, "OnPress", true);
+            RunFor(Engine.FrameTime);
+            UICamera.Notify(a, "OnDragStart", null);
+            UICamera.Notify(a, "OnDrag", delta);
+            RunFor(Engine.FrameTime);
+            UICamera.Notify(b, "OnDragOver", a);
+            RunFor(Engine.FrameTime);
+            UICamera.Notify(b, "OnDragOut", a);
+            UICamera.Notify(a, "OnDragEnd", null);
+            UICamera.Notify(a, "OnPress", false);
+            UICamera.Notify(b, "OnDrop", a);
+            RunFor(Engine.FrameTime);
+        }
+
+        /// <summary>Holds a touch on the node for that much game time, then lets go.</summary>
+        private static void Press(string name, float seconds)
+        {
+            GameObject go = Find(name);
+            if (go == null)
+                return;
+            UICamera.Notify(go, "OnPress", true);
+            RunFor(seconds);
+            UICamera.Notify(go, "OnPress", false);
+            RunFor(Engine.FrameTime);
         }
 
         private static void Click(string name)
@@ -207,12 +272,19 @@ namespace Host
         {
             GameObject go = Find(name);
             UIInput input = go == null ? null : Existing<UIInput>(go.transform);
-            if (input == null)
+            UIProgressBar slider = go == null ? null : Existing<UIProgressBar>(go.transform);
+            UIPopupList popup = go == null ? null : Existing<UIPopupList>(go.transform);
+            if (input != null)
+                input.value = text;
+            else if (slider != null)
+                slider.value = float.Parse(text, CultureInfo.InvariantCulture);
+            else if (popup != null)
+                popup.value = text;
+            else
             {
                 Console.WriteLine("no input " + name);
                 return;
             }
-            input.value = text;
             RunFor(Engine.FrameTime);
         }
     }

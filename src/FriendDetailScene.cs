@@ -137,7 +137,7 @@ public class FriendDetailScene : SceneBase
         {
             pointspos[i] = GameConfig.FriendPlotChat((int)fItem.type, i + 1).unlockLiking;
         }
-        inst.Instantiate(fItem.GetPlotCount(), out newpoints);
+        inst.Instantiate(fItem.GetPlotCount(), ref newpoints);
         float range = trans.ExChild("likability").ExChild("progress_bar").ExChild("bg").ExComponet<UISprite>().localSize.x;
         for (int i = 0, length = fItem.GetPlotCount(); i < length; i++)
         {
@@ -169,7 +169,7 @@ public class FriendDetailScene : SceneBase
             GameObject.DestroyImmediate(gTrans.GetChild(1).gameObject);
         }
         var trans2 = new List<Transform>();
-        inst2.Instantiate(fItem.GetPlotCount(), out trans2);
+        inst2.Instantiate(fItem.GetPlotCount(), ref trans2);
         for (int i = 0; i < trans2.Count; i++)
         {
             // Param0 is the 1-based plot number that OnClick__p_plot parses.

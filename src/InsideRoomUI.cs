@@ -5,8 +5,8 @@ using XLua;
 /// <summary>
 /// 里屋界面
 /// The inner room of the house, where the role keeps what it has collected: doors to the postcard
-/// album (PhotoScene), the sound collection (SoundScene), the specialty record (RecordScene) and
-/// the plant pokedex (PokedexScene).
+/// album (PhotoScene), the sound collection (SoundScene), the specialty record (RecordScene),
+/// the plant pokedex (PokedexScene) and the diary album (DiaryScene).
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]
@@ -46,6 +46,12 @@ public class InsideRoomUI : PopUIBase
     IEnumerator OnClick_pokedex_btn(Hashtable param)
     {
         GoTo(SceneType.PokedexScene);
+        yield break;
+    }
+
+    IEnumerator OnClick_diary_btn(Hashtable param)
+    {
+        GoTo(SceneType.DiaryScene);
         yield break;
     }
 

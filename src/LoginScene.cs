@@ -7,6 +7,7 @@ public class LoginScene : SceneBase
 {
     UIInput              m_loginAcc;
     UIInput              m_loginPsw;
+    UIInput              m_loginNewPsw;
     bool                 m_clause = true;
 
     public override void Init()
@@ -18,6 +19,7 @@ public class LoginScene : SceneBase
 
         m_loginAcc = GetNode("normal_login").GetChild("account").GetComponetInChild<UIInput>();
         m_loginPsw = GetNode("normal_login").GetChild("password").GetComponetInChild<UIInput>();
+        m_loginNewPsw = GetNode("normal_login").GetChild("npassword").GetComponetInChild<UIInput>();
 
         // These handlers subscribe to static events on LoginModel, so each one must be removed in
         // UnInit. Otherwise the model keeps calling into this scene after it is torn down.
@@ -352,6 +354,30 @@ public class LoginScene : SceneBase
         if(!CheckPassword(psw)) yield break;
 
         LoginModel.RegisterAccount(acc, psw);
+    }
+
+    /// <summary>
+    /// Changes the password of the account typed in: the old one is in password, the new one in
+    /// normal_login/npassword. OnResetPassword shows the server's answer.
+    /// </summary>
+    IEnumerator  OnClick_reset_password_btn(Hashtable param)
+    {
+        GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click", true, false);
+
+        string acc = m_loginAcc.value;
+        if(!CheckAccount(acc)) yield break;
+
+        string psw = m_loginPsw.value;
+        string npsw = m_loginNewPsw.value;
+        if(!CheckPassword(psw) || !CheckPassword(npsw)) yield break;
+
+        string err = LoginModel.RequestGateSvr();
+        if(!string.IsNullOrEmpty(err))
+        {
+            MessageBoxHelper.HandleLog(err);
+            yield break;
+        }
+        LoginModel.ResetPassword(acc, psw, npsw);
     }
 
     IEnumerator  OnClick_confirm_btn(Hashtable param)

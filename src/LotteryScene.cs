@@ -18,9 +18,6 @@ public class LotteryScene : SceneBase
     public override void Init()
 	{
 		base.Init();
-		// The prefab sets the detail node; a scene made without it finds the node by name.
-		if (m_lottertDetail == null)
-			m_lottertDetail = transform.ExChild("lottery_detail");
 
 		// Subscribed here and removed in UnInit, not in Open/Close, so shaking still triggers a
 		// draw while the scene is closed but initialised.

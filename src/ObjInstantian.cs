@@ -31,8 +31,8 @@ public class ObjInstantian
 	public void Init(Transform parent,Transform item = null)
 	{
 		// A parent with no children leaves earlier state unchanged, and a later Instantiate fails
-		// without a template.
-		if(parent.childCount <= 0)
+		// without a template. A blank placeholder parent (no prefab) makes its template "item" on Find.
+		if(parent.childCount <= 0 && parent.Find("item") == null)
 		{
 			return;
 		}

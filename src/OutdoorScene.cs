@@ -1602,6 +1602,7 @@ public class OutdoorScene : SceneBase
     private IEnumerator OnClick_lottery_btn(Hashtable param)
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click");
+        this.LotteryBtn();
         Debug.Log("Event : OnClick_lottery_btn");
         yield break;
     }

@@ -26,17 +26,13 @@ public class PrizeDetailUI : PopUIBase
     public override void Init()
     {
         base.Init();
-        // The prefab sets these references; a window made without them finds its nodes by name,
-        // with a tab button for each LotteryType and the grid's item.
-        if (m_tabBtnGroup == null)
+        // A window made without its prefab has no tab buttons and no list item: it gets a button
+        // for each LotteryType and the grid's item.
+        if (m_tabBtnGroup.transform.childCount == 0)
         {
-            m_gragMoveRoot = transform.ExChild("drag_move_root");
-            m_grid = m_gragMoveRoot.ExChild("grid").ExAddMisCom<UIGrid>();
-            m_grid.transform.ExChild("item");
-            m_popDes = transform.ExChild("pop_des");
-            m_tabBtnGroup = transform.ExChild("tab_btn_group").ExAddMisCom<TabBtnGroup>();
             for (int i = (int)LotteryType.ShagnShang; i <= (int)LotteryType.ZhongPing; i++)
                 m_tabBtnGroup.transform.ExChild(i.ToString());
+            m_grid.transform.ExChild("item");
         }
         for (int i = 0, cnt = m_tabBtnGroup.transform.childCount; i < cnt; i++)
         {

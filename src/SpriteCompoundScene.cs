@@ -46,6 +46,8 @@ public class SpriteCompoundScene : SceneBase
         ParserNeedTrans(names);
 
         m_spRoot = (Transform)GetNode("sprite_compound_root");
+        // The sprites' area (an AreaObj the scene's prefab holds) that they stand and walk in.
+        GetNode("house_up_area2").GetComponet<AreaObj>().areaType = SpriteAreaType.BigCenter;
         m_drag = GetNode("drag_panel").GetComponet<DragMono>();
 
         m_surpriseNode = GetNode("surprise_egg");
@@ -91,6 +93,9 @@ public class SpriteCompoundScene : SceneBase
     public override void Open()
     {
         base.Open();
+        // The house's HUD panels: the sprite package and the menu.
+        Singleton<CMUIManager>.Instance.Find<SpritePackageUICM>();
+        Singleton<CMUIManager>.Instance.Find<SpriteMenuUICM>();
 
         Refresh();
         HideSpTakeBack();

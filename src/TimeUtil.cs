@@ -13,11 +13,17 @@ public class TimeUtil
     static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
     /// <summary>
+    /// How far the device clock runs ahead of real time, in milliseconds (the host's pause command
+    /// moves it on by the time the game spends in the background).
+    /// </summary>
+    public static long clockOffset;
+
+    /// <summary>
     /// The device clock now, in milliseconds.
     /// </summary>
     public static long GetLocalCurrentTimeStamp()
     {
-        return (long)(DateTime.UtcNow - Epoch).TotalMilliseconds;
+        return (long)(DateTime.UtcNow - Epoch).TotalMilliseconds + clockOffset;
     }
 
     /// <summary>

@@ -18,12 +18,6 @@ public class VipUICM : CommonUIBase {
    public override void Init()
    {
       base.Init();
-      // The prefab sets the three buttons; a panel made without them finds them by name.
-      if (vip_btn == null) {
-         vip_btn = transform.ExChild("vip_btn");
-         auto_harv_btn = transform.ExChild("auto_harv_btn");
-         lottery_btn = transform.ExChild("lottery_btn");
-      }
    }
 
    public override void UnInit()

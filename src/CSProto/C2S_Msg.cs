@@ -115,5 +115,6 @@ namespace CSProto {
     GetMapTravelNote_Req = 10097, // 获取剩余的次数
     FinishMapTravel_Req = 10098, // 完成地图探险
     AnswerOptionEvent_Req = 10099, // 回答点击事件
+    UpgradSpriteScene_Req = 10100, // 升级精灵小屋
   }
 }

@@ -92,13 +92,16 @@ namespace GameServer
                     s.Send(message);
         }
 
-        /// <summary>Closes every client connection, as a server going away would.</summary>
+        /// <summary>Breaks every client connection (a reset), as a server going away would.</summary>
         public void DropClients()
         {
             lock (m_sessions)
             {
                 foreach (Session s in m_sessions)
+                {
+                    s.client.Client.LingerState = new LingerOption(true, 0);
                     s.client.Close();
+                }
                 m_sessions.Clear();
             }
         }
@@ -375,7 +378,7 @@ namespace GameServer
             return reply;
         }
 
-        /// <summary>What a plain server must keep: the accounts it registered and the roles it created.</summary>
+        /// <summary>What a plain server must keep: the accounts it registered (and their password changes) and the roles it created.</summary>
         private void Accounts(Session session, object request, object reply)
         {
             lock (m_accounts)
@@ -397,6 +400,15 @@ namespace GameServer
                     ret.bSucc = ok;
                     ret.ErrorMsg = ok ? "" : "wrong account or password";
                     ret.RoleID = ok && m_roles.ContainsKey(login.Account) ? RoleId(login.Account) : -1; // -1: no role yet
+                }
+                else if (request is C2S_Msg_ChangePsd_Req change)
+                {
+                    string password;
+                    bool ok = change.Account != null && m_accounts.TryGetValue(change.Account, out password) && password == change.Password;
+                    if (ok)
+                        m_accounts[change.Account] = change.NewPassWord;
+                    SetField(reply, "bSucc", ok);
+                    SetField(reply, "ErrorMsg", ok ? "" : "wrong account or password");
                 }
                 else if (request is C2S_Msg_CreateNewRole_Req create && session.account != null)
                 {

@@ -1,6 +1,7 @@
 // Stand-in for NGUI: the input controls the game uses (UIProgressBar, UISlider, UIInput,
 // UIPopupList, UIDragDropItem) and UICamera, whose Notify delivers an event to a GameObject as a
-// touch on it would (the host's clicks come through it). Controls keep the values set on them.
+// touch on it would (the host's clicks come through it). Controls keep the values set on them, and
+// run their onChange list (EventDelegate) when a value changes.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -8,10 +9,26 @@ public class UIProgressBar : MonoBehaviour
 {
     private float m_value = 1f;
 
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+
     public float value
     {
         get { return m_value; }
-        set { m_value = Mathf.Clamp01(value); }
+        set
+        {
+            float v = Mathf.Clamp01(value);
+            if (v == m_value)
+                return;
+            m_value = v;
+            EventDelegate.Execute(onChange);
+        }
+    }
+
+    internal override object CloneForInstantiate()
+    {
+        var copy = (UIProgressBar)base.CloneForInstantiate();
+        copy.onChange = new List<EventDelegate>(onChange);
+        return copy;
     }
 }
 
@@ -25,22 +42,52 @@ public class UIInput : MonoBehaviour
 
     public string defaultText = "";
 
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+
     public string value
     {
         get { return m_value; }
-        set { m_value = value ?? ""; }
+        set
+        {
+            string v = value ?? "";
+            if (v == m_value)
+                return;
+            m_value = v;
+            EventDelegate.Execute(onChange);
+        }
+    }
+
+    internal override object CloneForInstantiate()
+    {
+        var copy = (UIInput)base.CloneForInstantiate();
+        copy.onChange = new List<EventDelegate>(onChange);
+        return copy;
     }
 }
 
 public class UIPopupList : MonoBehaviour
 {
     public List<string> items = new List<string>();
-    public string value;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    private string m_value;
+
+    public string value
+    {
+        get { return m_value; }
+        set
+        {
+            if (value == m_value)
+                return;
+            m_value = value;
+            EventDelegate.Execute(onChange);
+        }
+    }
 
     internal override object CloneForInstantiate()
     {
         var copy = (UIPopupList)base.CloneForInstantiate();
         copy.items = new List<string>(items);
+        copy.onChange = new List<EventDelegate>(onChange);
         return copy;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the SMSSDK Unity plugin (namespace cn.SMSSDK.Unity): phone-number verification by
 // text code. Plain: no text is sent; each call reports to the handler on the next frame, and the
-// phone-code page reports the number as verified.
+// phone-code page (a page under the UI root) reports the number typed there as verified.
 using System;
 using UnityEngine;
 
@@ -73,13 +73,45 @@ namespace cn.SMSSDK.Unity
         }
 
         /// <summary>
-        /// Stands for the SDK's own phone-code page: the entered number is verified and VerifyCode
+        /// Stands for the SDK's own phone-code page: a page "SMSSDKRegisterPage" under the UI root
+        /// with the inputs phone_input and country_input (holding phone and country) and
+        /// submit_btn. Submitting verifies the number typed there: the page closes and VerifyCode
         /// completes with {"phone":..,"country":..}.
         /// </summary>
         public void showRegisterPage(CodeType type, string tempCode)
         {
-            string json = "{\"phone\":\"" + Escape(phone) + "\",\"country\":\"" + Escape(country) + "\"}";
-            Report(ActionType.VerifyCode, json);
+            UIRoot root = FindObjectOfType<UIRoot>();
+            var page = new GameObject("SMSSDKRegisterPage");
+            if (root != null)
+                page.transform.SetParent(root.transform, false);
+            var phoneInput = new GameObject("phone_input").AddComponent<UIInput>();
+            phoneInput.transform.SetParent(page.transform, false);
+            phoneInput.value = phone;
+            var countryInput = new GameObject("country_input").AddComponent<UIInput>();
+            countryInput.transform.SetParent(page.transform, false);
+            countryInput.value = country;
+            var submit = new GameObject("submit_btn").AddComponent<RegisterPageSubmit>();
+            submit.transform.SetParent(page.transform, false);
+            submit.onClick = () =>
+            {
+                phone = phoneInput.value;
+                country = countryInput.value;
+                Destroy(page);
+                string json = "{\"phone\":\"" + Escape(phone) + "\",\"country\":\"" + Escape(country) + "\"}";
+                Report(ActionType.VerifyCode, json);
+            };
+        }
+
+        /// <summary>The register page's submit button (a touch reaches it as OnClick).</summary>
+        private class RegisterPageSubmit : MonoBehaviour
+        {
+            public Action onClick;
+
+            private void OnClick()
+            {
+                if (onClick != null)
+                    onClick();
+            }
         }
 
         /// <summary>Reports the SDK version through GetVersion.</summary>

@@ -105,8 +105,23 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == s_tapFrame; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }
+
+        private static KeyCode s_pressedKey;
+        private static int s_pressedFrame = -1;
+
+        /// <summary>True during the frame in which the key went down (see PressKey).</summary>
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return key == s_pressedKey && s_pressedFrame == Time.frameCount;
+        }
+
+        /// <summary>Stand-in: a key press (a host's key), seen as the key going down during the next frame.</summary>
+        public static void PressKey(KeyCode key)
+        {
+            s_pressedKey = key;
+            s_pressedFrame = Time.frameCount + 1;
+        }
     }
 
     public static class Handheld

@@ -178,19 +178,69 @@ namespace UnityEngine
             m_pixels[y * width + x] = color;
         }
 
-        /// <summary>The raw pixels, four bytes each; no image encoder here.</summary>
+        /// <summary>
+        /// A PNG file of the pixels (RGBA, 8 bits each); nothing is drawn here, so a texture that
+        /// ReadPixels filled is a blank picture.
+        /// </summary>
         public byte[] EncodeToPNG()
         {
-            var bytes = new byte[m_pixels.Length * 4];
-            for (int i = 0; i < m_pixels.Length; i++)
+            int w = Math.Max(0, width), h = Math.Max(0, height);
+            var raw = new System.IO.MemoryStream();
+            using (var z = new System.IO.Compression.ZLibStream(raw, System.IO.Compression.CompressionLevel.Fastest, true))
             {
-                Color32 c = m_pixels[i];
-                bytes[i * 4] = c.r;
-                bytes[i * 4 + 1] = c.g;
-                bytes[i * 4 + 2] = c.b;
-                bytes[i * 4 + 3] = c.a;
+                var row = new byte[1 + w * 4];
+                for (int y = h - 1; y >= 0; y--)
+                {
+                    for (int x = 0; x < w; x++)
+                    {
+                        Color32 c = m_pixels[y * w + x];
+                        row[1 + x * 4] = c.r;
+                        row[2 + x * 4] = c.g;
+                        row[3 + x * 4] = c.b;
+                        row[4 + x * 4] = c.a;
+                    }
+                    z.Write(row, 0, row.Length);
+                }
             }
-            return bytes;
+            var png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+            var ihdr = new byte[13];
+            PutInt(ihdr, 0, w);
+            PutInt(ihdr, 4, h);
+            ihdr[8] = 8;
+            ihdr[9] = 6;
+            PngChunk(png, "IHDR", ihdr);
+            PngChunk(png, "IDAT", raw.ToArray());
+            PngChunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        private static void PutInt(byte[] b, int at, int v)
+        {
+            b[at] = (byte)(v >> 24);
+            b[at + 1] = (byte)(v >> 16);
+            b[at + 2] = (byte)(v >> 8);
+            b[at + 3] = (byte)v;
+        }
+
+        private static void PngChunk(System.IO.Stream s, string type, byte[] data)
+        {
+            var head = new byte[8];
+            PutInt(head, 0, data.Length);
+            for (int i = 0; i < 4; i++)
+                head[4 + i] = (byte)type[i];
+            s.Write(head, 0, 8);
+            s.Write(data, 0, data.Length);
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < 8 + data.Length; i++)
+            {
+                crc ^= i < 8 ? head[i] : data[i - 8];
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+            }
+            var tail = new byte[4];
+            PutInt(tail, 0, (int)~crc);
+            s.Write(tail, 0, 4);
         }
 
         public byte[] EncodeToJPG()
