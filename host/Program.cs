@@ -21,6 +21,7 @@ namespace Host
     ///   wait SECONDS        runs frames for that much game time
     ///   pause SECONDS       the game goes to the background for that long (the device clock moves on)
     ///   key NAME            presses a key (a KeyCode name, e.g. escape)
+    ///   shake               shakes the device (its acceleration jumps six times, a frame each)
     ///   quit                ends the game
     /// Options: --data DIR (persistent data), --speed N (frames run N times faster than real time).
     /// HTTP goes through the usual proxy setting (http_proxy).
@@ -80,6 +81,9 @@ namespace Host
                         TimeUtil.clockOffset += (long)(double.Parse(parts[1], CultureInfo.InvariantCulture) * 1000);
                         Engine.SendApplicationMessage("OnApplicationPause", false);
                         RunFor(Engine.FrameTime);
+                        break;
+                    case "shake":
+                        Shake();
                         break;
                     case "key" when parts.Length >= 2:
                         UnityEngine.Input.PressKey(Enum.Parse<KeyCode>(parts[1], true));
@@ -207,6 +211,15 @@ namespace Host
         }
 
         /// <summary>Holds a touch on the node for that much game time, then lets go.</summary>
+        private static void Shake()
+        {
+            for (int i = 0; i < 12; i++)
+            {
+                UnityEngine.Input.acceleration = i % 2 == 0 ? new Vector3(0f, 0f, 2f) : Vector3.zero;
+                RunFor(Engine.FrameTime);
+            }
+        }
+
         private static void Press(string name, float seconds)
         {
             GameObject go = Find(name);

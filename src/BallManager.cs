@@ -5,7 +5,8 @@ using XLua;
 /// <summary>
 /// 球管理: the balls of one round, on ball_root. SetRandLv picks the round's balls from the level
 /// reached (blastBallData.randLv); they come on screen a few at a time (BlastBallBase
-/// ScreenBallMaxCountBase) until RandBallCountBase + randLv have come. A ball shot down splits into
+/// ScreenBallMaxCountBase) until RandBallCountBase + randLv have come, each of a random level from
+/// 2 up (the Ball table) and needing more the further the player has got. A ball shot down splits into
 /// two of the level below, worth ExploreAdValue of its first score; a level 1 ball just goes. Each
 /// landing adds LandAdRateBase of a ball's first score to what it still needs. The round is passed
 /// when no ball is left to come or to shoot.
@@ -88,8 +89,9 @@ public class BallManager : MonoBehaviour
     /// </summary>
     private void ComeBall()
     {
+        // Balls come in the upper levels; level 1 balls are only the pieces of a split.
         int maxLv = GameConfig.Ball_Num(1);
-        int lv = RandomUtil.RandomIntClo(1, maxLv);
+        int lv = RandomUtil.RandomIntClo(Mathf.Min(2, maxLv), maxLv);
         int score = RandomUtil.RandomIntClo(5, 10) * lv * (Singleton<PlayerData>.Instance.blastBallData.randLv + 1);
         var screenSize = AppSettingModel.NGUIRealSize;
         float side = RandomUtil.RandomInt(0, 2) == 0 ? -1f : 1f;

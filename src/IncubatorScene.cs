@@ -127,6 +127,7 @@ public class IncubatorScene : SceneBase
 
     public override void Open()
     {
+        base.Open();
         // The return target is remembered only when not arriving from SpriteScene. Coming back
         // from the sprite screen therefore still closes to the scene that opened the incubator.
         // The field is static, so it survives reopening the scene.
@@ -1302,6 +1303,9 @@ public class IncubatorScene : SceneBase
 
     void SetItemValueDync_incubator_drag_panel_dync(Transform trans, int index)
     {
+        // A page holds the incubator (tab 0) and its lock (tab 1), the tabs RefreshEgg switches.
+        trans.ExChild("egg_root");
+        trans.ExChild("lock_egg_root");
     }
 
     void RefReshHammer()

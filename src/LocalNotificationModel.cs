@@ -54,8 +54,6 @@ public class LocalNotificationModel
     {
         long unix = TimeUtil.Day2Ms(3); //3天之后
         int id = 1;
-        // The config arguments here are (1, id), while FullOfMoney uses (id, 1); both resolve to
-        // row 1 when id is 1.
         int messgeId = GameConfig.LocalNotifications(1, id).message;
 
         int idTips = LocalNotification.SendNotification(id, //id
@@ -86,7 +84,7 @@ public class LocalNotificationModel
             long unix = TimeUtil.Min2Ms(minute); //（30-n）个刷新间隔的分钟后发送消息
 
             int id = 2;
-            int messgeId = GameConfig.LocalNotifications(id, 1).message;
+            int messgeId = GameConfig.LocalNotifications(1, id).message;
             int idTips = LocalNotification.SendNotification(id, //id
                         unix, //登录时间
                         LanguageModel.GetLabel(356), //标题 

@@ -28,6 +28,8 @@ public class LotteryScene : SceneBase
 	public override void Open()
 	{
         base.Open();
+        // The ticket bar: the tickets that draws cost, and paying for more.
+        Singleton<CMUIManager>.Instance.Find<TicketUICM>();
         Refresh();
     }
 

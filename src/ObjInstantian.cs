@@ -31,8 +31,8 @@ public class ObjInstantian
 	public void Init(Transform parent,Transform item = null)
 	{
 		// A parent with no children leaves earlier state unchanged, and a later Instantiate fails
-		// without a template. A blank placeholder parent (no prefab) makes its template "item" on Find.
-		if(parent.childCount <= 0 && parent.Find("item") == null)
+		// without a template. A blank placeholder parent (no prefab) makes its template on Find.
+		if(parent.childCount <= 0 && parent.Find(BlankItemName(parent)) == null)
 		{
 			return;
 		}
@@ -51,6 +51,27 @@ public class ObjInstantian
 		m_tempObj = m_itemList[0].gameObject;
 	}
         
+    /// <summary>
+    /// The name of the item a list of a blank prefab lacks: as the list-item click handler of the
+    /// window or scene it is in names it (OnClick__p_plot gives "plot"), else "item".
+    /// </summary>
+    static string BlankItemName(Transform parent)
+    {
+        UIBase owner = parent.GetComponentInParent<UIBase>();
+        if (owner != null)
+        {
+            foreach (System.Reflection.MethodInfo m in owner.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (m.Name.StartsWith("OnClick_") && m.Name.Contains(OnEventHandle.PARAM_TAG))
+                {
+                    string[] parts = m.Name.Split(new[] { OnEventHandle.PARAM_TAG }, StringSplitOptions.None);
+                    return parts[parts.Length - 1];
+                }
+            }
+        }
+        return "item";
+    }
+
     //清楚所有子节点
     public void Clear()
     {

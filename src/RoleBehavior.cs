@@ -11,7 +11,9 @@ public class RoleBehavior:MonoBehaviour
     public float sayWordTime = 3f;
     public int wordLength = 300;
 
-    private void Start()
+    // Awake, so that a reaction asked for as soon as the behaviour is on the node is not hidden
+    // again a frame later.
+    private void Awake()
     {
         transform.ExChild("touch").ExSetActive(false);
         transform.ExChild("expression").ExSetActive(false);

@@ -77,6 +77,12 @@ public class SettingUI :  PopUIBase
         yield return null;
     }
 
+    IEnumerator OnClick_close_btn(Hashtable param)
+    {
+        Close();
+        yield break;
+    }
+
     /// <summary>
     /// 兑换码根节点点击事件
     /// </summary>

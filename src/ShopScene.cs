@@ -13,7 +13,7 @@ using XLua;
 public class ShopScene : SceneBase
 {
     /// <summary>Goods shown on one page.</summary>
-    public const int PAGE_COUNT = 6;
+    public const int PAGE_COUNT = 4;
 
     private ShopKind m_kind = ShopKind.Food;
     private int m_page;

@@ -208,6 +208,8 @@ public class SpriteCompoundModel
             Proto_SpriteItem item = ret.spItem;
             SpriteCompoundItem sCompoundItem = item.ToSpriteCompoundItem();
             Singleton<PlayerData>.Instance.spriteCompound.spList.Add(sCompoundItem);
+            // The kind's level counts follow: two of the level below become one of this level.
+            Compound(item.Gid, item.Lv - 1);
         }
 
         // The event only fires when the reply carries a result sprite, so a failed merge without

@@ -97,14 +97,18 @@ public class SpriteControl : MonoBehaviour
             MsgManager.BroadCast(MsgDef.LongPressSprite, Param());
         }
 
+        bool free = !m_pressed && !m_dragging;
+        // A hungry sprite leaves off idling or walking as soon as a flower lies in the house.
+        if (free && (fsm.IsState(SpriteAct.Idle) || fsm.IsState(SpriteAct.Walk)) && EatFlower())
+        {
+            return;
+        }
+
         if (fsm.IsState(SpriteAct.Idle))
         {
-            if (!m_pressed && !m_dragging && m_stateTime >= m_idleTime)
+            if (free && m_stateTime >= m_idleTime)
             {
-                if (!EatFlower())
-                {
-                    Walk();
-                }
+                Walk();
             }
         }
         else if (fsm.IsState(SpriteAct.Walk))

@@ -30,11 +30,12 @@ public class TransObjPool
 
     /// <summary>
     /// The first child is the template. It is hidden and moved to 10000 on each axis. With no
-    /// children m_temp stays null and Get later passes null to Instantiate.
+    /// children m_temp stays null and Get later passes null to Instantiate; a blank placeholder
+    /// parent (no prefab) makes its template "item" on Find.
     /// </summary>
     public void Init(Transform parent)
     {
-        if (parent.childCount <= 0)
+        if (parent.childCount <= 0 && parent.Find("item") == null)
         {
             return;
         }

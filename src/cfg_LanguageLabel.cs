@@ -230,4 +230,8 @@ public class cfg_LanguageLabel
     public readonly string lb_1600312;
     public readonly string lb_1600401;
     public readonly string lb_1600402;
+    public readonly string lb_1600501;
+    public readonly string lb_356;
+    public readonly string lb_357;
+    public readonly string lb_358;
 }

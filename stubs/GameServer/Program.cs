@@ -2,7 +2,8 @@
 // stopped. Settings: --http PORT (web gate), --tcp PORT (game server),
 // --heartbeat SECONDS (0: none), --replies FILE (default: the GAMESERVER_REPLIES environment
 // variable): a JSON object that names, by request type, fields to set in its reply, e.g.
-// {"C2S_Msg_GetSpriteSceneBaseInfo_Req": {"SpriteTrainerLv": 1, "SpList": [{"UID": 1, "Gid": 800001, "Lv": 1}]}}.
+// {"C2S_Msg_GetSpriteSceneBaseInfo_Req": {"SpriteTrainerLv": 1, "SpList": [{"UID": 1, "Gid": 800001, "Lv": 1}]}};
+// an array of such objects answers successive requests of that type, the last one repeating.
 using System;
 using System.IO;
 using System.Reflection;
@@ -46,16 +47,26 @@ namespace GameServer
 
         private static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true, PropertyNameCaseInsensitive = true };
 
-        /// <summary>Each request type named in the JSON gets its reply's named fields set to the values given.</summary>
+        /// <summary>
+        /// Each request type named in the JSON gets its reply's named fields set to the values given;
+        /// an array of such objects gives one to each reply in turn, the last one repeating.
+        /// </summary>
         private static void LoadReplies(StandInServer server, string json)
         {
             using (JsonDocument doc = JsonDocument.Parse(json))
             {
                 foreach (JsonProperty request in doc.RootElement.EnumerateObject())
                 {
-                    string fields = request.Value.GetRawText();
+                    var turns = new System.Collections.Generic.List<string>();
+                    if (request.Value.ValueKind == JsonValueKind.Array)
+                        foreach (JsonElement e in request.Value.EnumerateArray())
+                            turns.Add(e.GetRawText());
+                    else
+                        turns.Add(request.Value.GetRawText());
+                    int turn = 0;
                     server.Replies[request.Name] = (req, reply) =>
                     {
+                        string fields = turns[Math.Min(turn++, turns.Count - 1)];
                         using (JsonDocument values = JsonDocument.Parse(fields))
                         {
                             foreach (JsonProperty f in values.RootElement.EnumerateObject())

@@ -1,8 +1,10 @@
 // Stand-in for the game's server, on 127.0.0.1. It has no game rules.
 // - The web gate (HTTP, reached through the client's proxy setting): Common/GetVaildServer answers
-//   127.0.0.1 and the TCP port; Version/GetNotice, Version/GetVersionInfo, Version/HotFixUpdateInfo
+//   127.0.0.1 and the TCP port; Version/GetNotice, Version/GetVersionInfo (no update needed unless
+//   UpdateApk names a file it serves), Version/HotFixUpdateInfo
 //   (with a ResUpdateInfo.json that lists no bundle), the sign-in paths (Visitors/Login, QQ/Login,
-//   WeChat/Login, SMS/Login: an account made from what they are given) and IOS/VerifyOrder.
+//   WeChat/Login, SMS/Login: an account made from what they are given) and IOS/VerifyOrder; and the
+//   time services (game/time, api/time, cgi-bin/cgi_svrtime) with its clock.
 // - The game server (TCP frames: 2-byte body length, 2-byte command, protobuf body, as the client's
 //   NetPackage writes them): each C2S_Msg_X_Req is decoded with the project's message classes and
 //   answered with S2C_Msg_X_Ret, filled from the request's same-named fields and marked successful.
@@ -54,6 +56,18 @@ namespace GameServer
 
         /// <summary>Files served under /Res/ (name to bytes), besides ResUpdateInfo.json.</summary>
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+        /// <summary>
+        /// The name of a file in Files that Version/GetVersionInfo offers as a needed app update (at
+        /// its /Res/ address, with its MD5); null by default: no update is needed.
+        /// </summary>
+        public string UpdateApk;
+
+        /// <summary>
+        /// The clock of the time services the client asks (game/time: milliseconds since 1970;
+        /// api/time and cgi-bin/cgi_svrtime: local date and time as text); now by default.
+        /// </summary>
+        public Func<DateTime> Now = () => DateTime.Now;
 
         /// <summary>The list of bundles that ResUpdateInfo.json names; none by default.</summary>
         public string ResUpdateInfo = "{\"timestamp\":0,\"platform\":\"Android\",\"version\":\"1\",\"lastWriteTime\":\"\",\"absInfo\":[]}";
@@ -251,7 +265,11 @@ namespace GameServer
                 case "Version/GetNotice":
                     return Json(new Dictionary<string, object> { { "Notice", Notice } });
                 case "Version/GetVersionInfo":
-                    return Json(new Dictionary<string, object> { { "bNeedUpdate", false }, { "UpdateUrl", "" }, { "ApkMd5", "" }, { "bLink2Store", false } });
+                    byte[] apk = null;
+                    if (UpdateApk != null)
+                        Files.TryGetValue(UpdateApk, out apk);
+                    return Json(new Dictionary<string, object> { { "bNeedUpdate", apk != null }, { "UpdateUrl", apk != null ? "http://gate.pelsalia.example/Res/" + UpdateApk : "" },
+                        { "ApkMd5", apk != null ? Convert.ToHexString(MD5.HashData(apk)).ToLowerInvariant() : "" }, { "bLink2Store", false } });
                 case "Version/HotFixUpdateInfo":
                     return Json(new Dictionary<string, object> { { "ResInfoMd5", Md5(ResUpdateInfo) }, { "ResUrl", "http://gate.pelsalia.example/Res/" } });
                 case "Res/ResUpdateInfo.json":
@@ -264,6 +282,11 @@ namespace GameServer
                     return SignIn("wx_", Field(body, "OpenId"));
                 case "SMS/Login":
                     return SignIn("sms_", Field(body, "Phone"));
+                case "game/time":
+                    return Encoding.UTF8.GetBytes(new DateTimeOffset(Now()).ToUnixTimeMilliseconds().ToString());
+                case "api/time":
+                case "cgi-bin/cgi_svrtime":
+                    return Encoding.UTF8.GetBytes(Now().ToString("yyyy-MM-dd HH:mm:ss"));
                 case "IOS/VerifyOrder":
                     return Encoding.UTF8.GetBytes(string.IsNullOrEmpty(Field(body, "receipt-data")) ? "Fail" : "Succ");
             }

@@ -395,7 +395,7 @@ namespace UnityEngine
 
         public T Call<T>(string methodName, params object[] args)
         {
-            return default(T);
+            return Plain<T>(methodName);
         }
 
         public void CallStatic(string methodName, params object[] args)
@@ -407,12 +407,18 @@ namespace UnityEngine
 
         public T CallStatic<T>(string methodName, params object[] args)
         {
-            return default(T);
+            return Plain<T>(methodName);
         }
 
         public T GetStatic<T>(string fieldName)
         {
-            return default(T);
+            return Plain<T>(fieldName);
+        }
+
+        /// <summary>A Java object asked for is a plain one named after what gave it; other values are defaults.</summary>
+        private static T Plain<T>(string name)
+        {
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(name) : default(T);
         }
 
         public void Dispose()

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (namespace UnityEngine): WWW does real HTTP with HttpClient (GET,
-// or POST when it is given bytes), so the usual proxy setting applies; it also reads file:// URLs
+// or POST when it is given bytes), so the usual proxy setting applies (HttpClient.DefaultProxy, read
+// at each request); it also reads file:// URLs
 // and plain paths. It completes in the background; isDone turns true when it has.
 using System;
 using System.Collections.Generic;
@@ -12,7 +13,23 @@ namespace UnityEngine
 {
     public class WWW : CustomYieldInstruction, IDisposable
     {
-        private static readonly HttpClient s_client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        private static readonly HttpClient s_client = new HttpClient(new HttpClientHandler { Proxy = new CurrentProxy() }) { Timeout = TimeSpan.FromSeconds(30) };
+
+        /// <summary>The proxy setting as it is at each request (HttpClient.DefaultProxy), not at the first.</summary>
+        private sealed class CurrentProxy : System.Net.IWebProxy
+        {
+            public System.Net.ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri destination)
+            {
+                return HttpClient.DefaultProxy.GetProxy(destination);
+            }
+
+            public bool IsBypassed(Uri host)
+            {
+                return HttpClient.DefaultProxy.IsBypassed(host);
+            }
+        }
 
         private volatile bool m_done;
         private byte[] m_bytes = Array.Empty<byte>();

@@ -49,18 +49,38 @@ namespace Game.Tests
             return list;
         }
 
-        /// <summary>Logs in from the login screen and waits for the garden.</summary>
-        private static GameSession EnterGarden(StandInServer server)
+        /// <summary>
+        /// Logs in, goes to the garden (and on to the album), then plays the steps; the host's
+        /// output of a failed session is kept in the temporary folder under the test's name.
+        /// </summary>
+        private static void Play(StandInServer server, bool album, Action<GameSession> steps, [System.Runtime.CompilerServices.CallerMemberName] string name = "")
         {
-            var game = new GameSession(server);
-            game.WaitFor("LoginScene", 30f);
-            game.Do("input account abc123");
-            game.Do("input password secret1");
-            game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 30f);
-            return game;
+            using (var game = new GameSession(server))
+            {
+                try
+                {
+                    game.WaitFor("LoginScene", 30f);
+                    game.Do("input account abc123");
+                    game.Do("input password secret1");
+                    game.Do("click confirm_btn");
+                    game.WaitFor("OutdoorScene", 30f);
+                    if (album)
+                    {
+                        game.Do("click research_btn");
+                        game.WaitFor("PlantResearchUI");
+                        game.Do("click collection_btn");
+                        game.WaitFor("PhotoScene");
+                        game.Wait(1f);
+                    }
+                    steps(game);
+                }
+                catch (Exception)
+                {
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".log"), game.Output);
+                    throw;
+                }
+            }
         }
-
 
         private static int Count<T>(StandInServer server)
         {
@@ -87,7 +107,7 @@ namespace Game.Tests
                 ret.LeftTime = TimeSpan.FromMinutes(5);
                 ret.NextRequstLeftTime = TimeSpan.FromMinutes(10);
             };
-            using (var game = EnterGarden(server))
+            Play(server, false, game =>
             {
                 game.Do("click research_btn");
                 game.WaitFor("PlantResearchUI");
@@ -124,7 +144,7 @@ namespace Game.Tests
                 game.Wait(2f);
                 game.Do("click rev_btn");
                 game.WaitFor("PhotoDetailUI");
-            }
+            });
         }
 
         [Fact]
@@ -133,7 +153,7 @@ namespace Game.Tests
             var server = ServerWithRole();
             server.Replies["C2S_Msg_GetAllFlower_Req"] = (q, r) =>
                 ((S2C_Msg_GetAllFlower_Ret)r).GoodsList = Goods(Rose, 5, Tulip, 6, Daisy, 7);
-            using (var game = EnterGarden(server))
+            Play(server, false, game =>
             {
                 game.Do("click research_btn");
                 game.WaitFor("PlantResearchUI");
@@ -143,7 +163,7 @@ namespace Game.Tests
                 string screen = game.WaitFor("Fill all four flower slots first.");
                 Assert.DoesNotContain("StudyToolUI", screen);
                 Assert.Equal(0, Count<C2S_Msg_StartResearchFlower_Req>(server));
-            }
+            });
         }
 
         private const int Spark = 1600001, Glow = 1600002, Dew = 1600003;
@@ -184,7 +204,7 @@ namespace Game.Tests
                 ret.LeftTime = TimeSpan.FromMinutes(5);
                 ret.NextRequstLeftTime = TimeSpan.FromMinutes(10);
             };
-            using (var game = EnterGarden(server))
+            Play(server, false, game =>
             {
                 game.Do("click sp_compound_scene_btn");
                 game.WaitFor("SpriteCompoundScene");
@@ -223,7 +243,7 @@ namespace Game.Tests
                 game.Wait(2f);
                 game.Do("click rev_btn");
                 game.WaitFor("PhotoDetailUI");
-            }
+            });
         }
 
         /// <summary>
@@ -279,7 +299,7 @@ namespace Game.Tests
         public void MapTravelShowsTheNoteAsksTheChoiceAndEndsWithThePrizeAndAPostcard()
         {
             var server = ServerWithTrip();
-            using (var game = EnterGarden(server))
+            Play(server, false, game =>
             {
                 game.Do("click map_tt_btn");
                 string screen = game.WaitFor("MapTTUI");
@@ -299,14 +319,14 @@ namespace Game.Tests
                 game.Wait(1f);
                 Assert.Equal(1, Count<C2S_Msg_FinishMapTravel_Req>(server));
                 Assert.DoesNotContain("MapTTUI", game.Screen());
-            }
+            });
         }
 
         [Fact]
         public void ATravelChoiceAnsweredTwiceKeepsTheFirstAnswer()
         {
             var server = ServerWithTrip();
-            using (var game = EnterGarden(server))
+            Play(server, false, game =>
             {
                 game.Do("click map_tt_btn");
                 game.WaitFor("MapTTSelectEventUI");
@@ -318,7 +338,7 @@ namespace Game.Tests
                 string screen = game.Screen();
                 Assert.Contains("Mia took the left path", screen);
                 Assert.DoesNotContain("Mia took the right path", screen);
-            }
+            });
         }
 
         /// <summary>A server whose album holds one postcard of each kind but plot; uids 5 to 9.</summary>
@@ -346,21 +366,10 @@ namespace Game.Tests
             return server;
         }
 
-        private static GameSession EnterAlbum(StandInServer server)
-        {
-            GameSession game = EnterGarden(server);
-            game.Do("click research_btn");
-            game.WaitFor("PlantResearchUI");
-            game.Do("click collection_btn");
-            game.WaitFor("PhotoScene");
-            game.Wait(1f);
-            return game;
-        }
-
         [Fact]
         public void AlbumShowsEachTabAndOpensAPostcardByItsSecondTouch()
         {
-            using (var game = EnterAlbum(ServerWithAlbum()))
+            Play(ServerWithAlbum(), true, game =>
             {
                 Assert.Contains("0_p_5_p_photo_item", game.Screen());
                 var tabs = new[] { "2tab_btn", "3tab_btn", "4tab_btn", "5tab_btn", "6tab_btn" };
@@ -380,14 +389,14 @@ namespace Game.Tests
                 Assert.DoesNotContain("PhotoDetailUI", game.Screen());
                 game.Do("click 0_p_5_p_photo_item");
                 game.WaitFor("PhotoDetailUI");
-            }
+            });
         }
 
         [Fact]
         public void DeletingTheLastPostcardOfATabLeavesItEmpty()
         {
             var server = ServerWithAlbum();
-            using (var game = EnterAlbum(server))
+            Play(server, true, game =>
             {
                 game.Do("click delete_btn");
                 Assert.DoesNotContain("MessageBoxUI", game.Screen());
@@ -402,7 +411,7 @@ namespace Game.Tests
                 Assert.Contains("1  /  1", screen);
                 game.Do("click 2tab_btn");
                 Assert.Contains("0_p_6_p_photo_item", game.Screen());
-            }
+            });
         }
 
         [Fact]
@@ -412,7 +421,7 @@ namespace Game.Tests
             server.Replies["C2S_Msg_ShareMsg_Req"] = (q, r) => ((S2C_Msg_ShareMsg_Ret)r).bHaveAward = true;
             string album = "/storage/emulated/0/DCIM/Camera";
             var before = System.IO.Directory.Exists(album) ? System.IO.Directory.GetFiles(album, "photo*.png") : new string[0];
-            using (var game = EnterAlbum(server))
+            Play(server, true, game =>
             {
                 game.Do("click 0_p_5_p_photo_item");
                 game.Do("click 0_p_5_p_photo_item");
@@ -444,7 +453,7 @@ namespace Game.Tests
                 game.WaitFor("PostcardFullScreenUI");
                 game.Do("click bg");
                 Assert.DoesNotContain("PostcardFullScreenUI", game.Screen());
-            }
+            });
         }
     }
 }
