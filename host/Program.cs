@@ -91,6 +91,8 @@ namespace Host
                         break;
                     case "quit":
                         Application.Quit();
+                        // The player ends on quitting, whatever threads the game started (ABSave's).
+                        Environment.Exit(0);
                         return 0;
                     default:
                         Console.WriteLine("? " + line);
@@ -99,6 +101,7 @@ namespace Host
                 Console.WriteLine("> done " + parts[0]);
             }
             Application.Quit();
+            Environment.Exit(0);
             return 0;
         }
 

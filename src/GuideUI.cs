@@ -64,7 +64,7 @@ public class GuideUI : PopUIBase
             var old = m_target.GetComponent<GuideClick>();
             if (old != null)
             {
-                Destroy(old);
+                old.onClick = null;
             }
         }
         m_target = target;

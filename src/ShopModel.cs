@@ -123,7 +123,8 @@ public class ShopModel
     {
         GoodsItem goodsItem = GetGoodsByGid(gid);
         CurrencyModel.ReduceMoney(goodsItem.price);
-        // Permanent goods stay buyable; any other good becomes unavailable after one purchase.
+        // A permanent good is held for ever once bought, so it cannot be bought again; any other good
+        // stays buyable.
         goodsItem.bCanBy = !goodsItem.permanent;
         ItemModel.AddItem(gid, 1);
     }

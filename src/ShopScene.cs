@@ -113,6 +113,7 @@ public class ShopScene : SceneBase
     {
         GoodsItem item = ShopModel.GetGoodsByGid(m_selectGid);
         GetNode("select_root").active = item != null;
+        GetNode("buy_btn").active = item != null && item.bCanBy;
         if (item == null)
         {
             return;
@@ -123,7 +124,6 @@ public class ShopScene : SceneBase
         root.ExChild("price_lb").ExSetLabel(item.price.ToString());
         GoodsItem held = PackageModel.GetGoodsItemByGid(item.gid);
         root.ExChild("count_lb").ExSetLabel(LanguageModel.GetLabel(1500003, (held == null ? 0 : held.count).ToString()));
-        GetNode("buy_btn").active = item.bCanBy;
     }
 
     private void OnGetShopInfo(bool succ, string err)

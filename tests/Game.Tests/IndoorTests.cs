@@ -43,7 +43,7 @@ namespace Game.Tests
                 ret.Name = "Mia";
                 ret.Money = money;
                 ret.Ticket = 5;
-                ret.Status = (int)RoleStatus.Eat;
+                ret.Status = (Proto_RoleStatus)RoleStatus.Eat;
                 ret.OutDoorData.bDaytime = true;
                 ret.OutDoorData.Friend = Proto_FriendType.DuXiaoLang;
                 ret.OutDoorData.FriendPosIndex = (int)FriendPos.Indoor0;

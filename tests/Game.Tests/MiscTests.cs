@@ -85,13 +85,13 @@ namespace Game.Tests
             {
                 string screen = game.WaitFor("GuideUI", 10f);
                 Assert.Contains("    bg", screen);
-                game.Do("click lottery_btn");
+                game.Do("click OutdoorScene/lottery_btn");
                 game.WaitFor("LotteryScene", 10f);
                 game.WaitFor("GuideUI", 5f);
-                game.Do("click prize_detail_btn");
+                game.Do("click LotteryScene/prize_detail_btn");
                 game.Wait(0.5f);
                 Assert.Empty(GuidesFinished(game.Server));
-                game.Do("click do_lottery_btn");
+                game.Do("click LotteryScene/do_lottery_btn");
                 game.Wait(1f);
                 Assert.Equal(new[] { GuideType.GuideLottery }, GuidesFinished(game.Server));
                 Assert.DoesNotContain("GuideUI", game.Screen());
@@ -108,7 +108,7 @@ namespace Game.Tests
                 // The debug menu sends a friend on a visit.
                 game.Do("gui 朋友来访");
                 game.WaitFor("GuideUI", 5f);
-                game.Do("click friend_btn");
+                game.Do("click OutdoorScene/friend_btn");
                 game.WaitFor("FriendPlotUI", 5f);
                 Assert.Empty(GuidesFinished(game.Server));
             }
@@ -192,7 +192,7 @@ namespace Game.Tests
                 // Shot-down balls split (more balls than the two that came) and left coins.
                 Assert.Contains("ball_3", game.Output);
                 Assert.True(game.Server.Received.OfType<C2S_Msg_BlastballPass_Req>().Any());
-                Assert.DoesNotContain("score_lb [0]", screen);
+                Assert.Matches(@"BlastBallGameSucUI\n    score_lb \[[1-9]", screen);
             }
         }
 

@@ -22,8 +22,15 @@ namespace Game.Tests
         private static readonly int[] ShopGids = { 100001, 100002, 100003, 100004, 100005, 200001, 300001, 300002 };
         private static readonly int[] ShopPrices = { 20, 30, 40, 50, 60, 80, 120, 150 };
 
-        /// <summary>A server where account "abc123" has a role with these coins and tickets.</summary>
-        private static StandInServer ServerWithRole(int money, int ticket, Action<S2C_Msg_GetRoleBaseInfo_Ret> more = null)
+        /// <summary>The role's coins and tickets as the server keeps them (it has the last word on both).</summary>
+        private class Wallet
+        {
+            public int Money;
+            public int Ticket;
+        }
+
+        /// <summary>A server where account "abc123" has a role with the coins and tickets of the wallet.</summary>
+        private static StandInServer ServerWithRole(Wallet wallet, Action<S2C_Msg_GetRoleBaseInfo_Ret> more = null)
         {
             var server = new StandInServer(0, 0);
             server.Replies["C2S_Msg_LoginAccount_Req"] = (q, r) =>
@@ -38,22 +45,32 @@ namespace Game.Tests
                 var ret = (S2C_Msg_GetRoleBaseInfo_Ret)r;
                 ret.bSucc = true;
                 ret.Name = "Mia";
-                ret.Money = money;
-                ret.Ticket = ticket;
+                ret.Money = wallet.Money;
+                ret.Ticket = wallet.Ticket;
                 ret.OutDoorData.GardernLv = 1;
                 ret.OutDoorData.bDaytime = true;
                 more?.Invoke(ret);
             };
+            server.Replies["C2S_Msg_RefreshOutDoorLogic_Req"] = (q, r) =>
+            {
+                var ret = (S2C_Msg_RefreshOutDoorLogic_Ret)r;
+                ret.money = wallet.Money;
+                ret.Ticket = wallet.Ticket;
+            };
             return server;
         }
 
-        /// <summary>The shop's stock: the goods above, in that order, and a purchase gives the good of its index.</summary>
-        private static void StockTheShop(StandInServer server)
+        /// <summary>The shop's stock: the goods above, in that order; a purchase gives the good of its index for its price.</summary>
+        private static void StockTheShop(StandInServer server, Wallet wallet)
         {
             server.Replies["C2S_Msg_GetShopInfo_Req"] = (q, r) => ((S2C_Msg_GetShopInfo_Ret)r).GoodsItems =
                 ShopGids.Select((gid, i) => new Proto_ShopGoodsItem { Index = i, gid = gid, bCanBuy = true, Price = ShopPrices[i] }).ToList();
             server.Replies["C2S_Msg_BuyShopGoods_Req"] = (q, r) =>
-                ((S2C_Msg_BuyShopGoods_Ret)r).GoodsGid = ShopGids[((C2S_Msg_BuyShopGoods_Req)q).Index];
+            {
+                int index = ((C2S_Msg_BuyShopGoods_Req)q).Index;
+                wallet.Money -= ShopPrices[index];
+                ((S2C_Msg_BuyShopGoods_Ret)r).GoodsGid = ShopGids[index];
+            };
         }
 
         /// <summary>Logs in, waits for the garden and runs the steps; the host's output is kept in the temp folder if they fail.</summary>
@@ -64,6 +81,8 @@ namespace Game.Tests
                 try
                 {
                     game.WaitFor("LoginScene", 30f);
+                    // The login screen takes a moment to come in; a scene asked for meanwhile is dropped.
+                    game.Wait(2f);
                     game.Do("input account abc123");
                     game.Do("input password secret1");
                     game.Do("click confirm_btn");
@@ -87,8 +106,9 @@ namespace Game.Tests
         [Fact]
         public void ShopShowsGoodsByKindInPagesAndBuysTwo()
         {
-            var server = ServerWithRole(1000, 0);
-            StockTheShop(server);
+            var wallet = new Wallet { Money = 1000 };
+            var server = ServerWithRole(wallet);
+            StockTheShop(server, wallet);
             Play(server, "shop", game =>
             {
                 game.Do("click shop_btn");
@@ -127,9 +147,9 @@ namespace Game.Tests
                 screen = game.Screen();
                 Assert.Contains("money_lb [820]", screen);
                 Assert.Contains("count_lb [You have: 1]", screen);
-                // A good that is not for ever is sold out once bought.
-                Assert.Contains("sold_out", screen.Substring(screen.IndexOf("100002_p_item")));
-                Assert.DoesNotContain("buy_btn", screen);
+                // Food is not for ever: it can be bought again.
+                Assert.DoesNotContain("sold_out", screen);
+                Assert.Contains("buy_btn", screen);
                 Assert.Equal(new[] { 7, 1 }, server.Received.OfType<C2S_Msg_BuyShopGoods_Req>().Select(m => m.Index));
             });
         }
@@ -137,8 +157,9 @@ namespace Game.Tests
         [Fact]
         public void ShopDoesNotBuyWhatTheMoneyDoesNotCover()
         {
-            var server = ServerWithRole(50, 0);
-            StockTheShop(server);
+            var wallet = new Wallet { Money = 50 };
+            var server = ServerWithRole(wallet);
+            StockTheShop(server, wallet);
             Play(server, "shop-money", game =>
             {
                 game.Do("click shop_btn");
@@ -159,7 +180,8 @@ namespace Game.Tests
         [Fact]
         public void MysteryShopSellsForCoinsOrTicketsOnce()
         {
-            var server = ServerWithRole(500, 3, ret => ret.OutDoorData.HaveMysteryShop = true);
+            var wallet = new Wallet { Money = 500, Ticket = 3 };
+            var server = ServerWithRole(wallet, ret => ret.OutDoorData.HaveMysteryShop = true);
             var offers = new List<Proto_MysteryShopGoodsItem>
             {
                 new Proto_MysteryShopGoodsItem { Index = 0, gid = 200001, Count = 2, Price = 150, TicketPrice = 0 },
@@ -169,6 +191,8 @@ namespace Game.Tests
             server.Replies["C2S_Msg_BuyMysteryShopGoods_Req"] = (q, r) =>
             {
                 var offer = offers[((C2S_Msg_BuyMysteryShopGoods_Req)q).Index];
+                wallet.Money -= offer.Price;
+                wallet.Ticket -= offer.TicketPrice;
                 ((S2C_Msg_BuyMysteryShopGoods_Ret)r).Goods = new Proto_GoodsItem { Gid = offer.gid, Count = offer.Count };
             };
             Play(server, "mystery-shop", game =>
@@ -182,14 +206,14 @@ namespace Game.Tests
                 Assert.DoesNotContain("sold_out", screen);
 
                 // Dearest in tickets first: the lantern, then the clover.
-                game.Do("click MysteryShopUI(Clone)/goods_grid/0_p_item");
+                game.Do("click MysteryShopUI/goods_grid/0_p_item");
                 game.WaitFor("Not enough tickets.");
                 game.Do("click ok_btn");
-                game.Do("click MysteryShopUI(Clone)/goods_grid/1_p_item");
+                game.Do("click MysteryShopUI/goods_grid/1_p_item");
                 game.Wait(1f);
                 Assert.Equal(0, server.Received.OfType<C2S_Msg_BuyMysteryShopGoods_Req>().Single().Index);
                 Assert.Contains("sold_out", game.Screen());
-                game.Do("click MysteryShopUI(Clone)/goods_grid/1_p_item");
+                game.Do("click MysteryShopUI/goods_grid/1_p_item");
                 game.WaitFor("This item is sold out.");
                 Assert.Single(server.Received.OfType<C2S_Msg_BuyMysteryShopGoods_Req>());
             });
@@ -198,9 +222,11 @@ namespace Game.Tests
         [Fact]
         public void LotteryDrawsByButtonAndByShakeAtTheTicketCostAndShowsItsPrizes()
         {
-            var server = ServerWithRole(0, 5);
+            var wallet = new Wallet { Ticket = 5 };
+            var server = ServerWithRole(wallet);
             server.Replies["C2S_Msg_Dolottery_Req"] = (q, r) =>
             {
+                wallet.Ticket -= 2;
                 var ret = (S2C_Msg_Dolottery_Ret)r;
                 ret.Type = CSProto.LotteryType.ShangJi;
                 ret.Count = 2;
@@ -208,12 +234,12 @@ namespace Game.Tests
             };
             Play(server, "lottery", game =>
             {
-                game.Do("click lottery_btn");
+                game.Do("click OutdoorScene/lottery_btn");
                 string screen = game.WaitFor("LotteryScene");
                 game.Wait(1f);
                 screen = game.Screen();
                 Assert.Contains("Each draw costs 2 tickets.", screen);
-                Assert.Contains("TicketUICM(Clone) [5]", screen);
+                Assert.Contains("TicketUICM [5]", screen);
 
                 game.Do("click do_lottery_btn");
                 screen = game.WaitFor("DoingLotteryUI");
@@ -224,7 +250,7 @@ namespace Game.Tests
                 game.Do("shake");
                 game.Wait(1f);
                 Assert.Equal(2, Count<C2S_Msg_Dolottery_Req>(server));
-                Assert.Contains("TicketUICM(Clone) [1]", game.Screen());
+                Assert.Contains("TicketUICM [1]", game.Screen());
                 game.Do("click ok_btn");
 
                 // The prizes of each lot, and the chance of each lot.
@@ -246,10 +272,10 @@ namespace Game.Tests
         [Fact]
         public void LotteryDoesNotDrawWithoutEnoughTickets()
         {
-            var server = ServerWithRole(0, 1);
+            var server = ServerWithRole(new Wallet { Ticket = 1 });
             Play(server, "lottery-tickets", game =>
             {
-                game.Do("click lottery_btn");
+                game.Do("click OutdoorScene/lottery_btn");
                 game.WaitFor("LotteryScene");
                 game.Wait(1f);
                 game.Do("click do_lottery_btn");
@@ -265,26 +291,26 @@ namespace Game.Tests
         [Fact]
         public void PaymentOffersFirstChargeMoneyAndFunctionsAndAnUnpaidPurchaseFails()
         {
-            var server = ServerWithRole(100, 0, ret => ret.bHaveFirstCharge = true);
+            var server = ServerWithRole(new Wallet { Money = 100 }, ret => ret.bHaveFirstCharge = true);
             Play(server, "pay", game =>
             {
                 // The VIP bar: no VIP yet, so its button offers the functions.
-                game.Do("click VipUICM(Clone)/vip_btn");
+                game.Do("click VipUICM/vip_btn");
                 string screen = game.WaitFor("PayUI");
                 Assert.Contains("VIP for 30 days", screen);
                 Assert.Contains("Auto harvest", screen);
                 Assert.DoesNotContain("Bag of coins", screen);
-                game.Do("click PayUI(Clone)/close_btn");
+                game.Do("click PayUI/close_btn");
 
                 // The ticket bar in the lottery offers the first-charge gift, then the money packs.
-                game.Do("click lottery_btn");
+                game.Do("click OutdoorScene/lottery_btn");
                 game.WaitFor("LotteryScene");
                 game.Wait(1f);
-                game.Do("click TicketUICM(Clone)/pay_btn");
+                game.Do("click TicketUICM/pay_btn");
                 screen = game.WaitFor("FirstRechargeUI");
                 Assert.Contains("ticket_lb [x10]", screen);
                 Assert.Contains("VIP: 3 days", screen);
-                game.Do("click FirstRechargeUI(Clone)/pay_btn");
+                game.Do("click FirstRechargeUI/pay_btn");
                 game.Wait(1f);
                 screen = game.Screen();
                 Assert.Contains("600 coins plus 0 bonus coins and 6 tickets", screen);
@@ -295,26 +321,26 @@ namespace Game.Tests
                 game.Do("click 2_p_item");
                 game.Wait(20f);
                 game.WaitFor("The server is not responding. Please log in again.");
-                Assert.Contains("TicketUICM(Clone) [0]", game.Screen());
+                Assert.Contains("TicketUICM [0]", game.Screen());
             });
         }
 
         [Fact]
         public void GiftCodeIsSentFromTheSettingsAndAnEmptyOneIsNot()
         {
-            var server = ServerWithRole(0, 0);
+            var server = ServerWithRole(new Wallet());
             Play(server, "gift-code", game =>
             {
-                game.Do("click setting_btn");
+                game.Do("click MenuUICM/setting_btn");
                 game.WaitFor("SettingUI");
                 game.Do("click code_exchange_root");
                 game.WaitFor("CodeExchangeUI");
-                game.Do("click CodeExchangeUI(Clone)/ok_btn");
+                game.Do("click CodeExchangeUI/ok_btn");
                 game.WaitFor("Please enter a gift code.");
-                game.Do("click MessageBoxUI(Clone)/ok_btn");
+                game.Do("click MessageBoxUI/ok_btn");
                 Assert.Equal(0, Count<C2S_Msg_ExchangeCdkey_Req>(server));
                 game.Do("input code_input SPRING2024");
-                game.Do("click CodeExchangeUI(Clone)/ok_btn");
+                game.Do("click CodeExchangeUI/ok_btn");
                 game.WaitFor("Gift code accepted.");
                 Assert.Equal("SPRING2024", server.Received.OfType<C2S_Msg_ExchangeCdkey_Req>().Single().CdKey);
                 Assert.DoesNotContain("CodeExchangeUI", game.Screen());
@@ -324,7 +350,7 @@ namespace Game.Tests
         [Fact]
         public void UsedGiftCodeShowsTheServersAnswer()
         {
-            var server = ServerWithRole(0, 0);
+            var server = ServerWithRole(new Wallet());
             server.Replies["C2S_Msg_ExchangeCdkey_Req"] = (q, r) =>
             {
                 var ret = (S2C_Msg_ExchangeCdkey_Ret)r;
@@ -333,12 +359,12 @@ namespace Game.Tests
             };
             Play(server, "gift-code-used", game =>
             {
-                game.Do("click setting_btn");
+                game.Do("click MenuUICM/setting_btn");
                 game.WaitFor("SettingUI");
                 game.Do("click code_exchange_root");
                 game.WaitFor("CodeExchangeUI");
                 game.Do("input code_input SPRING2024");
-                game.Do("click CodeExchangeUI(Clone)/ok_btn");
+                game.Do("click CodeExchangeUI/ok_btn");
                 game.WaitFor("This code has already been used.");
                 Assert.Contains("CodeExchangeUI", game.Screen());
             });
@@ -347,7 +373,7 @@ namespace Game.Tests
         [Fact]
         public void AdsEarnPointsThatBuyAGiftBox()
         {
-            var server = ServerWithRole(0, 0, ret => ret.bCanLookAd = true);
+            var server = ServerWithRole(new Wallet(), ret => ret.bCanLookAd = true);
             server.Replies["C2S_Msg_GetAdDataInfo_Req"] = (q, r) =>
             {
                 var ret = (S2C_Msg_GetAdDataInfo_Ret)r;
@@ -378,7 +404,7 @@ namespace Game.Tests
                 Assert.Contains("You earned 50 ad points.", screen);
                 Assert.Contains("AdsPoint [300]", screen);
                 Assert.Single(server.Received.OfType<C2S_Msg_FinishLookAds_Req>());
-                game.Do("click VideoNoticeUI(Clone)/close_btn");
+                game.Do("click VideoNoticeUI/close_btn");
 
                 game.Do("click giftLV1_btn");
                 screen = game.WaitFor("GiftLottoUI");
