@@ -27,7 +27,7 @@ public class FighterController : MonoBehaviour
     /// <summary>
     /// Room between two bullets of one wave.
     /// </summary>
-    private const float bulletSpace = 30f;
+    private const float bulletSpace = 80f;
 
     private float m_shootTime;
 

@@ -14,9 +14,14 @@ public class LocalizationLabel : MonoBehaviour
 
     private object[] m_param;
 
+    private bool m_shown;
+
+    /// <summary>Shows the label set in the prefab, unless code has set one before the first frame
+    /// (and may have added to its text since).</summary>
     void Start()
     {
-        Refresh();
+        if (!m_shown)
+            Refresh();
     }
 
     public void SetID(int lbid)
@@ -37,6 +42,7 @@ public class LocalizationLabel : MonoBehaviour
     {
         if (m_lbid <= 0 && m_param == null)
             return;
+        m_shown = true;
         var values = new List<string>();
         if (m_param != null)
         {

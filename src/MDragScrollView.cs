@@ -64,9 +64,9 @@ public class MDragScrollView : MonoBehaviour
         card_grid.Reposition();
 
         int cardNum = m_grid.childCount;
-        // Page count rounds up, e.g. 7 cards with maxPerLine 3 gives 2 + 1 = 3 pages. maxPerLine
-        // must be nonzero or this divides by zero.
-        indexNumber = cardNum / card_grid.maxPerLine + (cardNum % card_grid.maxPerLine == 0 ? 0 : 1);
+        // Page count rounds up, e.g. 7 cards with maxPerLine 3 gives 2 + 1 = 3 pages. maxPerLine 0
+        // (NGUI: no limit) puts every card on one line, one page.
+        indexNumber = card_grid.maxPerLine == 0 ? 1 : cardNum / card_grid.maxPerLine + (cardNum % card_grid.maxPerLine == 0 ? 0 : 1);
 
         // Total content size. Horizontal arrangement fills rows of maxPerLine, so width is fixed
         // and height grows with page count; vertical is the reverse.

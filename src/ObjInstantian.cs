@@ -57,10 +57,13 @@ public class ObjInstantian
     /// </summary>
     static string BlankItemName(Transform parent)
     {
-        UIBase owner = parent.GetComponentInParent<UIBase>();
-        if (owner != null)
+        // The nearest UIBase above, active or not (the list may be on a page not shown yet).
+        UIBase[] owners = new UIBase[0];
+        for (Transform t = parent; t != null && owners.Length == 0; t = t.parent)
+            owners = t.GetComponents<UIBase>();
+        if (owners.Length > 0)
         {
-            foreach (System.Reflection.MethodInfo m in owner.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            foreach (System.Reflection.MethodInfo m in owners[0].GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
             {
                 if (m.Name.StartsWith("OnClick_") && m.Name.Contains(OnEventHandle.PARAM_TAG))
                 {

@@ -200,4 +200,10 @@ public class PrizeDetailUI : PopUIBase
         LotteryProbBtn();
         yield break;
     }
+
+    System.Collections.IEnumerator OnClick_close_btn(System.Collections.Hashtable param)
+    {
+        Close();
+        yield break;
+    }
 }

@@ -48,7 +48,7 @@ public class StatisticsData : DataBlockBase
         lotteryCount = 0;
         friendVisitCount = 0;
         titleCount = 0;
-        m_homeTimeCount = 0;
+        homeTimeCount = 0;
     }
 
     /// <summary>

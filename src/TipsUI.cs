@@ -98,4 +98,13 @@ public class TipsUI : PopUIBase
         var label = m_tabGroup.curTabTransform.ExLabel();
         label.text = string.Format(label.text, time);
     }
+
+    /// <summary>
+    /// A tap on the tip's background closes it (then its onCloseEvent opens what the tip announced).
+    /// </summary>
+    System.Collections.IEnumerator OnClick_bg(System.Collections.Hashtable param)
+    {
+        Close();
+        yield break;
+    }
 }

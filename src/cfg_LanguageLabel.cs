@@ -234,4 +234,12 @@ public class cfg_LanguageLabel
     public readonly string lb_356;
     public readonly string lb_357;
     public readonly string lb_358;
+    public readonly string lb_4000055;
+    public readonly string lb_4000058;
+    public readonly string lb_4000059;
+    public readonly string lb_4000101;
+    public readonly string lb_4000102;
+    public readonly string lb_4000103;
+    public readonly string lb_4100001;
+    public readonly string lb_4100002;
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (namespace UnityEngine): Transform, the parent/children tree with
 // local and world position, rotation and scale. On objects made from a placeholder prefab, Find
-// makes a blank child of the asked name once and keeps it.
+// makes a blank child of the asked name once and keeps it, and GetChild one past the last.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -45,8 +45,11 @@ namespace UnityEngine
             get { return m_children.Count; }
         }
 
+        /// <summary>A placeholder's child past the last one is made blank (named by its index), as Find makes one.</summary>
         public Transform GetChild(int index)
         {
+            for (int i = m_children.Count; i <= index && gameObject.placeholder; i++)
+                BlankChild(i.ToString());
             return m_children[index];
         }
 
@@ -149,20 +152,23 @@ namespace UnityEngine
                     }
                 }
                 if (next == null && t.gameObject.placeholder)
-                {
-                    var go = new GameObject(part, true);
-                    go.placeholder = true;
-                    go.transform.SetParentRaw(t, false);
-                    go.asset = false;
-                    if (go.activeInHierarchy)
-                        go.HierarchyActivationChanged(true);
-                    next = go.transform;
-                }
+                    next = t.BlankChild(part);
                 if (next == null)
                     return null;
                 t = next;
             }
             return t;
+        }
+
+        private Transform BlankChild(string name)
+        {
+            var go = new GameObject(name, true);
+            go.placeholder = true;
+            go.transform.SetParentRaw(this, false);
+            go.asset = false;
+            if (go.activeInHierarchy)
+                go.HierarchyActivationChanged(true);
+            return go.transform;
         }
 
         public Transform FindChild(string path)

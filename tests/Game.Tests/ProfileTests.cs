@@ -38,7 +38,7 @@ namespace Game.Tests
                 ret.Ticket = 5;
                 ret.OutDoorData.GardernLv = 10;
                 ret.OutDoorData.bDaytime = true;
-                ret.OutDoorData.SignOption = 1;
+                ret.OutDoorData.SignOption = Proto_SignState.Signed;
                 ret.GuideInfo = 0xFF;
             };
             return server;
@@ -59,7 +59,7 @@ namespace Game.Tests
         /// <summary>From the garden through the house to its inner room.</summary>
         private static void EnterInnerRoom(GameSession game)
         {
-            game.Do("click MenuUICM(Clone)/inhome_btn");
+            game.Do("click MenuUICM/inhome_btn");
             game.WaitFor("IndoorScene", 20f);
             game.Wait(1f);
             game.Do("click inside_room_btn");
@@ -88,7 +88,7 @@ namespace Game.Tests
             };
             using (var game = EnterGarden(server))
             {
-                game.Do("click MenuUICM(Clone)/sign_btn");
+                game.Do("click MenuUICM/sign_btn");
                 game.WaitFor("SignUI");
                 game.Wait(1f);
                 game.Do("click select");
@@ -113,7 +113,7 @@ namespace Game.Tests
                 ((S2C_Msg_GetSignInfo_Ret)r).SignData = new Proto_SignData { SignState = Proto_SignState.Signed, SignCount = 3 };
             using (var game = EnterGarden(server))
             {
-                game.Do("click MenuUICM(Clone)/sign_btn");
+                game.Do("click MenuUICM/sign_btn");
                 game.WaitFor("SignUI");
                 game.Wait(1f);
                 game.Do("click select");
@@ -142,9 +142,9 @@ namespace Game.Tests
                 ((S2C_Msg_ChangeCurrentTiltle_Ret)r).CurrentTiltleGid = ((C2S_Msg_ChangeCurrentTiltle_Req)q).TitleGid;
             using (var game = EnterGarden(server))
             {
-                game.Do("click MenuUICM(Clone)/role_info_btn");
+                game.Do("click MenuUICM/role_info_btn");
                 game.WaitFor("StatisticsUI");
-                string screen = game.WaitFor("sign_time_item");
+                string screen = game.WaitFor("num_lb [9]");
                 Assert.Matches("travel_item\\s+num_lb \\[4\\]", screen);
                 Assert.Matches("sign_time_item\\s+num_lb \\[9\\]", screen);
                 Assert.Matches("lottery_item\\s+num_lb \\[7\\]", screen);
@@ -161,7 +161,7 @@ namespace Game.Tests
                 Assert.Matches("title_select_btn \\[Flower friend\\]", game.Screen());
 
                 game.Do("input rename_root Mia Rose");
-                game.Do("click StatisticsUI(Clone)/close_btn");
+                game.Do("click StatisticsUI/close_btn");
                 game.Wait(1f);
                 Assert.Equal("MiaRose", Sent<C2S_Msg_RenameRole_Req>(server).Single().NewName);
             }
@@ -173,14 +173,15 @@ namespace Game.Tests
             var server = ServerWithRole();
             using (var game = EnterGarden(server))
             {
-                game.Do("click MenuUICM(Clone)/role_info_btn");
+                game.Do("click MenuUICM/role_info_btn");
                 game.WaitFor("StatisticsUI");
+                game.Wait(1f);
                 game.Do("input rename_root Admin Mia");
-                game.Do("click StatisticsUI(Clone)/close_btn");
+                game.Do("click StatisticsUI/close_btn");
                 game.Wait(1f);
                 Assert.Equal("*****Mia", Sent<C2S_Msg_RenameRole_Req>(server).Single().NewName);
                 // The server's answer is the name the role now has.
-                game.Do("click MenuUICM(Clone)/role_info_btn");
+                game.Do("click MenuUICM/role_info_btn");
                 Assert.Contains("[input: *****Mia]", game.WaitFor("StatisticsUI"));
             }
         }
@@ -213,7 +214,7 @@ namespace Game.Tests
                 game.Do("click collect_btn");
                 game.WaitFor("Mail reward collected.");
                 Assert.Equal(11, Sent<C2S_Msg_ObtainMail_Req>(server).Single().MailID);
-                game.Do("click MessageBoxUI(Clone)/bg");
+                game.Do("click MessageBoxUI/bg");
                 string list = game.Screen();
                 Assert.DoesNotContain("Spring gift", list);
                 Assert.Contains("Lucky tickets", list);
@@ -256,17 +257,17 @@ namespace Game.Tests
             var server = ServerWithRole();
             using (var game = EnterGarden(server))
             {
-                game.Do("click MenuUICM(Clone)/setting_btn");
+                game.Do("click MenuUICM/setting_btn");
                 game.WaitFor("SettingUI");
                 game.Do("input bgm_slider 0.25");
                 game.Do("input se_slider 0.5");
-                game.Do("click SettingUI(Clone)/close_btn");
+                game.Do("click SettingUI/close_btn");
                 string saved = DesHelper.Decode(File.ReadAllText(Path.Combine(game.DataPath, "CacheData", "AppSettingData.data")), "CHANGEME");
                 Assert.Contains("\"bgVolume\": 0.25", saved);
                 Assert.Contains("\"seVolume\": 0.5", saved);
 
                 // Feedback: each input is cut to its limit.
-                game.Do("click MenuUICM(Clone)/setting_btn");
+                game.Do("click MenuUICM/setting_btn");
                 Assert.Contains("bgm_slider [value: 0.25]", game.WaitFor("SettingUI"));
                 game.Do("click feedback_root");
                 game.WaitFor("FeedbackUI");
@@ -279,16 +280,16 @@ namespace Game.Tests
                 Assert.Equal("A very lon", feedback.title);
                 Assert.Equal("The frog is too quiet", feedback.content);
                 Assert.Equal("mia@example.org", feedback.contact);
-                game.Do("click MessageBoxUI(Clone)/bg");
+                game.Do("click MessageBoxUI/bg");
 
                 game.Do("click code_exchange_root");
                 game.WaitFor("CodeExchangeUI");
-                game.Do("click CodeExchangeUI(Clone)/close_btn");
+                game.Do("click CodeExchangeUI/close_btn");
 
                 // A new language asks first, then reloads every label through the loading scene.
                 game.Do("input language_pop YW");
                 game.WaitFor("Switch the language to YW? The game will reload.");
-                game.Do("click MessageBoxUI(Clone)/ok_btn");
+                game.Do("click MessageBoxUI/ok_btn");
                 game.WaitFor("LoadingScene");
                 saved = DesHelper.Decode(File.ReadAllText(Path.Combine(game.DataPath, "CacheData", "AppSettingData.data")), "CHANGEME");
                 Assert.Contains("\"language\": " + (int)LanguageType.YW, saved);
@@ -323,14 +324,14 @@ namespace Game.Tests
 
                 game.Do("click bg_story");
                 game.WaitFor("Long ago this friend lived by the river");
-                game.Do("click FriendBGStoryUI(Clone)/close_btn");
+                game.Do("click FriendBGStoryUI/close_btn");
                 game.Do("click intro_sp");
                 game.WaitFor("A friend who likes to visit your garden.");
-                game.Do("click FriendIntroUI(Clone)/close_btn");
+                game.Do("click FriendIntroUI/close_btn");
                 game.Do("click mail_btn");
                 game.WaitFor("Dear Mia: thank you for all the good days in your garden.");
                 Assert.Equal(Proto_FriendType.ChaCha, Sent<C2S_Msg_ReadFriendLetter_Req>(server).Single().Type);
-                game.Do("click FriendLetterUI(Clone)/close_btn");
+                game.Do("click FriendLetterUI/close_btn");
 
                 game.Do("click 1_p_plot");
                 game.WaitFor("FriendChatScene", 20f);
@@ -388,15 +389,15 @@ namespace Game.Tests
 
                 game.Do("click 1_p_1000002_p_item");
                 game.WaitFor("A frog by the pond at night.");
-                game.Do("click SoundDetailUI(Clone)/like_tab");
+                game.Do("click SoundDetailUI/like_tab");
                 game.Wait(1f);
                 var mark = Sent<C2S_Msg_MarkSoundFavoriteOrNot_Req>(server).Single();
                 Assert.Equal(1000002, mark.SoundsID);
                 Assert.True(mark.bLike);
 
-                game.Do("click delete_btn");
+                game.Do("click SoundDetailUI/delete_btn");
                 game.WaitFor("Delete it?");
-                game.Do("click MessageBoxUI(Clone)/ok_btn");
+                game.Do("click MessageBoxUI/ok_btn");
                 game.Wait(1f);
                 Assert.Equal(1000002, Sent<C2S_Msg_RemoveSound_Req>(server).Single().SoundID);
                 screen = game.Screen();

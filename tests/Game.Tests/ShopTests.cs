@@ -73,6 +73,13 @@ namespace Game.Tests
             };
         }
 
+        /// <summary>The server also counts two lanterns the role bought before (on another device).</summary>
+        private static void CountTwoLanterns(StandInServer server)
+        {
+            server.Replies["C2S_Msg_GetGoodsCount_Req"] = (q, r) => ((S2C_Msg_GetGoodsCount_Ret)r).Gid2Count =
+                ((C2S_Msg_GetGoodsCount_Req)q).GidList.ToDictionary(gid => gid, gid => gid == 300002 ? 2 : 0);
+        }
+
         /// <summary>Logs in, waits for the garden and runs the steps; the host's output is kept in the temp folder if they fail.</summary>
         private static void Play(StandInServer server, string name, Action<GameSession> steps)
         {
@@ -109,6 +116,7 @@ namespace Game.Tests
             var wallet = new Wallet { Money = 1000 };
             var server = ServerWithRole(wallet);
             StockTheShop(server, wallet);
+            CountTwoLanterns(server);
             Play(server, "shop", game =>
             {
                 game.Do("click shop_btn");
@@ -135,7 +143,10 @@ namespace Game.Tests
 
                 // A lantern, then a sandwich.
                 game.Do("click 300002_p_item");
-                Assert.Contains("Lights the way at night.", game.Screen());
+                game.Wait(0.5f);
+                screen = game.Screen();
+                Assert.Contains("Lights the way at night.", screen);
+                Assert.Contains("count_lb [You have: 2]", screen);
                 game.Do("click buy_btn");
                 game.WaitFor("You bought Lantern.");
                 game.Do("click ok_btn");
@@ -266,6 +277,9 @@ namespace Game.Tests
                 Assert.Contains("prob1", screen);
                 Assert.Contains("[5%]", screen);
                 Assert.Contains("[Plain luck]", screen);
+                game.Do("click LotteryProbUI/close_btn");
+                game.Do("click PrizeDetailUI/close_btn");
+                Assert.DoesNotContain("PrizeDetailUI", game.Screen());
             });
         }
 
@@ -452,6 +466,7 @@ namespace Game.Tests
         {
             using (var server = new StandInServer(0, 0))
             {
+                IWebProxy proxy = HttpClient.DefaultProxy;
                 HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + server.HttpPort);
                 if (MonoSingleton<SyncEventHelper>.Instance == null)
                     new GameObject("SyncEventHelper").AddComponent<SyncEventHelper>();
@@ -486,11 +501,14 @@ namespace Game.Tests
                     Assert.Equal(mails + 1, data.mail.count);
                     GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.MessageBoxUI);
                     GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.PayUI);
+                    Engine.RunFor(1f);
+                    Assert.False(GlobalMonoSingleton<WindowManager>.Instance.IsWindowOpen(WindowDef.MaskUI));
                 }
                 finally
                 {
                     config.channel = channel;
                     IAPMaster.Init();
+                    HttpClient.DefaultProxy = proxy;
                 }
             }
         }

@@ -179,7 +179,7 @@ namespace Game.Tests
                 Assert.DoesNotContain("800003_p_1_p_item", screen);
 
                 game.Do("press sprite_compound_root/4 1");
-                game.WaitFor("tab_back_ok_btn", 2f);
+                game.WaitFor("sprite_take_back_root", 2f);
                 game.Do("click tab_back_ok_btn");
                 game.Wait(1f);
                 var back = game.Server.Received.OfType<C2S_Msg_ChangeSpriteLocation_Req>().Last();
