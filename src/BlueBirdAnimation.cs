@@ -16,9 +16,12 @@ public class BlueBirdAnimation : MonoBehaviour
 {
     public bool bStart;
 
-    public float flyTime = 1.5f;
-    public float backTime = 10f;
-    public Vector3 flyOffset = new Vector3(-600f, 200f, 0f);
+    [SerializeField]
+    private float flyTime = 1.5f;
+    [SerializeField]
+    private float backTime = 10f;
+    [SerializeField]
+    private Vector3 flyOffset = new Vector3(-600f, 200f, 0f);
 
     private Vector3[] m_perch;
 

@@ -13,7 +13,7 @@ using XLua;
 [LuaCallCSharp]
 public class ChooseFertUI : PopUIBase
 {
-    public static readonly int[] ManureGids = { 150, 151, 152 };
+    private static readonly int[] ManureGids = { 150, 151, 152 };
 
     public override void Open(params object[] param)
     {

@@ -21,12 +21,16 @@ public class DragMono : MonoBehaviour
     public Action<Vector2> onMoveDelta;
 
     /// <summary>The backdrop's x at its right end (the view at its left end) and at its left end.</summary>
-    public float maxX = 1280f;
-    public float minX = -1280f;
+    [SerializeField]
+    private float maxX = 1280f;
+    [SerializeField]
+    private float minX = -1280f;
 
     /// <summary>The time MoveTo takes, and the speed of a steady move in units a second.</summary>
-    public float moveTime = 0.5f;
-    public float steadySpeed = 800f;
+    [SerializeField]
+    private float moveTime = 0.5f;
+    [SerializeField]
+    private float steadySpeed = 800f;
 
     private bool m_canDrag = true;
     private bool m_moving;

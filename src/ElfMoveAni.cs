@@ -13,7 +13,8 @@ using XLua;
 public class ElfMoveAni : MonoBehaviour
 {
     public Vector2 moveOffset = new Vector2(-55f, -15f);
-    public float moveTime = 0.5f;
+    [SerializeField]
+    private float moveTime = 0.5f;
 
     public void MoveToTarget()
     {

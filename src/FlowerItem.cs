@@ -15,7 +15,7 @@ using XLua;
 public class FlowerItem : MonoBehaviour
 {
     /// <summary>How long a reaped flower takes to fly up and fade.</summary>
-    public const float HAVE_TIME = 0.6f;
+    private const float HAVE_TIME = 0.6f;
 
     private void OnClick()
     {

@@ -97,10 +97,18 @@ public abstract class GuideBase
         return GlobalMonoSingleton<SceneManager>.Instance.GetCurScene<T>();
     }
 
+    /// <summary>
+    /// Whether the scene of that name is shown (loaded, not still coming in) or the window of that
+    /// name is open.
+    /// </summary>
     protected static bool IsOnScreen(string screen)
     {
-        return GlobalMonoSingleton<SceneManager>.Instance.GetCurSceneName() == screen
-            || GlobalMonoSingleton<WindowManager>.Instance.IsWindowOpen(screen);
+        SceneBase scene = GlobalMonoSingleton<SceneManager>.Instance.GetCurScene();
+        if (scene != null && scene.gameObject.activeInHierarchy && GlobalMonoSingleton<SceneManager>.Instance.GetCurSceneName() == screen)
+        {
+            return true;
+        }
+        return GlobalMonoSingleton<WindowManager>.Instance.IsWindowOpen(screen);
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ using XLua;
 [Hotfix]
 public class MoneyUICM : CommonUIBase
 {
-    public int moneyNum { get { return CurrencyModel.GetMoney(); } }
+    private int moneyNum { get { return CurrencyModel.GetMoney(); } }
 
     /// <summary>Starts at int.MinValue so Open shows the balance at once.</summary>
     private int m_nowNum = int.MinValue;

@@ -13,8 +13,10 @@ using XLua;
 public class ObjAnimation : MonoBehaviour
 {
     /// <summary>How high a part flies and how long the flight takes there and back.</summary>
-    public float flyHeight = 40f;
-    public float flyTime = 0.4f;
+    [SerializeField]
+    private float flyHeight = 40f;
+    [SerializeField]
+    private float flyTime = 0.4f;
 
     private readonly Dictionary<Transform, Vector3> m_rest = new Dictionary<Transform, Vector3>();
 

@@ -178,6 +178,7 @@ public class OutdoorScene : SceneBase
         this.dayNightUICM = Singleton<CMUIManager>.Instance.Find<DayNightUICM>().transform;
         this.menuUICM = Singleton<CMUIManager>.Instance.Find<MenuUICM>().transform;
         this.vipUICM = Singleton<CMUIManager>.Instance.Find<VipUICM>().transform;
+        Singleton<CMUIManager>.Instance.Find<TicketUICM>();
         // The research unlock level is read once per Open. Both the research button and the
         // level-up popup compare against it.
         this.plantStudyUnLockLevel = GameConfig.Common(1, 1).UnLockFlResearLv;

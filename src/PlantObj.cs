@@ -16,7 +16,7 @@ using XLua;
 public class PlantObj : MonoBehaviour
 {
     /// <summary>How long the harvested flower takes to rise and fade.</summary>
-    public const float COLLECT_TIME = 4f;
+    private const float COLLECT_TIME = 4f;
 
     public bool hasPlant;
 

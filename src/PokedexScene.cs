@@ -31,8 +31,6 @@ public class PokedexScene : SceneBase
         m_dmpd_plant_drag_panel_dync.onSetItemValueCallback = SetItemValueDync_plant_drag_panel_dync;
 
         m_scroll_view = transform.ExChild("scroll_panel_root").ExComponet<UIScrollView>();
-        // The prefab's gardener level label (found here by name).
-        m_gardenerLabel = transform.ExChild("garder_level", true);
 
     }
 

@@ -16,9 +16,6 @@ public class RenameUI : PopUIBase
     public override void Init()
     {
         base.Init();
-        // The prefab wires the input; without it, the input is the node name_input.
-        if (m_nameInput == null)
-            m_nameInput = transform.ExChild("name_input", true).ExAddMisCom<UIInput>();
     }
 
     public override void UnInit()

@@ -24,10 +24,7 @@ public class SettingUI :  PopUIBase
     public override void Init()
     {
         base.Init();
-        // The prefab's controls and the NGUI hooks of their changes (found here by name).
-        m_BGMSlider = transform.ExChild("bgm_slider", true).ExComponet<UISlider>();
-        m_SESlider = transform.ExChild("se_slider", true).ExComponet<UISlider>();
-        m_languagePop = transform.ExChild("language_pop", true).ExComponet<UIPopupList>();
+        // The NGUI change hooks and the language names the prefab gives its controls.
         if (m_languagePop.items.Count == 0)
             m_languagePop.items.AddRange(System.Enum.GetNames(typeof(LanguageType)));
         EventDelegate.Add(m_BGMSlider.onChange, BGMVolumeSlider);

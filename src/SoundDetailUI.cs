@@ -20,8 +20,7 @@ public class SoundDetailUI : PopUIBase
     public override void Init()
     {
         base.Init();
-        // The prefab's type tabs (found here by name).
-        m_tabGroup = transform.ExChild("tab_root").ExComponet<TabGroup>();
+        
     }
 
     public override void UnInit()

@@ -231,6 +231,10 @@ public class cfg_LanguageLabel
     public readonly string lb_1600401;
     public readonly string lb_1600402;
     public readonly string lb_1600501;
+    public readonly string lb_1600601;
+    public readonly string lb_1600602;
+    public readonly string lb_1600611;
+    public readonly string lb_1600612;
     public readonly string lb_356;
     public readonly string lb_357;
     public readonly string lb_358;
@@ -242,4 +246,10 @@ public class cfg_LanguageLabel
     public readonly string lb_4000103;
     public readonly string lb_4100001;
     public readonly string lb_4100002;
+    public readonly string lb_4000021;
+    public readonly string lb_4000025;
+    public readonly string lb_4000049;
+    public readonly string lb_4000050;
+    public readonly string lb_4000051;
+    public readonly string lb_4000052;
 }

@@ -1,8 +1,9 @@
 // Stand-in for NGUI: layout components. UIGrid lays its children out in cells (on a blank
-// placeholder it holds one blank "item"); UIScrollView moves
+// placeholder it holds one blank item, see Awake); UIScrollView moves
 // its panel's content within the clip region (ResetPosition, RestrictWithinBounds); SpringPanel
 // eases a panel to a position frame by frame; EnvelopContent sizes a widget around content.
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
@@ -20,12 +21,35 @@ public class UIGrid : MonoBehaviour
 
     /// <summary>
     /// A grid on a blank placeholder prefab holds one blank "item", as a prefab's grid holds the
-    /// item that its list copies.
+    /// item that its list copies; when the window or scene above handles the clicks of one kind
+    /// of list item only, the item has that name (OnClick__p_plot: "plot").
     /// </summary>
     private void Awake()
     {
         if (gameObject.placeholder && transform.childCount == 0)
-            transform.Find("item");
+            transform.Find(BlankItemName());
+    }
+
+    private string BlankItemName()
+    {
+        for (Transform t = transform; t != null; t = t.parent)
+        {
+            foreach (MonoBehaviour mb in t.GetComponents<MonoBehaviour>())
+            {
+                var names = new HashSet<string>();
+                foreach (MethodInfo m in mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (m.Name.StartsWith("OnClick_") && m.Name.Contains("_p_"))
+                    {
+                        string[] parts = m.Name.Split("_p_");
+                        names.Add(parts[parts.Length - 1]);
+                    }
+                }
+                if (names.Count > 0)
+                    return names.Count == 1 ? new List<string>(names)[0] : "item";
+            }
+        }
+        return "item";
     }
 
     private void Start()

@@ -259,8 +259,8 @@ namespace Game.Tests
             {
                 game.Do("click MenuUICM/setting_btn");
                 game.WaitFor("SettingUI");
-                game.Do("input bgm_slider 0.25");
-                game.Do("input se_slider 0.5");
+                game.Do("input m_BGMSlider 0.25");
+                game.Do("input m_SESlider 0.5");
                 game.Do("click SettingUI/close_btn");
                 string saved = DesHelper.Decode(File.ReadAllText(Path.Combine(game.DataPath, "CacheData", "AppSettingData.data")), "CHANGEME");
                 Assert.Contains("\"bgVolume\": 0.25", saved);
@@ -268,7 +268,7 @@ namespace Game.Tests
 
                 // Feedback: each input is cut to its limit.
                 game.Do("click MenuUICM/setting_btn");
-                Assert.Contains("bgm_slider [value: 0.25]", game.WaitFor("SettingUI"));
+                Assert.Contains("m_BGMSlider [value: 0.25]", game.WaitFor("SettingUI"));
                 game.Do("click feedback_root");
                 game.WaitFor("FeedbackUI");
                 game.Do("input theme_input A very long theme");
@@ -287,7 +287,7 @@ namespace Game.Tests
                 game.Do("click CodeExchangeUI/close_btn");
 
                 // A new language asks first, then reloads every label through the loading scene.
-                game.Do("input language_pop YW");
+                game.Do("input m_languagePop YW");
                 game.WaitFor("Switch the language to YW? The game will reload.");
                 game.Do("click MessageBoxUI/ok_btn");
                 game.WaitFor("LoadingScene");
@@ -490,11 +490,13 @@ namespace Game.Tests
             {
                 game.Do("click poke_btn");
                 game.WaitFor("PlantPokedexUI");
-                game.Wait(1f);
+                Assert.Contains("name_lb [Daisy]", game.WaitFor("count_lb [1]"));
                 game.Do("click 0_p_item");
                 game.WaitFor("PokedexScene", 20f);
                 game.Wait(1f);
-                Assert.Contains("mixed_lb", game.Screen());
+                string page = game.Screen();
+                Assert.Contains("des_lb [Flower language: innocence]", page);
+                Assert.Contains("mixed_lb [A small white flower that opens with the sun.]", page);
             }
         }
     }

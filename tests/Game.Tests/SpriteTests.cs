@@ -47,7 +47,7 @@ namespace Game.Tests
                 ret.Money = 1000;
                 ret.OutDoorData.GardernLv = 10;
                 ret.OutDoorData.bDaytime = true;
-                ret.GuideInfo = 0xFF;
+                ret.GuideInfo = 0x1FF;
             };
             server.Replies["C2S_Msg_GetSpriteSceneBaseInfo_Req"] = (q, r) =>
             {
@@ -118,6 +118,30 @@ namespace Game.Tests
                 }
             }
             return names;
+        }
+
+        /// <summary>Each node of the screen as "parent/name" (label texts left out).</summary>
+        private static List<string> Paths(string screen)
+        {
+            var paths = new List<string>();
+            var stack = new List<string>();
+            foreach (string raw in screen.Split('\n'))
+            {
+                string line = raw.TrimEnd('\r');
+                string name = line.Trim();
+                if (name.Length == 0 || name.StartsWith(">"))
+                    continue;
+                int cut = name.IndexOf(" [");
+                if (cut > 0)
+                    name = name.Substring(0, cut);
+                int depth = (line.Length - line.TrimStart().Length) / 2;
+                if (depth > stack.Count)
+                    continue;
+                stack.RemoveRange(depth, stack.Count - depth);
+                paths.Add(depth > 0 ? stack[depth - 1] + "/" + name : name);
+                stack.Add(name);
+            }
+            return paths;
         }
 
         // ------------------------------------------------------------------ jobs
@@ -233,9 +257,9 @@ namespace Game.Tests
                 game.Do("click gain_full_btn");
                 game.Wait(0.5f);
                 Assert.Equal(2, game.Server.Received.OfType<C2S_Msg_ReapSprite_Req>().Single().SpUid);
-                string screen = game.Screen();
-                Assert.Equal(2, screen.Split('\n').Count(l => l.Trim() == "enegy_scene_item"));
-                Assert.Contains("exp_scene_item", screen);
+                List<string> paths = Paths(game.Screen());
+                Assert.Equal(2, paths.Count(p => p == "enegy_exp_item_root/enegy_scene_item"));
+                Assert.Contains("enegy_exp_item_root/exp_scene_item", paths);
             }
         }
 
@@ -252,15 +276,15 @@ namespace Game.Tests
                 game.Wait(0.5f);
                 Assert.Equal(3, game.Server.Received.OfType<C2S_Msg_ReapSprite_Req>().Single().SpUid);
                 string screen = game.Screen();
-                Assert.Contains("enegy_scene_item", screen);
-                Assert.Contains("exp_scene_item", screen);
+                Assert.Contains("enegy_exp_item_root/enegy_scene_item", Paths(screen));
+                Assert.Contains("enegy_exp_item_root/exp_scene_item", Paths(screen));
 
-                game.Do("drag sprite_compound_root/1 enegy_scene_item");
-                game.Do("drag sprite_compound_root/1 exp_scene_item");
+                game.Do("drag sprite_compound_root/1 enegy_exp_item_root/enegy_scene_item");
+                game.Do("drag sprite_compound_root/1 enegy_exp_item_root/exp_scene_item");
                 game.Wait(1f);
                 screen = game.Screen();
-                Assert.DoesNotContain("enegy_scene_item", screen);
-                Assert.DoesNotContain("exp_scene_item", screen);
+                Assert.DoesNotContain("enegy_exp_item_root/enegy_scene_item", Paths(screen));
+                Assert.DoesNotContain("enegy_exp_item_root/exp_scene_item", Paths(screen));
             }
         }
 
@@ -290,7 +314,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheMenuUpgradesTheHouseAndShowsItsNewCapacity()
+        public void TheMenuUpgradesTheHouseAndOpensTheMergeHelp()
         {
             var server = HouseServer(ThreeSprites());
             server.Replies["C2S_Msg_UpgradSpriteScene_Req"] = (q, r) =>
@@ -306,6 +330,13 @@ namespace Game.Tests
                 string screen = game.WaitFor("MessageBoxUI", 5f);
                 Assert.Equal(1, Count<C2S_Msg_UpgradSpriteScene_Req>(game.Server));
                 Assert.Contains("it holds 10 sprites now", screen);
+
+                game.Do("click MessageBoxUI/ok_btn");
+                game.Do("click help_btn");
+                game.WaitFor("SpriteCombineHelpUI", 5f);
+                game.Do("click SpriteCombineHelpUI/close_btn");
+                game.Wait(0.5f);
+                Assert.DoesNotContain("SpriteCombineHelpUI", game.Screen());
             }
         }
 
