@@ -42,11 +42,6 @@ public class BallManager : MonoBehaviour
         get { return m_balls.Count; }
     }
 
-    public int waitCount
-    {
-        get { return m_waitCount; }
-    }
-
     private cfg_BlastBallBase Cfg
     {
         get { return GameConfig.BlastBallBase(1, 1); }

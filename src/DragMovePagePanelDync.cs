@@ -74,6 +74,7 @@ public class DragMovePagePanelDync : MonoBehaviour
         }
         BindBtn(PreBtnName, t => SetCurPage(m_curPage - 1));
         BindBtn(NextBtnName, t => SetCurPage(m_curPage + 1));
+        SetBtnActive();
     }
 
     public void Refresh(int itemCount, int page = 0)

@@ -4,9 +4,10 @@ using XLua;
 
 /// <summary>
 /// 飞机: stands on the ground line, follows the player's drag (MoveTo) at rSpeed and shoots a wave
-/// of bullets straight up shootPerSecond times a second, each wave as wide as BlastBallBase
-/// FighterShootWave. A ball that touches it costs one hp; at none left the round is lost. Coins
-/// that touch it are collected by the coins themselves.
+/// of bullets straight up shootPerSecond times a second, each wave BlastBallBase FighterShootWave
+/// bullets side by side, spread wider than its body (so a ball coming at it low is shot first). A
+/// ball that touches it costs one hp; at none left the round is lost. Coins that touch it are
+/// collected by the coins themselves.
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]

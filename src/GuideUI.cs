@@ -48,11 +48,6 @@ public class GuideUI : PopUIBase
         Refresh();
     }
 
-    public Transform GetTarget()
-    {
-        return m_target;
-    }
-
     private void SetTarget(Transform target)
     {
         if (target == m_target)

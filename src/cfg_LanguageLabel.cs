@@ -2,8 +2,8 @@
 /// One row of the LanguageLabel table: the texts of one language, the row key being the
 /// LanguageType value. LanguageModel reads the text of label id N from the field lb_N by
 /// reflection, so a label needs both a field here and a column of that name in the table.
-/// Only the labels the start screens ask for are here: logo, loading, login and their message
-/// boxes, the default nickname and the loading tips.
+/// Only the labels the built code asks for are here (and those the tables name), grouped by the
+/// part of the game that asks for them.
 /// </summary>
 public class cfg_LanguageLabel
 {
@@ -252,4 +252,6 @@ public class cfg_LanguageLabel
     public readonly string lb_4000050;
     public readonly string lb_4000051;
     public readonly string lb_4000052;
+    public readonly string lb_4000017;
+    public readonly string lb_4000018;
 }

@@ -25,7 +25,7 @@ namespace Game.Tests
         {
             Server = server ?? new StandInServer(0, 0);
             DataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-session-" + Guid.NewGuid().ToString("N"));
-            var start = new ProcessStartInfo("dotnet", "Host.dll --speed 20 --data " + DataPath)
+            var start = new ProcessStartInfo("dotnet", "Host.dll --speed 10 --data " + DataPath)
             {
                 WorkingDirectory = AppContext.BaseDirectory,
                 RedirectStandardInput = true,

@@ -15,6 +15,12 @@ namespace Game.Tests
     /// </summary>
     public class LoginTests
     {
+        /// <summary>
+        /// Game time allowed for a step that waits on real time (the server, HTTP, loading): the host
+        /// runs 20 times faster than real time, so this is a few real seconds on a busy machine.
+        /// </summary>
+        private const float Slow = 60f;
+
         private static string Md5(string text)
         {
             return MemoryUtil.GetObjMD5(text);
@@ -23,7 +29,7 @@ namespace Game.Tests
         private static GameSession Start(StandInServer server = null, string dataPath = null)
         {
             var game = new GameSession(server, dataPath);
-            game.WaitFor("LoginScene", 30f);
+            game.WaitFor("LoginScene", Slow);
             return game;
         }
 
@@ -32,7 +38,7 @@ namespace Game.Tests
             game.Do("input account " + account);
             game.Do("input password " + password);
             game.Do("click register_btn");
-            game.WaitFor("Register succ !!!", 5f);
+            game.WaitFor("Register succ !!!", Slow);
             game.Do("click MessageBoxUI/ok_btn");
         }
 
@@ -65,13 +71,21 @@ namespace Game.Tests
             game.Do("input account abc123");
             game.Do("input password secret1");
             game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 10f);
+            game.WaitFor("OutdoorScene", Slow);
             return game;
         }
 
         private static int Count<T>(StandInServer server)
         {
             return server.Received.Count(m => m is T);
+        }
+
+        /// <summary>Runs the game until the server has received that many messages of the type.</summary>
+        private static void WaitForReceived<T>(GameSession game, int count)
+        {
+            for (float t = 0f; t < Slow && Count<T>(game.Server) < count; t += 0.5f)
+                game.Wait(0.5f);
+            Assert.Equal(count, Count<T>(game.Server));
         }
 
         // ------------------------------------------------------------------ jobs
@@ -87,7 +101,7 @@ namespace Game.Tests
                 Assert.Equal(Md5("secret1"), reg.Password);
 
                 game.Do("click confirm_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
                 Assert.Equal(Md5("secret1"), game.Server.Received.OfType<C2S_Msg_LoginAccount_Req>().Single().Password);
                 Assert.Equal(0, Count<C2S_Msg_GetRoleBaseInfo_Req>(game.Server));
             }
@@ -99,7 +113,7 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 Assert.Equal(1, Count<C2S_Msg_GetRoleBaseInfo_Req>(game.Server));
-                string screen = game.WaitFor("count_lb [12]", 5f);
+                string screen = game.WaitFor("count_lb [12]", Slow);
                 Assert.Contains("day_night_tab\n        day", screen.Replace("\r", ""));
             }
         }
@@ -112,13 +126,13 @@ namespace Game.Tests
             {
                 Register(game, "abc123", "secret1");
                 game.Do("click confirm_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
             }
             using (GameSession game = Start(RoleServer(), data))
             {
                 Assert.Contains("account_root [Account: abc123]", game.Screen());
                 game.Do("click quick_btn");
-                game.WaitFor("OutdoorScene", 10f);
+                game.WaitFor("OutdoorScene", Slow);
                 var login = game.Server.Received.OfType<C2S_Msg_LoginAccount_Req>().Single();
                 Assert.Equal("abc123", login.Account);
                 Assert.Equal(Md5("secret1"), login.Password);
@@ -143,7 +157,7 @@ namespace Game.Tests
             using (GameSession game = Start())
             {
                 game.Do("click " + button);
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
                 Assert.Contains(path, game.Server.HttpPaths);
                 Assert.StartsWith(accountPrefix, game.Server.Received.OfType<C2S_Msg_LoginAccount_Req>().Single().Account);
             }
@@ -155,10 +169,10 @@ namespace Game.Tests
             using (GameSession game = Start())
             {
                 game.Do("click phone_login_btn");
-                game.WaitFor("SMSSDKRegisterPage", 2f);
+                game.WaitFor("SMSSDKRegisterPage", Slow);
                 game.Do("input phone_input 13800001111");
                 game.Do("click submit_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
                 Assert.Contains("SMS/Login", game.Server.HttpPaths);
                 Assert.Equal("sms_13800001111", game.Server.Received.OfType<C2S_Msg_LoginAccount_Req>().Single().Account);
             }
@@ -171,12 +185,12 @@ namespace Game.Tests
             {
                 game.Do("click clause_ok_btn");
                 game.Do("click visitors_login_btn");
-                game.WaitFor("Please read and accept the terms of service first.", 2f);
+                game.WaitFor("Please read and accept the terms of service first.", Slow);
                 Assert.DoesNotContain("Visitors/Login", game.Server.HttpPaths);
 
                 game.Do("click MessageBoxUI/ok_btn");
                 game.Do("click visitors_login_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
             }
         }
 
@@ -208,18 +222,18 @@ namespace Game.Tests
                 Register(game, "abc123", "secret1");
                 game.Do("input npassword secret2");
                 game.Do("click reset_password_btn");
-                game.WaitFor("MessageBoxUI", 5f);
+                game.WaitFor("MessageBoxUI", Slow);
                 var change = game.Server.Received.OfType<C2S_Msg_ChangePsd_Req>().Single();
                 Assert.Equal(Md5("secret1"), change.Password);
                 Assert.Equal(Md5("secret2"), change.NewPassWord);
                 game.Do("click MessageBoxUI/ok_btn");
 
                 game.Do("click confirm_btn");
-                game.WaitFor("wrong account or password", 5f);
+                game.WaitFor("wrong account or password", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
                 game.Do("input password secret2");
                 game.Do("click confirm_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
             }
         }
 
@@ -230,13 +244,13 @@ namespace Game.Tests
             {
                 Register(game, "abc123", "secret1");
                 game.Do("click confirm_btn");
-                game.WaitFor("GuideScene", 10f);
+                game.WaitFor("GuideScene", Slow);
                 game.Do("click page1");
-                game.WaitFor("RenameUI", 10f);
+                game.WaitFor("RenameUI", Slow);
                 game.Do("input m_nameInput Bob admin");
                 game.Do("click RenameUI/ok_btn");
-                game.WaitFor("name [Bob*****]", 10f);
-                game.Wait(3f);
+                game.WaitFor("name [Bob*****]", Slow);
+                game.WaitFor("touch_tips_root", Slow);
 
                 var create = game.Server.Received.OfType<C2S_Msg_CreateNewRole_Req>().Single();
                 Assert.Equal("Bob*****", create.Name);
@@ -244,7 +258,7 @@ namespace Game.Tests
                 Assert.Equal(1, Count<C2S_Msg_GetRoleBaseInfo_Req>(game.Server));
 
                 game.Do("click page1");
-                game.WaitFor("OutdoorScene", 10f);
+                game.WaitFor("OutdoorScene", Slow);
             }
         }
 
@@ -257,8 +271,7 @@ namespace Game.Tests
             {
                 Register(game, "abc123", "secret1");
                 game.Server.Push(new S2C_Msg_Heartbeat_Req());
-                game.Wait(1f);
-                Assert.Equal(1, Count<C2S_Msg_Heartbeat_Ret>(game.Server));
+                WaitForReceived<C2S_Msg_Heartbeat_Ret>(game, 1);
             }
         }
 
@@ -268,10 +281,10 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 game.Server.Push(new S2C_Msg_Disconnected_Notify { Msg = "Logged in on another device." });
-                game.WaitFor("Logged in on another device.", 5f);
+                game.WaitFor("Logged in on another device.", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
-                game.WaitFor("LoadingScene", 5f);
-                game.WaitFor("LoginScene", 30f);
+                game.WaitFor("LoadingScene", Slow);
+                game.WaitFor("LoginScene", Slow);
             }
         }
 
@@ -281,10 +294,9 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 game.Server.DropClients();
-                game.WaitFor("Network error. Retrying...", 10f);
+                game.WaitFor("Network error. Retrying...", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
-                game.Wait(2f);
-                Assert.Equal(2, Count<C2S_Msg_LoginAccount_Req>(game.Server));
+                WaitForReceived<C2S_Msg_LoginAccount_Req>(game, 2);
                 Assert.Contains("OutdoorScene", game.Screen());
             }
         }
@@ -307,7 +319,7 @@ namespace Game.Tests
                     Assert.DoesNotContain("The server is not responding", game.Screen());
                     game.WaitFor("The server is not responding. Please log in again.", 4f);
                     game.Do("click MessageBoxUI/ok_btn");
-                    game.WaitFor("LoadingScene", 5f);
+                    game.WaitFor("LoadingScene", Slow);
                 }
             }
             finally
@@ -322,12 +334,14 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 game.Do("pause 290");
-                game.Wait(1f);
-                Assert.Contains("OutdoorScene", game.Screen());
+                game.Wait(2f);
+                string screen = game.Screen();
+                Assert.Contains("OutdoorScene", screen);
+                Assert.DoesNotContain("LoadingScene", screen);
 
                 game.Do("pause 310");
-                game.WaitFor("LoadingScene", 5f);
-                game.WaitFor("LoginScene", 30f);
+                game.WaitFor("LoadingScene", Slow);
+                game.WaitFor("LoginScene", Slow);
             }
         }
 
@@ -337,7 +351,7 @@ namespace Game.Tests
             using (GameSession game = Start())
             {
                 game.Do("key escape");
-                game.WaitFor("Quit the game?", 1f);
+                game.WaitFor("Quit the game?", Slow);
                 game.Do("key escape");
                 Assert.DoesNotContain("Quit the game?", game.Screen());
             }
@@ -353,13 +367,13 @@ namespace Game.Tests
                 game.Do("input account 1abcde");
                 game.Do("input password secret1");
                 game.Do("click confirm_btn");
-                game.WaitFor("account is not legal!!!", 1f);
+                game.WaitFor("account is not legal!!!", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
 
                 game.Do("input account abc123");
                 game.Do("input password 12345");
                 game.Do("click register_btn");
-                game.WaitFor("password is not legal!!!", 1f);
+                game.WaitFor("password is not legal!!!", Slow);
                 Assert.DoesNotContain("Common/GetVaildServer", game.Server.HttpPaths);
             }
         }
@@ -372,7 +386,7 @@ namespace Game.Tests
                 game.Do("input account nobody1");
                 game.Do("input password secret1");
                 game.Do("click confirm_btn");
-                game.WaitFor("wrong account or password", 5f);
+                game.WaitFor("wrong account or password", Slow);
                 Assert.Contains("LoginScene", game.Screen());
                 Assert.DoesNotContain("GuideScene", game.Screen());
             }

@@ -44,31 +44,82 @@ namespace Game.Tests
             return server;
         }
 
+        /// <summary>Logs in and waits for the garden; a game that does not get there is ended.</summary>
         private static GameSession EnterGarden(StandInServer server)
         {
             var game = new GameSession(server);
-            game.WaitFor("LoginScene", 30f);
-            game.Do("input account abc123");
-            game.Do("input password secret1");
-            game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 30f);
-            game.Wait(1f);
-            return game;
+            try
+            {
+                Show(game, "LoginScene");
+                // The login screen shows before its load has ended; a login then would not leave it.
+                game.Wait(1f);
+                game.Do("input account abc123");
+                game.Do("input password secret1");
+                game.Do("click confirm_btn");
+                Show(game, "OutdoorScene");
+                game.Wait(1f);
+                return game;
+            }
+            catch
+            {
+                game.Dispose();
+                throw;
+            }
         }
 
         /// <summary>From the garden through the house to its inner room.</summary>
         private static void EnterInnerRoom(GameSession game)
         {
             game.Do("click MenuUICM/inhome_btn");
-            game.WaitFor("IndoorScene", 20f);
+            Show(game, "IndoorScene");
             game.Wait(1f);
             game.Do("click inside_room_btn");
-            game.WaitFor("InsideRoomUI");
+            Show(game, "InsideRoomUI");
+        }
+
+        /// <summary>Waits for the text; the server's replies come in real time, so the wait is long.</summary>
+        private static string Show(GameSession game, string text)
+        {
+            return game.WaitFor(text, 60f);
         }
 
         private static List<T> Sent<T>(StandInServer server)
         {
             return server.Received.OfType<T>().ToList();
+        }
+
+        /// <summary>The requests of that kind the server has had, once it has had one.</summary>
+        private static List<T> Arrived<T>(GameSession game, StandInServer server)
+        {
+            for (int i = 0; i < 120 && Sent<T>(server).Count == 0; i++)
+                game.Wait(0.5f);
+            return Sent<T>(server);
+        }
+
+        /// <summary>The screen once it matches the pattern.</summary>
+        private static string Until(GameSession game, string pattern)
+        {
+            string screen = game.Screen();
+            for (int i = 0; i < 120 && !System.Text.RegularExpressions.Regex.IsMatch(screen, pattern); i++)
+            {
+                game.Wait(0.5f);
+                screen = game.Screen();
+            }
+            Assert.Matches(pattern, screen);
+            return screen;
+        }
+
+        /// <summary>The screen once the text has gone from it.</summary>
+        private static string Gone(GameSession game, string text)
+        {
+            string screen = game.Screen();
+            for (int i = 0; i < 120 && screen.Contains(text); i++)
+            {
+                game.Wait(0.5f);
+                screen = game.Screen();
+            }
+            Assert.DoesNotContain(text, screen);
+            return screen;
         }
 
         // ------------------------------------------------------------------ sign-in (F1)
@@ -89,10 +140,11 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click MenuUICM/sign_btn");
-                game.WaitFor("SignUI");
-                game.Wait(1f);
+                Show(game, "SignUI");
+                // The two days signed so far are stamped.
+                Until(game, "signed(.|\\n)*signed");
                 game.Do("click select");
-                string screen = game.WaitFor("GainUI");
+                string screen = Show(game, "GainUI");
                 Assert.Contains("Daily sign-in reward", screen);
                 Assert.Contains("Clover", screen);
                 Assert.Single(Sent<C2S_Msg_Sign_Req>(server));
@@ -114,10 +166,10 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click MenuUICM/sign_btn");
-                game.WaitFor("SignUI");
-                game.Wait(1f);
+                Show(game, "SignUI");
+                Show(game, "luck_color");
                 game.Do("click select");
-                game.WaitFor("You have already signed in today.");
+                Show(game, "You have already signed in today.");
                 Assert.Empty(Sent<C2S_Msg_Sign_Req>(server));
             }
         }
@@ -143,27 +195,25 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click MenuUICM/role_info_btn");
-                game.WaitFor("StatisticsUI");
-                string screen = game.WaitFor("num_lb [9]");
+                Show(game, "StatisticsUI");
+                string screen = Show(game, "num_lb [9]");
                 Assert.Matches("travel_item\\s+num_lb \\[4\\]", screen);
                 Assert.Matches("sign_time_item\\s+num_lb \\[9\\]", screen);
                 Assert.Matches("lottery_item\\s+num_lb \\[7\\]", screen);
                 Assert.Contains("[input: Mia]", screen);
 
                 game.Do("click title_select_btn");
-                game.WaitFor("TitleSelectUI");
-                game.WaitFor("Flower friend");
+                Show(game, "TitleSelectUI");
+                Show(game, "Flower friend");
                 // The third title is not held: it stays a locked slot.
                 Assert.Contains("Locked", game.Screen());
                 game.Do("click 1_p_1100002_p_item");
-                game.Wait(1f);
+                Show(game, "title_select_btn [Flower friend]");
                 Assert.Equal(1100002, Sent<C2S_Msg_ChangeCurrentTiltle_Req>(server).Single().TitleGid);
-                Assert.Matches("title_select_btn \\[Flower friend\\]", game.Screen());
 
                 game.Do("input rename_root Mia Rose");
                 game.Do("click StatisticsUI/close_btn");
-                game.Wait(1f);
-                Assert.Equal("MiaRose", Sent<C2S_Msg_RenameRole_Req>(server).Single().NewName);
+                Assert.Equal("MiaRose", Arrived<C2S_Msg_RenameRole_Req>(game, server).Single().NewName);
             }
         }
 
@@ -171,18 +221,18 @@ namespace Game.Tests
         public void ABannedNameIsSentMasked()
         {
             var server = ServerWithRole();
+            server.Replies["C2S_Msg_GetStatisticsInfo_Req"] = (q, r) => ((S2C_Msg_GetStatisticsInfo_Ret)r).SignCount = 9;
             using (var game = EnterGarden(server))
             {
                 game.Do("click MenuUICM/role_info_btn");
-                game.WaitFor("StatisticsUI");
-                game.Wait(1f);
+                Show(game, "StatisticsUI");
+                Show(game, "num_lb [9]");
                 game.Do("input rename_root Admin Mia");
                 game.Do("click StatisticsUI/close_btn");
-                game.Wait(1f);
-                Assert.Equal("*****Mia", Sent<C2S_Msg_RenameRole_Req>(server).Single().NewName);
+                Assert.Equal("*****Mia", Arrived<C2S_Msg_RenameRole_Req>(game, server).Single().NewName);
                 // The server's answer is the name the role now has.
                 game.Do("click MenuUICM/role_info_btn");
-                Assert.Contains("[input: *****Mia]", game.WaitFor("StatisticsUI"));
+                Show(game, "rename_root [input: *****Mia]");
             }
         }
 
@@ -202,17 +252,16 @@ namespace Game.Tests
             {
                 Assert.DoesNotMatch("mail_root\\s+tip_root", game.Screen());
                 server.Push(new S2C_Msg_ReceiveMail_Notify());
-                game.Wait(1f);
-                Assert.Matches("mail_root\\s+tip_root", game.Screen());
+                Until(game, "mail_root\\s+tip_root");
 
                 game.Do("click mail_root");
-                game.WaitFor("Lucky tickets");
+                Show(game, "Lucky tickets");
                 Assert.Contains("Spring gift", game.Screen());
                 game.Do("click 0_p_item");
-                string detail = game.WaitFor("MailDetailUI");
+                string detail = Show(game, "MailDetailUI");
                 Assert.Contains("Coins x100", detail);
                 game.Do("click collect_btn");
-                game.WaitFor("Mail reward collected.");
+                Show(game, "Mail reward collected.");
                 Assert.Equal(11, Sent<C2S_Msg_ObtainMail_Req>(server).Single().MailID);
                 game.Do("click MessageBoxUI/bg");
                 string list = game.Screen();
@@ -220,7 +269,7 @@ namespace Game.Tests
                 Assert.Contains("Lucky tickets", list);
 
                 game.Do("click collect_all_btn");
-                game.WaitFor("Mail reward collected.");
+                Show(game, "Mail reward collected.");
                 Assert.Single(Sent<C2S_Msg_ObtainAllMail_Req>(server));
                 Assert.DoesNotContain("Lucky tickets", game.Screen());
             }
@@ -258,7 +307,7 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click MenuUICM/setting_btn");
-                game.WaitFor("SettingUI");
+                Show(game, "SettingUI");
                 game.Do("input m_BGMSlider 0.25");
                 game.Do("input m_SESlider 0.5");
                 game.Do("click SettingUI/close_btn");
@@ -268,14 +317,14 @@ namespace Game.Tests
 
                 // Feedback: each input is cut to its limit.
                 game.Do("click MenuUICM/setting_btn");
-                Assert.Contains("m_BGMSlider [value: 0.25]", game.WaitFor("SettingUI"));
+                Assert.Contains("m_BGMSlider [value: 0.25]", Show(game, "SettingUI"));
                 game.Do("click feedback_root");
-                game.WaitFor("FeedbackUI");
+                Show(game, "FeedbackUI");
                 game.Do("input theme_input A very long theme");
                 game.Do("input content_input The frog is too quiet");
                 game.Do("input contact_input mia@example.org");
                 game.Do("click send_btn");
-                game.WaitFor("Thank you for your feedback!");
+                Show(game, "Thank you for your feedback!");
                 var feedback = Sent<C2S_Msg_Feedback_Req>(server).Single();
                 Assert.Equal("A very lon", feedback.title);
                 Assert.Equal("The frog is too quiet", feedback.content);
@@ -283,14 +332,14 @@ namespace Game.Tests
                 game.Do("click MessageBoxUI/bg");
 
                 game.Do("click code_exchange_root");
-                game.WaitFor("CodeExchangeUI");
+                Show(game, "CodeExchangeUI");
                 game.Do("click CodeExchangeUI/close_btn");
 
                 // A new language asks first, then reloads every label through the loading scene.
                 game.Do("input m_languagePop YW");
-                game.WaitFor("Switch the language to YW? The game will reload.");
+                Show(game, "Switch the language to YW? The game will reload.");
                 game.Do("click MessageBoxUI/ok_btn");
-                game.WaitFor("LoadingScene");
+                Show(game, "LoadingScene");
                 saved = DesHelper.Decode(File.ReadAllText(Path.Combine(game.DataPath, "CacheData", "AppSettingData.data")), "CHANGEME");
                 Assert.Contains("\"language\": " + (int)LanguageType.YW, saved);
             }
@@ -310,42 +359,39 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click friend_btn");
-                game.WaitFor("FriendPlotUI");
-                string list = game.WaitFor("2/2");
+                Show(game, "FriendPlotUI");
+                string list = Show(game, "2/2");
                 Assert.Contains("Chacha", list);
                 Assert.Contains("Quanji", list);
 
                 game.Do("click 0_p_item");
-                game.WaitFor("FriendDetailScene", 20f);
-                game.Wait(1f);
-                string page = game.Screen();
-                Assert.Contains("First meeting", page);
-                Assert.Contains("A walk together", page);
+                Show(game, "FriendDetailScene");
+                Assert.Contains("First meeting", Show(game, "A walk together"));
 
                 game.Do("click bg_story");
-                game.WaitFor("Long ago this friend lived by the river");
+                Show(game, "Long ago this friend lived by the river");
                 game.Do("click FriendBGStoryUI/close_btn");
                 game.Do("click intro_sp");
-                game.WaitFor("A friend who likes to visit your garden.");
+                Show(game, "A friend who likes to visit your garden.");
                 game.Do("click FriendIntroUI/close_btn");
                 game.Do("click mail_btn");
-                game.WaitFor("Dear Mia: thank you for all the good days in your garden.");
-                Assert.Equal(Proto_FriendType.ChaCha, Sent<C2S_Msg_ReadFriendLetter_Req>(server).Single().Type);
+                Show(game, "Dear Mia: thank you for all the good days in your garden.");
+                Assert.Equal(Proto_FriendType.ChaCha, Arrived<C2S_Msg_ReadFriendLetter_Req>(game, server).Single().Type);
                 game.Do("click FriendLetterUI/close_btn");
 
                 game.Do("click 1_p_plot");
-                game.WaitFor("FriendChatScene", 20f);
-                string chat = game.WaitFor("Hello Mia!");
+                Show(game, "FriendChatScene");
+                string chat = Show(game, "Hello Mia!");
                 Assert.Contains("First meeting", chat);
-                var read = Sent<C2S_Msg_ReadFriendPlot_Req>(server).Single();
+                var read = Arrived<C2S_Msg_ReadFriendPlot_Req>(game, server).Single();
                 Assert.Equal(1, read.PlotIndex);
                 Assert.Equal(Proto_FriendType.ChaCha, read.Type);
                 game.Do("click next_btn");
-                game.WaitFor("Your garden looks lovely today.");
+                Show(game, "Your garden looks lovely today.");
                 game.Do("click next_btn");
-                game.WaitFor("Let us meet again soon.");
+                Show(game, "Let us meet again soon.");
                 game.Do("click next_btn");
-                game.WaitFor("FriendDetailScene", 20f);
+                Show(game, "FriendDetailScene");
             }
         }
 
@@ -379,8 +425,8 @@ namespace Game.Tests
             {
                 EnterInnerRoom(game);
                 game.Do("click sound_btn");
-                game.WaitFor("SoundScene", 20f);
-                string screen = game.WaitFor("Frog croak");
+                Show(game, "SoundScene");
+                string screen = Show(game, "Frog croak");
                 Assert.Contains("Birdsong", screen);
                 Assert.DoesNotContain("Wind chime", screen);
                 game.Do("click 2tab_btn");
@@ -388,21 +434,17 @@ namespace Game.Tests
                 game.Do("click 1tab_btn");
 
                 game.Do("click 1_p_1000002_p_item");
-                game.WaitFor("A frog by the pond at night.");
+                Show(game, "A frog by the pond at night.");
                 game.Do("click SoundDetailUI/like_tab");
-                game.Wait(1f);
-                var mark = Sent<C2S_Msg_MarkSoundFavoriteOrNot_Req>(server).Single();
+                var mark = Arrived<C2S_Msg_MarkSoundFavoriteOrNot_Req>(game, server).Single();
                 Assert.Equal(1000002, mark.SoundsID);
                 Assert.True(mark.bLike);
 
                 game.Do("click SoundDetailUI/delete_btn");
-                game.WaitFor("Delete it?");
+                Show(game, "Delete it?");
                 game.Do("click MessageBoxUI/ok_btn");
-                game.Wait(1f);
-                Assert.Equal(1000002, Sent<C2S_Msg_RemoveSound_Req>(server).Single().SoundID);
-                screen = game.Screen();
-                Assert.DoesNotContain("Frog croak", screen);
-                Assert.Contains("Birdsong", screen);
+                Assert.Equal(1000002, Arrived<C2S_Msg_RemoveSound_Req>(game, server).Single().SoundID);
+                Assert.Contains("Birdsong", Gone(game, "Frog croak"));
             }
         }
 
@@ -415,16 +457,15 @@ namespace Game.Tests
             {
                 EnterInnerRoom(game);
                 game.Do("click sound_btn");
-                game.WaitFor("Frog croak", 20f);
+                Show(game, "Frog croak");
                 game.Do("click like_tab");
                 string favourites = game.Screen();
                 Assert.Contains("Birdsong", favourites);
                 Assert.DoesNotContain("Frog croak", favourites);
 
                 game.Do("click 0_p_1000001_p_item/like_sp");
-                game.Wait(1f);
-                Assert.False(Sent<C2S_Msg_MarkSoundFavoriteOrNot_Req>(server).Single().bLike);
-                Assert.DoesNotContain("Birdsong", game.Screen());
+                Assert.False(Arrived<C2S_Msg_MarkSoundFavoriteOrNot_Req>(game, server).Single().bLike);
+                Gone(game, "Birdsong");
             }
         }
 
@@ -438,10 +479,11 @@ namespace Game.Tests
             {
                 EnterInnerRoom(game);
                 game.Do("click record_btn");
-                game.WaitFor("RecordScene", 20f);
-                game.Wait(1f);
+                Show(game, "RecordScene");
+                // What was brought home shows in its slot, the others stay empty.
+                Until(game, "0_p_item\\s+none_sp\\s+1_p_item\\s+(?!none_sp)");
                 game.Do("click 1_p_item");
-                string screen = game.WaitFor("RecordDetailUI");
+                string screen = Show(game, "RecordDetailUI");
                 Assert.Contains("Mushroom", screen);
                 Assert.Contains("A mushroom from the wood.", screen);
             }
@@ -461,15 +503,15 @@ namespace Game.Tests
             {
                 EnterInnerRoom(game);
                 game.Do("click diary_btn");
-                game.WaitFor("DiaryScene", 20f);
-                string all = game.WaitFor("Today I planted my first seed.");
+                Show(game, "DiaryScene");
+                string all = Show(game, "Today I planted my first seed.");
                 Assert.Contains("A sprite visited the garden today.", all);
                 game.Do("click like_tab");
                 string favourites = game.Screen();
                 Assert.DoesNotContain("Today I planted my first seed.", favourites);
                 Assert.Contains("A sprite visited the garden today.", favourites);
                 game.Do("click 0_p_600002_p_item");
-                game.WaitFor("DiaryDetailUI");
+                Show(game, "DiaryDetailUI");
             }
         }
 
@@ -489,12 +531,11 @@ namespace Game.Tests
             using (var game = EnterGarden(server))
             {
                 game.Do("click poke_btn");
-                game.WaitFor("PlantPokedexUI");
-                Assert.Contains("name_lb [Daisy]", game.WaitFor("count_lb [1]"));
+                Show(game, "PlantPokedexUI");
+                Assert.Contains("name_lb [Daisy]", Show(game, "count_lb [1]"));
                 game.Do("click 0_p_item");
-                game.WaitFor("PokedexScene", 20f);
-                game.Wait(1f);
-                string page = game.Screen();
+                Show(game, "PokedexScene");
+                string page = Show(game, "mixed_lb");
                 Assert.Contains("des_lb [Flower language: innocence]", page);
                 Assert.Contains("mixed_lb [A small white flower that opens with the sun.]", page);
             }

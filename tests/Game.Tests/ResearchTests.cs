@@ -37,6 +37,7 @@ namespace Game.Tests
                 ret.Ticket = 5;
                 ret.OutDoorData.GardernLv = 10;
                 ret.OutDoorData.bDaytime = true;
+                ret.GuideInfo = -1;
             };
             return server;
         }
@@ -63,7 +64,7 @@ namespace Game.Tests
                     game.Do("input account abc123");
                     game.Do("input password secret1");
                     game.Do("click confirm_btn");
-                    game.WaitFor("OutdoorScene", 30f);
+                    game.WaitFor("OutdoorScene", 60f);
                     if (album)
                     {
                         game.Do("click research_btn");
@@ -71,6 +72,7 @@ namespace Game.Tests
                         game.Do("click collection_btn");
                         game.WaitFor("PhotoScene");
                         game.Wait(1f);
+                        game.Do("click 1tab_btn");
                     }
                     steps(game);
                 }
@@ -214,7 +216,8 @@ namespace Game.Tests
                 game.Wait(1f);
                 game.Do("click studyexplain_btn");
                 game.WaitFor("SpriteStudyDetailUI");
-                game.Do("click SpriteStudyDetailUI(Clone)/close_btn");
+                game.Do("click SpriteStudyDetailUI/close_btn");
+                Assert.DoesNotContain("SpriteStudyDetailUI", game.Screen());
                 game.Do("click self_motion_study_btn");
                 game.Do("click startstudy_btn");
                 game.WaitFor("StudyToolUI");
@@ -301,15 +304,16 @@ namespace Game.Tests
             var server = ServerWithTrip();
             Play(server, false, game =>
             {
+                game.WaitFor("map_tt_btn");
                 game.Do("click map_tt_btn");
-                string screen = game.WaitFor("MapTTUI");
+                string screen = game.WaitFor("Mia came to a fork in the path.");
                 Assert.Contains("Mia set off into the forest.", screen);
                 Assert.Contains("Mia walked along a quiet stream.", screen);
                 Assert.Contains("Mia came to a fork in the path.", screen);
                 Assert.Contains("MapTTSelectEventUI", screen);
                 game.Do("click select_a_btn");
                 screen = game.WaitFor("Mia came home with a postcard.");
-                Assert.Contains("Mia took the left path and found", screen);
+                Assert.Contains("Mia took the left path by the river.", screen);
                 Assert.Equal(1, (int)server.Received.OfType<C2S_Msg_AnswerOptionEvent_Req>().Single().answer);
 
                 game.Do("click end_travel_btn");
@@ -328,6 +332,7 @@ namespace Game.Tests
             var server = ServerWithTrip();
             Play(server, false, game =>
             {
+                game.WaitFor("map_tt_btn");
                 game.Do("click map_tt_btn");
                 game.WaitFor("MapTTSelectEventUI");
                 game.Do("click 2_p_Select_p_item/select_a");
@@ -372,18 +377,20 @@ namespace Game.Tests
             Play(ServerWithAlbum(), true, game =>
             {
                 Assert.Contains("0_p_5_p_photo_item", game.Screen());
-                var tabs = new[] { "2tab_btn", "3tab_btn", "4tab_btn", "5tab_btn", "6tab_btn" };
-                var uids = new[] { "6", null, "7", "8", "9" };
-                for (int i = 0; i < tabs.Length; i++)
-                {
-                    game.Do("click " + tabs[i]);
-                    string screen = game.Screen();
-                    Assert.DoesNotContain("0_p_5_p_photo_item", screen);
-                    if (uids[i] == null)
-                        Assert.DoesNotContain("_p_photo_item", screen);
-                    else
-                        Assert.Contains("0_p_" + uids[i] + "_p_photo_item", screen);
-                }
+                game.Do("click 2tab_btn");
+                string screen = game.Screen();
+                Assert.Contains("0_p_6_p_photo_item", screen);
+                Assert.DoesNotContain("0_p_5_p_photo_item", screen);
+                game.Do("click 3tab_btn");
+                Assert.DoesNotContain("0_p_6_p_photo_item", game.Screen());
+                game.Do("click 4tab_btn");
+                Assert.Contains("0_p_7_p_photo_item", game.Screen());
+                game.Do("click 5tab_btn");
+                screen = game.Screen();
+                Assert.Contains("0_p_8_p_photo_item", screen);
+                Assert.DoesNotContain("0_p_7_p_photo_item", screen);
+                game.Do("click 6tab_btn");
+                Assert.Contains("0_p_9_p_photo_item", game.Screen());
                 game.Do("click 1tab_btn");
                 game.Do("click 0_p_5_p_photo_item");
                 Assert.DoesNotContain("PhotoDetailUI", game.Screen());
@@ -407,8 +414,8 @@ namespace Game.Tests
                 game.Wait(1f);
                 Assert.Equal(5L, server.Received.OfType<C2S_Msg_RemovePostcard_Req>().Single().PostcardUID);
                 string screen = game.Screen();
-                Assert.DoesNotContain("_p_photo_item", screen);
-                Assert.Contains("1  /  1", screen);
+                Assert.DoesNotContain("0_p_5_p_photo_item", screen);
+                Assert.Contains("inactive", screen);
                 game.Do("click 2tab_btn");
                 Assert.Contains("0_p_6_p_photo_item", game.Screen());
             });

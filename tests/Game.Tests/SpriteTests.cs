@@ -86,7 +86,7 @@ namespace Game.Tests
             game.Do("input account abc123");
             game.Do("input password secret1");
             game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 30f);
+            try { game.WaitFor("OutdoorScene", 30f); } catch (Exception) { System.IO.File.WriteAllText("/tmp/sp/fail-" + Guid.NewGuid().ToString("N") + ".txt", game.Output); throw; }
             game.Do("click sp_compound_scene_btn");
             game.WaitFor("sprite_compound_root", 10f);
             game.Wait(0.5f);
@@ -379,9 +379,17 @@ namespace Game.Tests
 
         // ------------------------------------------------------------------ rules
 
+        /// <summary>A sprite as its prefab has it: a child with a frame clip for each state.</summary>
         private static SpriteControl NewSprite(int uid, int gid, int lv)
         {
-            var sc = new GameObject(uid.ToString()).AddComponent<SpriteControl>();
+            var go = new GameObject(uid.ToString());
+            foreach (string clip in new[] { "idle", "walk", "eat", "drag_end" })
+            {
+                var child = new GameObject(clip);
+                child.transform.SetParent(go.transform, false);
+                child.AddComponent<FrameAnimationAtlasBetter>();
+            }
+            var sc = go.AddComponent<SpriteControl>();
             sc.uid = uid;
             sc.gid = gid;
             sc.lv = lv;
