@@ -106,16 +106,13 @@ namespace GameServer
                     s.Send(message);
         }
 
-        /// <summary>Breaks every client connection (a reset), as a server going away would.</summary>
+        /// <summary>Closes every client connection, as a server going away would.</summary>
         public void DropClients()
         {
             lock (m_sessions)
             {
                 foreach (Session s in m_sessions)
-                {
-                    s.client.Client.LingerState = new LingerOption(true, 0);
                     s.client.Close();
-                }
                 m_sessions.Clear();
             }
         }

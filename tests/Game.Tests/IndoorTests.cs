@@ -47,6 +47,17 @@ namespace Game.Tests
                 ret.OutDoorData.bDaytime = true;
                 ret.OutDoorData.Friend = Proto_FriendType.DuXiaoLang;
                 ret.OutDoorData.FriendPosIndex = (int)FriendPos.Indoor0;
+                ret.OutDoorData.SignOption = Proto_SignState.Signed;
+            };
+            // The garden's periodic refresh says the same: at home, the friend visiting, the coins.
+            server.Replies["C2S_Msg_RefreshOutDoorLogic_Req"] = (q, r) =>
+            {
+                var ret = (S2C_Msg_RefreshOutDoorLogic_Ret)r;
+                ret.Status = (Proto_RoleStatus)RoleStatus.Eat;
+                ret.FriendStatus = Proto_FriendType.DuXiaoLang;
+                ret.money = money;
+                ret.Ticket = 5;
+                ret.SignState = Proto_SignState.Signed;
             };
             server.Replies["C2S_Msg_GetPackageInfo_Req"] = (q, r) =>
                 ((S2C_Msg_GetPackageInfo_Ret)r).Goods = Goods(RiceBall, 2, Sandwich, 1, Honey, 2, Mushroom, 1,
@@ -159,17 +170,16 @@ namespace Game.Tests
             {
                 game.Do("click role_eat_pos");
                 game.Do("click tip");
-                string box = game.WaitFor("MessageBoxUI");
+                string box = game.WaitFor("Give 20 coins?");
                 Assert.Contains("Mia is asking for pocket money", box);
                 Assert.Contains("Give 20 coins?", box);
                 Assert.Contains("Not now", box);
                 Assert.Equal(0, Count<C2S_Msg_SpareChange_Req>(server));
                 game.Do("click ok_btn");
-                string reward = game.WaitFor("TipRewardUI");
+                string reward = game.WaitFor("Tickets 3");
                 Assert.Equal(1, Count<C2S_Msg_SpareChange_Req>(server));
-                Assert.Contains("ticket", reward);
-                Assert.Contains("Tickets 3", reward);
-                Assert.Contains("Mia", reward);
+                Assert.Contains("TipRewardUI", reward);
+                Assert.Contains("title [Mia]", reward);
             }
         }
 
@@ -180,15 +190,13 @@ namespace Game.Tests
             {
                 game.Do("click role_eat_pos");
                 game.Do("click text_travel");
-                string pack = game.WaitFor("PackageUI");
-                game.Wait(0.5f);
-                pack = game.Screen();
-                Assert.Contains(ForestMap + "\n", pack);
-                Assert.Contains("Grassland map", pack);
+                string pack = game.WaitFor("Grassland map");
+                Assert.Contains("PackageUI", pack);
+                Assert.Contains("[Forest map]", pack);
                 Assert.Contains("x2", pack);
                 Assert.DoesNotContain("food_tab", pack);
                 game.Do("click " + GrassMap);
-                game.WaitFor("TipsUI");
+                game.WaitFor("TipsUI", 10f);
                 var start = game.Server.Received.OfType<C2S_Msg_StartMapTravel_Req>().Single();
                 Assert.Equal(GrassMap, start.MapGid);
                 Assert.DoesNotContain("PackageUI", game.Screen());
@@ -203,14 +211,12 @@ namespace Game.Tests
                 game.Do("click IndoorScene/pack_btn");
                 game.WaitFor("LuggageDeskUI");
                 game.Do("click luggage/slot_0");
-                game.WaitFor("PackageUI");
-                game.Wait(0.5f);
-                string pack = game.Screen();
+                string pack = game.WaitFor("Rice ball");
                 Assert.Contains("Rice ball", pack);
                 Assert.Contains("Sandwich", pack);
                 Assert.DoesNotContain("Honey", pack);
                 game.Do("click " + RiceBall);
-                game.Wait(0.5f);
+                game.Wait(1f);
                 var set = game.Server.Received.OfType<C2S_Msg_SetLuggageGoods_Req>().Single();
                 Assert.Equal(RiceBall, set.indexGoods.Gid);
                 Assert.Equal(0, set.indexGoods.Index);
@@ -218,7 +224,7 @@ namespace Game.Tests
                 Assert.DoesNotContain("PackageUI", desk);
                 Assert.Contains("name_lb [Rice ball]", desk);
                 game.Do("click desk_tab");
-                Assert.Contains("desk", game.Screen());
+                Assert.Contains("slot_7", game.Screen());
                 game.Do("click LuggageDeskUI/close_btn");
 
                 game.Do("click inside_room_btn");
@@ -237,15 +243,12 @@ namespace Game.Tests
             {
                 Assert.Contains("friend2_2", game.Screen());
                 game.Do("click friend2_2");
-                game.WaitFor("PackageUI");
-                game.Wait(0.5f);
-                string pack = game.Screen();
+                string pack = game.WaitFor("Honey");
                 Assert.Contains("Honey", pack);
                 Assert.Contains("Mushroom", pack);
                 game.Do("click " + Honey);
-                game.Wait(0.5f);
+                string screen = game.WaitFor("frd_dialog_root [");
                 Assert.Equal(Honey, server.Received.OfType<C2S_Msg_FeedFriend_Req>().Single().GoodsGid);
-                string screen = game.Screen();
                 Assert.True(screen.Contains("[Yum! I love it!]") || screen.Contains("[Delicious. Thank you!]"), screen);
             }
         }
@@ -277,20 +280,19 @@ namespace Game.Tests
             using (var game = EnterIncubator(server))
             {
                 game.Do("click lock_egg_root");
+                Assert.Contains("lv_lb [00]", game.Screen());
                 Assert.Contains("Unlock this incubator for 100 coins?", game.WaitFor("MessageBoxUI"));
                 game.Do("click ok_btn");
-                game.Wait(1f);
+                string page = game.WaitFor("[Straw incubator]");
                 Assert.Equal(1, server.Received.OfType<C2S_Msg_UnLockIncubator_Req>().Single().index);
-                string page = game.Screen();
-                Assert.Contains("[Straw incubator]", page);
+                Assert.Contains("egg_root", page);
                 Assert.Contains("lv_lb [01]", page);
 
                 game.Do("click lv_up_btn");
                 Assert.Contains("Upgrade this incubator for 200 coins?", game.WaitFor("MessageBoxUI"));
                 game.Do("click ok_btn");
-                game.Wait(1f);
+                page = game.WaitFor("[Wooden incubator]");
                 Assert.Equal(1, server.Received.OfType<C2S_Msg_UpgradIncubator_Req>().Single().Index);
-                page = game.Screen();
                 Assert.Contains("The incubator has been upgraded!", page);
                 Assert.Contains("[Wooden incubator]", page);
                 Assert.Contains("lv_lb [02]", page);
@@ -301,25 +303,26 @@ namespace Game.Tests
         public void AnEggIsPutInAndTappedWithDamageAndCombo()
         {
             var server = ServerWithRole();
-            var incubator = new Incubator(server) { lv = 1, clickCount = 15.5f };
+            // 40 taps, and 4.5 s to the next one the egg loses by itself.
+            var incubator = new Incubator(server) { lv = 1, clickCount = 40.9f };
             using (var game = EnterIncubator(server))
             {
+                game.WaitFor("egg_root");
                 game.Do("click egg_btn");
-                game.WaitFor("PackageUI");
-                game.Wait(0.5f);
-                Assert.Contains("Leaf sprite", game.Screen());
+                Assert.Contains("PackageUI", game.WaitFor("Pebble sprite"));
                 game.Do("click " + LeafEgg);
-                game.Wait(1f);
+                game.WaitFor("egg_count_root [40]");
                 var put = server.Received.OfType<C2S_Msg_SetIncubatorSprite_Req>().Single();
                 Assert.Equal(LeafEgg, put.gid);
                 Assert.Equal(1, put.incubatorIndex);
-                Assert.Contains("egg_count_root [15]", game.Screen());
 
                 TapEgg(game, 3);
                 string screen = game.Screen();
                 Assert.Contains("num [3]", screen);
                 Assert.True(Count<C2S_Msg_HitEgg_Req>(server) >= 1);
-                Assert.Matches(@"\[-\d+\]", screen);
+                // The damage of the last tap, on the tab of its crit (0: none).
+                Assert.Matches(@"item\n\s+[0-5] \[-\d+\]", screen);
+                Assert.DoesNotContain("egg_count_root [40]", screen);
 
                 // The combo ends two seconds after the last tap; the next tap starts a new one.
                 game.Wait(3f);
@@ -333,20 +336,21 @@ namespace Game.Tests
         public void AHammerIsChosenAndUsedAndTheEggBreaksIntoASprite()
         {
             var server = ServerWithRole();
-            var incubator = new Incubator(server) { lv = 1, egg = LeafEgg, clickCount = 50f };
+            var incubator = new Incubator(server) { lv = 1, egg = LeafEgg, clickCount = 50.9f };
             incubator.hammers[200] = 2;
             incubator.hammers[202] = 1;
             using (var game = EnterIncubator(server))
             {
+                game.WaitFor("have_egg");
                 game.Do("click hammer_btn");
                 string select = game.WaitFor("HammerSelectUI");
                 Assert.Contains("[Golden hammer]", select);
                 Assert.Contains("[-80]", select);
+                Assert.Contains("[x1]", select);
                 game.Do("click hammer_2");
                 game.Do("click hammer_click");
-                game.Wait(3f);
-                Assert.Equal(202, server.Received.OfType<C2S_Msg_UseHammerToEgg_Req>().Single().HammerGid);
                 string gain = game.WaitFor("GainSpriteUI", 10f);
+                Assert.Equal(202, server.Received.OfType<C2S_Msg_UseHammerToEgg_Req>().Single().HammerGid);
                 Assert.Contains("[Leaf sprite]", gain);
             }
         }
@@ -355,19 +359,22 @@ namespace Game.Tests
         public void TheLastTapBreaksTheEggAndTheServersNoticeAlsoGivesTheSprite()
         {
             var server = ServerWithRole();
-            var incubator = new Incubator(server) { lv = 1, egg = LeafEgg, clickCount = 1f };
+            var incubator = new Incubator(server) { lv = 1, egg = LeafEgg, clickCount = 1.9f };
             using (var game = EnterIncubator(server))
             {
+                game.WaitFor("have_egg");
                 TapEgg(game, 1);
                 Assert.Equal(1, server.Received.OfType<C2S_Msg_BreakIncubator_Req>().Single().incubatorIndex);
                 Assert.Contains("[Leaf sprite]", game.WaitFor("GainSpriteUI", 10f));
                 game.Do("click ok_btn");
 
+                // The page is read again (to the next page and back) and shows the next egg.
                 incubator.egg = PebbleEgg;
-                incubator.clickCount = 40f;
+                incubator.clickCount = 40.9f;
                 game.Do("click next_btn");
+                game.WaitFor("pre_btn");
                 game.Do("click pre_btn");
-                game.Wait(1f);
+                game.WaitFor("egg_count_root [40]");
                 server.Push(new S2C_Msg_SpriteEggBreak_Notify { index = 1, SpriteItem = new Proto_SpriteItem { Gid = PebbleEgg, Lv = 1 } });
                 Assert.Contains("[Pebble sprite]", game.WaitFor("GainSpriteUI", 10f));
             }
@@ -401,10 +408,9 @@ namespace Game.Tests
             };
             using (var game = EnterIncubator(server))
             {
-                string page = game.Screen();
+                string page = game.WaitFor("lv_lb [00]");
                 Assert.Contains("lock_egg_root", page);
-                Assert.Contains("lv_lb [00]", page);
-                Assert.DoesNotContain("egg_btn", page);
+                Assert.DoesNotContain("egg_root", page);
                 game.Do("click lv_up_btn");
                 Assert.DoesNotContain("MessageBoxUI", game.Screen());
 

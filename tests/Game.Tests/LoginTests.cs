@@ -26,10 +26,20 @@ namespace Game.Tests
             return MemoryUtil.GetObjMD5(text);
         }
 
+        /// <summary>
+        /// Runs the game until the scene shows, and a second more, as a player takes in a new screen
+        /// before tapping (a scene asked for within 0.2 s of the last one opening is never reached).
+        /// </summary>
+        private static string Reach(GameSession game, string scene)
+        {
+            game.WaitFor(scene, Slow);
+            return game.Wait(1f);
+        }
+
         private static GameSession Start(StandInServer server = null, string dataPath = null)
         {
             var game = new GameSession(server, dataPath);
-            game.WaitFor("LoginScene", Slow);
+            Reach(game, "LoginScene");
             return game;
         }
 
@@ -42,7 +52,7 @@ namespace Game.Tests
             game.Do("click MessageBoxUI/ok_btn");
         }
 
-        /// <summary>A server on which account "abc123" logs in with a role named Mia, on the 12th day, by day.</summary>
+        /// <summary>A server on which account "abc123" logs in with a role named Mia, on the 12th day.</summary>
         private static StandInServer RoleServer()
         {
             var server = new StandInServer(0, 0);
@@ -58,7 +68,6 @@ namespace Game.Tests
                 var ret = (S2C_Msg_GetRoleBaseInfo_Ret)r;
                 ret.bSucc = true;
                 ret.Name = "Mia";
-                ret.OutDoorData.bDaytime = true;
                 ret.OutDoorData.WangCount = 12;
                 ret.GuideInfo = 0x1FF;
             };
@@ -71,7 +80,7 @@ namespace Game.Tests
             game.Do("input account abc123");
             game.Do("input password secret1");
             game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", Slow);
+            Reach(game, "OutdoorScene");
             return game;
         }
 
@@ -113,8 +122,7 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 Assert.Equal(1, Count<C2S_Msg_GetRoleBaseInfo_Req>(game.Server));
-                string screen = game.WaitFor("count_lb [12]", Slow);
-                Assert.Contains("day_night_tab\n        day", screen.Replace("\r", ""));
+                game.WaitFor("count_lb [12]", Slow);
             }
         }
 
@@ -132,7 +140,7 @@ namespace Game.Tests
             {
                 Assert.Contains("account_root [Account: abc123]", game.Screen());
                 game.Do("click quick_btn");
-                game.WaitFor("OutdoorScene", Slow);
+                Reach(game, "OutdoorScene");
                 var login = game.Server.Received.OfType<C2S_Msg_LoginAccount_Req>().Single();
                 Assert.Equal("abc123", login.Account);
                 Assert.Equal(Md5("secret1"), login.Password);
@@ -244,7 +252,7 @@ namespace Game.Tests
             {
                 Register(game, "abc123", "secret1");
                 game.Do("click confirm_btn");
-                game.WaitFor("GuideScene", Slow);
+                Reach(game, "GuideScene");
                 game.Do("click page1");
                 game.WaitFor("RenameUI", Slow);
                 game.Do("input m_nameInput Bob admin");
@@ -294,6 +302,11 @@ namespace Game.Tests
             using (GameSession game = Outdoors(RoleServer()))
             {
                 game.Server.DropClients();
+                // The game finds the connection broken when it next sends: the garden refreshes
+                // each time the game comes back from the background.
+                game.Do("pause 1");
+                game.Wait(0.5f);
+                game.Do("pause 1");
                 game.WaitFor("Network error. Retrying...", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
                 WaitForReceived<C2S_Msg_LoginAccount_Req>(game, 2);

@@ -15,10 +15,10 @@ namespace Game.Tests
     /// </summary>
     public class ResearchTests
     {
-        private const int Rose = 1500001, Tulip = 1500002, Daisy = 1500003, Lily = 1500004;
+        private const int Rose = 1500001, Tulip = 1500002, Daisy = 1500003;
 
-        /// <summary>A server where account "abc123" has a role at gardener level 10.</summary>
-        private static StandInServer ServerWithRole()
+        /// <summary>A server where account "abc123" has a role at gardener level 10, signed in today.</summary>
+        private static StandInServer ServerWithRole(Proto_RoleStatus status = Proto_RoleStatus.Travel)
         {
             var server = new StandInServer(0, 0);
             server.Replies["C2S_Msg_LoginAccount_Req"] = (q, r) =>
@@ -38,6 +38,16 @@ namespace Game.Tests
                 ret.OutDoorData.GardernLv = 10;
                 ret.OutDoorData.bDaytime = true;
                 ret.GuideInfo = -1;
+                ret.Status = status;
+                ret.OutDoorData.SignOption = Proto_SignState.Signed;
+            };
+            server.Replies["C2S_Msg_RefreshOutDoorLogic_Req"] = (q, r) =>
+            {
+                var ret = (S2C_Msg_RefreshOutDoorLogic_Ret)r;
+                ret.Status = status;
+                ret.SignState = Proto_SignState.Signed;
+                ret.money = 1000;
+                ret.Ticket = 5;
             };
             return server;
         }
@@ -61,6 +71,7 @@ namespace Game.Tests
                 try
                 {
                     game.WaitFor("LoginScene", 30f);
+                    game.Wait(3f);
                     game.Do("input account abc123");
                     game.Do("input password secret1");
                     game.Do("click confirm_btn");
@@ -256,13 +267,7 @@ namespace Game.Tests
         /// </summary>
         private static StandInServer ServerWithTrip()
         {
-            var server = ServerWithRole();
-            var baseInfo = server.Replies["C2S_Msg_GetRoleBaseInfo_Req"];
-            server.Replies["C2S_Msg_GetRoleBaseInfo_Req"] = (q, r) =>
-            {
-                baseInfo(q, r);
-                ((S2C_Msg_GetRoleBaseInfo_Ret)r).Status = Proto_RoleStatus.MapTravel;
-            };
+            var server = ServerWithRole(Proto_RoleStatus.MapTravel);
             DateTime start = DateTime.UtcNow.AddMinutes(-30);
             var events = new List<Proto_MapTravelEvent>
             {

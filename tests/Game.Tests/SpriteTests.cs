@@ -83,10 +83,13 @@ namespace Game.Tests
         {
             var game = new GameSession(server);
             game.WaitFor("LoginScene", 30f);
+            // The login screen shows while the loading screen still covers it; a login before the
+            // change of screen has ended would be dropped.
+            game.Wait(2f);
             game.Do("input account abc123");
             game.Do("input password secret1");
             game.Do("click confirm_btn");
-            try { game.WaitFor("OutdoorScene", 30f); } catch (Exception) { System.IO.File.WriteAllText("/tmp/sp/fail-" + Guid.NewGuid().ToString("N") + ".txt", game.Output); throw; }
+            game.WaitFor("OutdoorScene", 30f);
             game.Do("click sp_compound_scene_btn");
             game.WaitFor("sprite_compound_root", 10f);
             game.Wait(0.5f);
