@@ -410,7 +410,7 @@ namespace Game.Tests
             {
                 string page = game.WaitFor("lv_lb [00]");
                 Assert.Contains("lock_egg_root", page);
-                Assert.DoesNotContain("egg_root", page);
+                Assert.DoesNotContain(" egg_root", page);
                 game.Do("click lv_up_btn");
                 Assert.DoesNotContain("MessageBoxUI", game.Screen());
 

@@ -17,7 +17,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// Game time allowed for a step that waits on real time (the server, HTTP, loading): the host
-        /// runs 20 times faster than real time, so this is a few real seconds on a busy machine.
+        /// runs many times faster than real time, so this is a few real seconds on a busy machine.
         /// </summary>
         private const float Slow = 60f;
 
@@ -30,10 +30,10 @@ namespace Game.Tests
         /// Runs the game until the scene shows, and a second more, as a player takes in a new screen
         /// before tapping (a scene asked for within 0.2 s of the last one opening is never reached).
         /// </summary>
-        private static string Reach(GameSession game, string scene)
+        private static void Reach(GameSession game, string scene)
         {
             game.WaitFor(scene, Slow);
-            return game.Wait(1f);
+            game.Wait(1f);
         }
 
         private static GameSession Start(StandInServer server = null, string dataPath = null)
