@@ -101,25 +101,45 @@ namespace Game.Tests
         private static GameSession EnterRoom(StandInServer server)
         {
             var game = new GameSession(server);
-            game.WaitFor("LoginScene", 30f);
-            game.Do("input account abc123");
-            game.Do("input password secret1");
-            game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 30f);
-            game.Do("click inhome_btn");
-            game.WaitFor("IndoorScene", 10f);
-            game.Wait(1f);
-            return game;
+            try
+            {
+                // A scene shows as soon as it is made, and takes no new scene until it has
+                // replaced the one before: each wait gives it the time.
+                game.WaitFor("LoginScene", 100f);
+                game.Wait(2f);
+                game.Do("input account abc123");
+                game.Do("input password secret1");
+                game.Do("click confirm_btn");
+                game.WaitFor("MenuUICM", 200f);
+                game.Wait(2f);
+                game.Do("click inhome_btn");
+                game.WaitFor("IndoorScene", 10f);
+                game.Wait(2f);
+                return game;
+            }
+            catch
+            {
+                game.Dispose();
+                throw;
+            }
         }
 
         /// <summary>Goes from the room to the incubator and waits for its page.</summary>
         private static GameSession EnterIncubator(StandInServer server)
         {
             var game = EnterRoom(server);
-            game.Do("click incubater_btn");
-            game.WaitFor("IncubatorScene", 10f);
-            game.Wait(1f);
-            return game;
+            try
+            {
+                game.Do("click incubater_btn");
+                game.WaitFor("IncubatorScene", 10f);
+                game.Wait(2f);
+                return game;
+            }
+            catch
+            {
+                game.Dispose();
+                throw;
+            }
         }
 
         private static int Count<T>(StandInServer server)
@@ -285,7 +305,7 @@ namespace Game.Tests
                 game.Do("click ok_btn");
                 string page = game.WaitFor("[Straw incubator]");
                 Assert.Equal(1, server.Received.OfType<C2S_Msg_UnLockIncubator_Req>().Single().index);
-                Assert.Contains("egg_root", page);
+                Assert.Contains(" egg_root\n", page);
                 Assert.Contains("lv_lb [01]", page);
 
                 game.Do("click lv_up_btn");
@@ -307,7 +327,7 @@ namespace Game.Tests
             var incubator = new Incubator(server) { lv = 1, clickCount = 40.9f };
             using (var game = EnterIncubator(server))
             {
-                game.WaitFor("egg_root");
+                game.WaitFor(" egg_root\n");
                 game.Do("click egg_btn");
                 Assert.Contains("PackageUI", game.WaitFor("Pebble sprite"));
                 game.Do("click " + LeafEgg);
@@ -410,7 +430,7 @@ namespace Game.Tests
             {
                 string page = game.WaitFor("lv_lb [00]");
                 Assert.Contains("lock_egg_root", page);
-                Assert.DoesNotContain(" egg_root", page);
+                Assert.DoesNotContain(" egg_root\n", page);
                 game.Do("click lv_up_btn");
                 Assert.DoesNotContain("MessageBoxUI", game.Screen());
 

@@ -63,12 +63,21 @@ namespace Game.Tests
         private static GameSession EnterGarden(StandInServer server)
         {
             var game = new GameSession(server);
-            game.WaitFor("LoginScene", 30f);
-            game.Do("input account abc123");
-            game.Do("input password secret1");
-            game.Do("click confirm_btn");
-            game.WaitFor("OutdoorScene", 30f);
-            return game;
+            try
+            {
+                game.WaitFor("LoginScene", 30f);
+                game.Wait(2f);
+                game.Do("input account abc123");
+                game.Do("input password secret1");
+                game.Do("click confirm_btn");
+                game.WaitFor("OutdoorScene", 30f);
+                return game;
+            }
+            catch
+            {
+                game.Dispose();
+                throw;
+            }
         }
 
         private static List<GuideType> GuidesFinished(StandInServer server)

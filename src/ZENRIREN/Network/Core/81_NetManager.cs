@@ -560,6 +560,11 @@ namespace ZENRIREN.Network.Core
                     this.NetworkChanged(NetWorkState.ERROR);
                     Debug.LogError($"{(int) exception.SocketErrorCode}{exception.Message},trace={exception.StackTrace}");
                 }
+                catch (ObjectDisposedException)
+                {
+                    // The socket was closed (Reconnect) after the check above: like a replaced
+                    // socket's callback, this read is dropped.
+                }
             }
         }
 
