@@ -220,6 +220,10 @@ namespace Game.Tests
                 var start = game.Server.Received.OfType<C2S_Msg_StartMapTravel_Req>().Single();
                 Assert.Equal(GrassMap, start.MapGid);
                 Assert.DoesNotContain("PackageUI", game.Screen());
+                // The role is out: the room shows it away, and the travel window follows the tip.
+                Assert.Contains("role_home_status\n      0\n", game.Screen());
+                game.Do("click TipsUI/bg");
+                game.WaitFor("MapTTUI", 10f);
             }
         }
 
