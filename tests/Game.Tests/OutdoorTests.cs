@@ -554,6 +554,7 @@ namespace Game.Tests
             Assert.Equal(0, MysteryShopModel.CanBugGoodsByIndex(0));
             Assert.Contains(Cmd<C2S_Msg_BuyMysteryShopGoods_Req>(), SentWhile(() => MysteryShopModel.BugGoodsByIndex(0)));
             shop.Clear();
+            GlobalMonoSingleton<WindowManager>.Instance.CloseAllWindow();
         }
     }
 }

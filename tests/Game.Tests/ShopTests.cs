@@ -476,6 +476,7 @@ namespace Game.Tests
                 try
                 {
                     IAPMaster.Init();
+                    GlobalMonoSingleton<WindowManager>.Instance.CloseAllWindow();
                     PlayerData data = Singleton<PlayerData>.Instance;
                     data.currency.money = 0;
                     data.currency.ticket = 0;

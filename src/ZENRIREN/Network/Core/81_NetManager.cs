@@ -555,15 +555,15 @@ namespace ZENRIREN.Network.Core
                         }
                     }
                 }
-                catch (System.Net.Sockets.SocketException exception)
+                catch (System.Net.Sockets.SocketException exception) when (exception.SocketErrorCode != SocketError.OperationAborted)
                 {
                     this.NetworkChanged(NetWorkState.ERROR);
                     Debug.LogError($"{(int) exception.SocketErrorCode}{exception.Message},trace={exception.StackTrace}");
                 }
-                catch (ObjectDisposedException)
+                catch (Exception exception) when (exception is ObjectDisposedException || exception is System.Net.Sockets.SocketException)
                 {
-                    // The socket was closed (Reconnect) after the check above: like a replaced
-                    // socket's callback, this read is dropped.
+                    // The socket was closed (Reconnect) after the check above, which disposes it or
+                    // aborts its pending read: like a replaced socket's callback, this read is dropped.
                 }
             }
         }
