@@ -12,6 +12,7 @@ using UnityEngine;
 public class FriendChatScene : SceneBase
 {
     private FriendPlotChat m_chat;
+    private FriendType m_friend;
     private int m_line;
 
     public override void Init()
@@ -29,6 +30,7 @@ public class FriendChatScene : SceneBase
     public void PlayChat(FriendType friend, int plotIndex)
     {
         m_chat = FriendModel.GetPlotChat(friend, plotIndex);
+        m_friend = friend;
         m_line = 0;
         transform.ExChild("icon").ExSetIcon(FriendHelper.GetFriendBodyIcon(friend));
         transform.ExChild("name_lb").ExSetLocalLabel(FriendModel.GetFrdNameLbid(friend));
@@ -51,7 +53,11 @@ public class FriendChatScene : SceneBase
 
     void Back()
     {
-        GlobalMonoSingleton<SceneManager>.Instance.LoadLastScene();
+        // Back on the page of the friend whose plot was played.
+        GlobalMonoSingleton<SceneManager>.Instance.LoadLastScene(() =>
+        {
+            GlobalMonoSingleton<SceneManager>.Instance.GetCurScene<FriendDetailScene>().SetCurPage((int)m_friend - 1);
+        });
     }
 
     void OnReadFriendPlotOver(bool bSucc, string errorMsg)

@@ -91,7 +91,7 @@ public class LuggageDeskUI : PopUIBase
         GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon("click");
         int index = int.Parse(slot.name.Substring("slot_".Length));
         bool bLuggage = m_tab == LuggageDeskTabType.Luggage;
-        PackageTabType tab = GetPackageTab(GetSlot(index, bLuggage).type);
+        PackageTabType tab = GetPackageTab(GetSlot(index, bLuggage));
         PackageUI pkg = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<PackageUI>(WindowDef.PackageUI);
         pkg.SetStyle(PackageStyle.CanSelect);
         pkg.SetTab(tab, false, true);
@@ -103,13 +103,13 @@ public class LuggageDeskUI : PopUIBase
         };
     }
 
-    private static PackageTabType GetPackageTab(ItemType type)
+    private static PackageTabType GetPackageTab(GoodsItem slot)
     {
-        if (type == ItemType.Luck)
+        if (slot is LuckItem)
         {
             return PackageTabType.Luck;
         }
-        if (type == ItemType.Tools)
+        if (slot is ToolsItem)
         {
             return PackageTabType.Tools;
         }

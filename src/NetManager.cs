@@ -82,6 +82,9 @@ public class NetManager : GlobalMonoSingleton<NetManager>
             if (state == NetWorkState.CONNECTED)
             {
                 NetDelayHandler.Init();
+                // Nothing sent on an older connection is answered on this one, so the waiting
+                // mask's count (lost requests, the reconnect's own open) starts again from 0.
+                GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.MaskUI);
             }
             else if (state == NetWorkState.ERROR)
             {

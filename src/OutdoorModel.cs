@@ -293,7 +293,7 @@ public class OutdoorModel
     {
         if (ret.bSucc)
         {
-            var count = ret.Gid2Count;
+            var count = ret.Gid2Count ?? new Dictionary<int, int>();
             foreach (var gid in count.Keys)
             {
                 // Only the four gids requested by GetSeedCountReq and GetManureCountReq are

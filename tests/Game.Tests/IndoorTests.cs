@@ -16,7 +16,7 @@ namespace Game.Tests
     /// </summary>
     public class IndoorTests
     {
-        private const int RiceBall = 100001, Sandwich = 100002, Honey = 500001, Mushroom = 500002;
+        private const int RiceBall = 100001, Sandwich = 100002, Clover = 200001, Honey = 500001, Mushroom = 500002;
         private const int LeafEgg = 800001, PebbleEgg = 800002, ForestMap = 400, GrassMap = 402;
 
         private static readonly string[] TouchWords = { "Hehe that tickles!", "I was just thinking about the garden.", "Shall we go on a trip soon?" };
@@ -60,7 +60,7 @@ namespace Game.Tests
                 ret.SignState = Proto_SignState.Signed;
             };
             server.Replies["C2S_Msg_GetPackageInfo_Req"] = (q, r) =>
-                ((S2C_Msg_GetPackageInfo_Ret)r).Goods = Goods(RiceBall, 2, Sandwich, 1, Honey, 2, Mushroom, 1,
+                ((S2C_Msg_GetPackageInfo_Ret)r).Goods = Goods(RiceBall, 2, Sandwich, 1, Clover, 1, Honey, 2, Mushroom, 1,
                     LeafEgg, 1, PebbleEgg, 1, ForestMap, 1, GrassMap, 2);
             return server;
         }
@@ -247,6 +247,12 @@ namespace Game.Tests
                 string desk = game.Screen();
                 Assert.DoesNotContain("PackageUI", desk);
                 Assert.Contains("name_lb [Rice ball]", desk);
+                // An empty luck slot opens the package on the luck goods.
+                game.Do("click luggage/slot_1");
+                game.WaitFor("Clover");
+                game.Do("click " + Clover);
+                game.Wait(1f);
+                Assert.Equal(1, game.Server.Received.OfType<C2S_Msg_SetLuggageGoods_Req>().Last().indexGoods.Index);
                 game.Do("click desk_tab");
                 Assert.Contains("slot_7", game.Screen());
                 game.Do("click LuggageDeskUI/close_btn");
@@ -303,6 +309,8 @@ namespace Game.Tests
             new Incubator(server);
             using (var game = EnterIncubator(server))
             {
+                // No hammer at all: the empty count still answers the page, and the waiting mask goes.
+                Assert.DoesNotContain("MaskUI", game.Screen());
                 game.Do("click lock_egg_root");
                 Assert.Contains("lv_lb [00]", game.Screen());
                 Assert.Contains("Unlock this incubator for 100 coins?", game.WaitFor("MessageBoxUI"));

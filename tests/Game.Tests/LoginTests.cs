@@ -311,6 +311,9 @@ namespace Game.Tests
                 game.Do("click MessageBoxUI/ok_btn");
                 WaitForReceived<C2S_Msg_LoginAccount_Req>(game, 2);
                 Assert.Contains("OutdoorScene", game.Screen());
+                // Nothing lost with the old connection keeps the waiting mask up on the new one.
+                game.Wait(20f);
+                Assert.DoesNotContain("not responding", game.Screen());
             }
         }
 

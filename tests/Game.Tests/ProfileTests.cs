@@ -395,6 +395,32 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void APlotOfTheSecondFriendGoesBackToThatFriendsPage()
+        {
+            var server = ServerWithRole();
+            server.Replies["C2S_Msg_GetFriendDetailInfo_Req"] = (q, r) =>
+                ((S2C_Msg_GetFriendDetailInfo_Ret)r).FriendList = new List<Proto_FriendItem>
+                {
+                    new Proto_FriendItem { type = Proto_FriendType.ChaCha, Favorability = 80, PlotLevel = 2 },
+                    new Proto_FriendItem { type = Proto_FriendType.DaXia, Favorability = 80, PlotLevel = 2 },
+                };
+            using (var game = EnterGarden(server))
+            {
+                game.Do("click friend_btn");
+                Show(game, "FriendPlotUI");
+                game.Do("click 2_p_item");
+                Show(game, "FriendDetailScene");
+                game.Do("click 1_p_plot");
+                Show(game, "FriendChatScene");
+                game.Do("click close_btn");
+                Show(game, "FriendDetailScene");
+                game.Wait(1f);
+                game.Do("click mail_btn");
+                Assert.Equal(Proto_FriendType.DaXia, Arrived<C2S_Msg_ReadFriendLetter_Req>(game, server).Single().Type);
+            }
+        }
+
         // ------------------------------------------------------------------ collections (E8, E9, E10, E12 Diary)
 
         /// <summary>Two animal sounds (the first a favourite) and a special one.</summary>
