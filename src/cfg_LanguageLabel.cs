@@ -59,6 +59,22 @@ public class cfg_LanguageLabel
     public readonly string lb_1401107;
     public readonly string lb_1401108;
     public readonly string lb_1401109;
+    public readonly string lb_1402101;
+    public readonly string lb_1402102;
+    public readonly string lb_1402103;
+    public readonly string lb_1402104;
+    public readonly string lb_1402105;
+    public readonly string lb_1402106;
+    public readonly string lb_1402107;
+    public readonly string lb_1402108;
+    public readonly string lb_1403101;
+    public readonly string lb_1403102;
+    public readonly string lb_1403103;
+    public readonly string lb_1403104;
+    public readonly string lb_1403105;
+    public readonly string lb_1403106;
+    public readonly string lb_1403107;
+    public readonly string lb_1403108;
     // loading tips (GamePlayTips.TipsLb)
     public readonly string lb_5000001;
     public readonly string lb_5000002;

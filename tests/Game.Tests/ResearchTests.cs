@@ -261,11 +261,11 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A server holding one forest trip of role "Mia": a text event, then a choice not yet
-        /// answered. Answering it adds a prize and the end of the trip with a postcard; a second
-        /// answer is echoed with nothing new, as the trip has moved on.
+        /// A server holding one trip of role "Mia" (to the forest unless a map is named): a text
+        /// event, then a choice not yet answered. Answering it adds a prize and the end of the trip
+        /// with a postcard; a second answer is echoed with nothing new, as the trip has moved on.
         /// </summary>
-        private static StandInServer ServerWithTrip()
+        private static StandInServer ServerWithTrip(Proto_MapTravelType map = Proto_MapTravelType.Forest)
         {
             var server = ServerWithRole(Proto_RoleStatus.MapTravel);
             DateTime start = DateTime.UtcNow.AddMinutes(-30);
@@ -277,7 +277,7 @@ namespace Game.Tests
             server.Replies["C2S_Msg_GetMapTravelNote_Req"] = (q, r) =>
             {
                 var ret = (S2C_Msg_GetMapTravelNote_Ret)r;
-                ret.TravelMap = Proto_MapTravelType.Forest;
+                ret.TravelMap = map;
                 ret.Index = 1;
                 ret.StartTime = start;
                 ret.CurrentTime = DateTime.UtcNow;
@@ -328,6 +328,18 @@ namespace Game.Tests
                 game.Wait(1f);
                 Assert.Equal(1, Count<C2S_Msg_FinishMapTravel_Req>(server));
                 Assert.DoesNotContain("MapTTUI", game.Screen());
+            });
+        }
+
+        [Fact]
+        public void AGrasslandTripShowsTheGrasslandNote()
+        {
+            Play(ServerWithTrip(Proto_MapTravelType.Grassland), false, game =>
+            {
+                game.WaitFor("map_tt_btn");
+                game.Do("click map_tt_btn");
+                string screen = game.WaitFor("Mia came to a lonely hill.");
+                Assert.Contains("Mia set off across the grassland.", screen);
             });
         }
 
