@@ -93,7 +93,7 @@ namespace Game.Tests
                 Assert.Equal("err id:343 not found! p1:120", LanguageModel.GetLabel(343, 120));
                 Assert.Equal("Gardener", LanguageModel.GetLabel(166, 120));
 
-                LanguageModel.LoadLanguage(LanguageType.FTZW);
+                LanguageModel.LoadLanguage(LanguageType.HW);
                 Assert.Equal("err id:120 not found!", LanguageModel.GetLabel(120));
             }
             finally

@@ -342,6 +342,7 @@ namespace Game.Tests
                 Show(game, "LoadingScene");
                 saved = DesHelper.Decode(File.ReadAllText(Path.Combine(game.DataPath, "CacheData", "AppSettingData.data")), "CHANGEME");
                 Assert.Contains("\"language\": " + (int)LanguageType.YW, saved);
+                Assert.Contains("account_root [Account: ", Show(game, "LoginScene"));
             }
         }
 
