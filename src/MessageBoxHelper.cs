@@ -12,7 +12,7 @@ using UnityEngine;
 public static class MessageBoxHelper
 {
     /// <summary>Label of the "not enough money" message.</summary>
-    public const int MONEY_NOT_ENOUGH_LB = 46;
+    public const int MONEY_NOT_ENOUGH_LB = 47;
 
     public static MessageBoxUI HandleErr(string err, string title = null, Action onOk = null)
     {

@@ -81,6 +81,7 @@ public class cfg_LanguageLabel
     public readonly string lb_5000003;
     // indoor room and incubator
     public readonly string lb_46;
+    public readonly string lb_47;
     public readonly string lb_40;
     public readonly string lb_300380;
     public readonly string lb_284;

@@ -294,7 +294,7 @@ namespace Game.Tests
                 game.Do("click tip");
                 game.WaitFor("Give 20 coins?");
                 game.Do("click ok_btn");
-                game.WaitFor("That cannot be done right now.");
+                game.WaitFor("Not enough coins.");
                 Assert.Equal(0, Count<C2S_Msg_SpareChange_Req>(server));
                 Assert.DoesNotContain("TipRewardUI", game.Screen());
             }
@@ -449,7 +449,7 @@ namespace Game.Tests
                 game.Do("click lock_egg_root");
                 game.WaitFor("MessageBoxUI");
                 game.Do("click ok_btn");
-                game.WaitFor("That cannot be done right now.");
+                game.WaitFor("Not enough coins.");
                 Assert.Contains("lv_lb [00]", game.Screen());
                 Assert.Equal(0, Count<C2S_Msg_UpgradIncubator_Req>(server));
             }

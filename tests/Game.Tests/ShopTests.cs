@@ -182,7 +182,7 @@ namespace Game.Tests
                 game.Do("click ok_btn");
                 game.Do("click 100001_p_item");
                 game.Do("click buy_btn");
-                game.WaitFor("That cannot be done right now.");
+                game.WaitFor("Not enough coins.");
                 Assert.Equal(1, Count<C2S_Msg_BuyShopGoods_Req>(server));
                 Assert.Contains("money_lb [0]", game.Screen());
             });
