@@ -2,8 +2,8 @@ using XLua;
 
 /// <summary>
 /// 精灵融合引导: putting sprites in the sprite garden. When the player has a sprite, the guide
-/// points at the sprite package's open button (SpritePackageUICM.GetOpenCloseBtn) and at its first
-/// sprite (GetFirstSprite).
+/// points at the sprite package's open button (SpritePackageUICM.GetOpenCloseBtn), whose tap opens
+/// the package, and at its first sprite (GetFirstSprite).
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]
@@ -11,7 +11,8 @@ public class GuideSpCompound : GuideBase
 {
     public GuideSpCompound()
     {
-        AddStep(SceneType.SpriteCompoundScene, () => Singleton<CMUIManager>.Instance.Find<SpritePackageUICM>().GetOpenCloseBtn());
+        AddStep(SceneType.SpriteCompoundScene, () => Singleton<CMUIManager>.Instance.Find<SpritePackageUICM>().GetOpenCloseBtn(),
+            () => Singleton<CMUIManager>.Instance.Find<SpritePackageUICM>().SetPackageOpen(true));
         AddStep(SceneType.SpriteCompoundScene, () => Singleton<CMUIManager>.Instance.Find<SpritePackageUICM>().GetFirstSprite());
     }
 
@@ -22,6 +23,6 @@ public class GuideSpCompound : GuideBase
 
     protected override bool CheckCondition()
     {
-        return Singleton<PlayerData>.Instance.sprite.count > 0;
+        return SpriteModel.GetMatureSpriteList().Count > 0;
     }
 }

@@ -4,7 +4,8 @@ using XLua;
 /// 出行引导: packing the role's luggage so it can go travelling. From the garden the guide points
 /// into the house (OutdoorScene.GetHomeNode), at the luggage (pack_btn), at the luggage's food
 /// slot, where it puts the first food of the package (GuideModel.PutPackToLuggage), and at the
-/// close button. It starts in the garden when the package has food and the luggage none.
+/// close button. It starts in the garden when the role is at home (the luggage tab is shown) and
+/// the package has food and the luggage none.
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]
@@ -25,14 +26,22 @@ public class GuideToTravel : GuideBase
 
     protected override bool CheckCondition()
     {
-        return Singleton<PlayerData>.Instance.package.foodList.count > 0 && !LuggageDeskModel.IsLuggageHaveFood();
+        return Singleton<PlayerData>.Instance.package.foodList.count > 0 && !LuggageDeskModel.IsLuggageHaveFood() && IndoorModel.IsInHome();
     }
 
     /// <summary>
-    /// The guide fills the slot itself, in place of the package the slot opens.
+    /// The guide fills the slot itself, in place of the package the slot opens. That package asks
+    /// the server for its goods again (the cache is empty till the reply), so the food is put in
+    /// once the reply has come.
     /// </summary>
     private void PutFood()
     {
+        PackageModel.OnGetPackageInfo += OnGetPackageInfo;
+    }
+
+    private void OnGetPackageInfo(bool bSucc, string errorMsg)
+    {
+        PackageModel.OnGetPackageInfo -= OnGetPackageInfo;
         GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.PackageUI);
         if (Singleton<PlayerData>.Instance.package.foodList.count > 0)
         {

@@ -108,6 +108,77 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TravelGuidePutsTheFoodInTheLuggage()
+        {
+            var server = ServerWithRole(GuideType.GuideToTravel);
+            var baseInfo = server.Replies["C2S_Msg_GetRoleBaseInfo_Req"];
+            server.Replies["C2S_Msg_GetRoleBaseInfo_Req"] = (q, r) => { baseInfo(q, r); ((S2C_Msg_GetRoleBaseInfo_Ret)r).Status = Proto_RoleStatus.Eat; };
+            server.Replies["C2S_Msg_RefreshOutDoorLogic_Req"] = (q, r) => ((S2C_Msg_RefreshOutDoorLogic_Ret)r).Status = Proto_RoleStatus.Eat;
+            server.Replies["C2S_Msg_GetPackageInfo_Req"] = (q, r) =>
+                ((S2C_Msg_GetPackageInfo_Ret)r).Goods = new List<Proto_GoodsItem> { new Proto_GoodsItem { Gid = 100001, Count = 2 } };
+            using (var game = EnterGarden(server))
+            {
+                // The role is at home; a look into the package finds food.
+                game.Do("click MenuUICM/pack_btn");
+                game.WaitFor("Rice ball", 5f);
+                game.Do("click PackageUI/close_btn");
+                game.WaitFor("GuideUI", 5f);
+                game.Do("click enter_indoor");
+                game.WaitFor("IndoorScene", 10f);
+                game.Wait(1f);
+                game.Do("click IndoorScene/pack_btn");
+                game.WaitFor("LuggageDeskUI", 5f);
+                game.Do("click luggage/slot_0");
+                game.Wait(1f);
+                Assert.Equal(100001, server.Received.OfType<C2S_Msg_SetLuggageGoods_Req>().Single().indexGoods.Gid);
+                Assert.Contains("name_lb [Rice ball]", game.Screen());
+                game.Do("click LuggageDeskUI/close_btn");
+                game.Wait(1f);
+                Assert.Equal(new[] { GuideType.GuideToTravel }, GuidesFinished(server));
+            }
+        }
+
+        [Fact]
+        public void SpriteHouseGuideWaitsForASpriteAndOpensThePackageOnItsFirstStep()
+        {
+            var server = ServerWithRole(GuideType.GuideSpCompound);
+            server.Replies["C2S_Msg_GetIncubatorInfo_Req"] = (q, r) =>
+            {
+                var ret = (S2C_Msg_GetIncubatorInfo_Ret)r;
+                ret.Lv = 1;
+                ret.EggGid = 800001;
+                ret.ClickCount = 1.9f;
+            };
+            server.Replies["C2S_Msg_GetGoodsCount_Req"] = (q, r) => ((S2C_Msg_GetGoodsCount_Ret)r).Gid2Count = new Dictionary<int, int>();
+            server.Replies["C2S_Msg_GetSpritePackageInfo_Req"] = (q, r) =>
+                ((S2C_Msg_GetSpritePackageInfo_Ret)r).spList = new List<Proto_SpriteItem> { new Proto_SpriteItem { UID = 4, Gid = 800001, Lv = 1 } };
+            using (var game = EnterGarden(server))
+            {
+                game.Do("click sp_compound_scene_btn");
+                game.WaitFor("sprite_compound_root", 10f);
+                game.Wait(2f);
+                Assert.DoesNotContain("GuideUI", game.Screen());
+                // The first sprite hatches in the incubator, then the house shows the guide.
+                game.Do("click enter_incubator_scene");
+                game.WaitFor("have_egg", 10f);
+                game.Do("click egg_btn");
+                game.WaitFor("GainSpriteUI", 10f);
+                game.Do("click ok_btn");
+                game.Wait(1f);
+                game.Do("click close_btn");
+                game.WaitFor("GuideUI", 10f);
+                game.Do("click Animation/open_close_btn");
+                game.WaitFor("800001_p_1_p_item", 5f);
+                Assert.Single(server.Received.OfType<C2S_Msg_GetSpritePackageInfo_Req>());
+                Assert.Empty(GuidesFinished(server));
+                game.Do("click 800001_p_1_p_item");
+                game.Wait(1f);
+                Assert.Equal(new[] { GuideType.GuideSpCompound }, GuidesFinished(server));
+                Assert.DoesNotContain("GuideUI", game.Screen());
+            }
+        }
+
+        [Fact]
         public void FriendGuideCannotStartUntilAFriendVisits()
         {
             using (var game = EnterGarden(ServerWithRole(GuideType.GuideFriend)))
