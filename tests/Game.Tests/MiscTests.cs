@@ -129,9 +129,8 @@ namespace Game.Tests
                 game.Do("click IndoorScene/pack_btn");
                 game.WaitFor("LuggageDeskUI", 5f);
                 game.Do("click luggage/slot_0");
-                game.Wait(1f);
+                game.WaitFor("name_lb [Rice ball]", 5f);
                 Assert.Equal(100001, server.Received.OfType<C2S_Msg_SetLuggageGoods_Req>().Single().indexGoods.Gid);
-                Assert.Contains("name_lb [Rice ball]", game.Screen());
                 game.Do("click LuggageDeskUI/close_btn");
                 game.Wait(1f);
                 Assert.Equal(new[] { GuideType.GuideToTravel }, GuidesFinished(server));
