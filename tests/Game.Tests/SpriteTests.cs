@@ -90,6 +90,8 @@ namespace Game.Tests
             game.Do("input password secret1");
             game.Do("click confirm_btn");
             game.WaitFor("OutdoorScene", 30f);
+            // The garden takes no new scene until it has replaced the one before.
+            game.Wait(2f);
             game.Do("click sp_compound_scene_btn");
             game.WaitFor("sprite_compound_root", 10f);
             game.Wait(0.5f);
