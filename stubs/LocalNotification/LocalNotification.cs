@@ -1,5 +1,6 @@
 // Stand-in for the local-notification plugin (LocalNotification): notifications are kept in a list
-// that can be read back (LocalNotification.Scheduled, .Channels); nothing is shown.
+// that can be read back (LocalNotification.Scheduled, .Channels) and each one scheduled or cancelled
+// is written to the console; nothing is shown.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -126,7 +127,8 @@ public class LocalNotification
     public static void CancelNotification(int id)
     {
         lock (s_scheduled)
-            s_scheduled.RemoveAll(n => n.id == id);
+            if (s_scheduled.RemoveAll(n => n.id == id) > 0)
+                Debug.Log("[LocalNotification] cancel " + id);
     }
 
     /// <summary>Removes every notification.</summary>
@@ -193,6 +195,7 @@ public class LocalNotification
             s_scheduled.RemoveAll(x => x.id == id);
             s_scheduled.Add(n);
         }
+        Debug.Log("[LocalNotification] schedule " + id + " in " + delay + (n.repeating ? " every " + repeatDelay : "") + ": " + title + ": " + body);
         return id;
     }
 

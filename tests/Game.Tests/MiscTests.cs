@@ -290,8 +290,9 @@ namespace Game.Tests
         {
             byte[] apk = Encoding.UTF8.GetBytes("new app");
             var server = new StandInServer(0, 0);
-            server.Files["garden-1.0.1.apk"] = apk;
-            server.UpdateApk = "garden-1.0.1.apk";
+            string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "garden-1.0.1.apk");
+            File.WriteAllBytes(file, apk);
+            Program.ServeApk(server, file); // the server's --apk option
             using (var game = new GameSession(server))
             {
                 game.WaitFor("MessageBoxUI", 30f);
@@ -316,6 +317,9 @@ namespace Game.Tests
             LocalNotificationModel.Init();
             var go = new GameObject("AppDetech");
             var detech = go.AddComponent<AppDetech>();
+            TextWriter stdout = Console.Out;
+            var console = new StringWriter();
+            Console.SetOut(console);
             try
             {
                 detech.OnApplicationPause(true);
@@ -329,9 +333,13 @@ namespace Game.Tests
 
                 detech.OnApplicationPause(false);
                 Assert.DoesNotContain(LocalNotification.Scheduled, n => n.id == 1 || n.id == 2);
+                // The plugin's stand-in writes each one to the console.
+                Assert.Contains("[LocalNotification] schedule 1 in 3.00:00:00: Garden news: Your sprites miss you. Come back to the garden!", console.ToString());
+                Assert.Contains("[LocalNotification] cancel 2", console.ToString());
             }
             finally
             {
+                Console.SetOut(stdout);
                 UnityEngine.Object.DestroyImmediate(go);
             }
         }
