@@ -288,7 +288,7 @@ namespace Game.Tests
         {
             using (GameSession game = Outdoors(RoleServer()))
             {
-                game.Server.Push(new S2C_Msg_Disconnected_Notify { Msg = "Logged in on another device." });
+                Program.Command(game.Server, "push S2C_Msg_Disconnected_Notify {\"Msg\": \"Logged in on another device.\"}");
                 game.WaitFor("Logged in on another device.", Slow);
                 game.Do("click MessageBoxUI/ok_btn");
                 game.WaitFor("LoadingScene", Slow);
@@ -301,7 +301,7 @@ namespace Game.Tests
         {
             using (GameSession game = Outdoors(RoleServer()))
             {
-                game.Server.DropClients();
+                Program.Command(game.Server, "drop");
                 // The game finds the connection broken when it next sends: the garden refreshes
                 // each time the game comes back from the background.
                 game.Do("pause 1");

@@ -147,11 +147,8 @@ namespace Game.Tests
                 game.Wait(1f);
                 Assert.Equal(1, Count<C2S_Msg_SpeedUpFr_Req>(server));
 
-                server.Push(new S2C_Msg_FlowerResearchFinish_Notify
-                {
-                    Money = 100,
-                    postcard = new Proto_PostcardItem { Uid = 7, Type = Proto_PostcardType.Plant, plotIdx = 3 },
-                });
+                // Pushed as a line of the server's console.
+                Program.Command(server, "push S2C_Msg_FlowerResearchFinish_Notify {\"Money\": 100, \"postcard\": {\"Uid\": 7, \"Type\": \"Plant\", \"plotIdx\": 3}}");
                 game.WaitFor("PlantStudyCompleteUI");
                 game.Do("click open_btn");
                 game.Wait(2f);

@@ -43,24 +43,22 @@ namespace Game.Tests
         public void HotUpdateDownloadsAChangedBundleThatABManagerIndexes()
         {
             byte[] bundle = Encoding.UTF8.GetBytes("bundle bytes");
-            string md5 = MemoryUtil.GetBytesMD5(bundle);
             var server = new GameServer.StandInServer(0, 0);
-            server.Files["ui/helpui.ab"] = bundle;
-            server.ResUpdateInfo = "{\"timestamp\":1,\"platform\":\"Android\",\"version\":\"1\",\"lastWriteTime\":\"\",\"absInfo\":[{\"bundleName\":\"helpui\","
-                + "\"md5\":\"" + md5 + "\",\"size\":" + bundle.Length + ",\"assetType\":1,\"relativePath\":\"ui/helpui.ab\",\"lastWritTime\":\"\","
-                + "\"dependentBundles\":[],\"assetsInfo\":[{\"assetPath\":\"prefab/ui/popui/helpui.prefab\",\"bundleRelativePath\":\"ui/helpui.ab\"}],\"bDown\":false}]}";
+            string file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "helpui.ab");
+            File.WriteAllBytes(file, bundle);
+            GameServer.Program.ServeBundle(server, file); // the server's --bundle option
             using (var game = new GameSession(server))
             {
                 game.WaitFor("LoginScene", 30f);
-                Assert.Contains("Res/ui/helpui.ab", server.HttpPaths);
-                string saved = Path.Combine(game.DataPath, "ABResources", "ui", "helpui.ab");
+                Assert.Contains("Res/helpui.ab", server.HttpPaths);
+                string saved = Path.Combine(game.DataPath, "ABResources", "helpui.ab");
                 Assert.Equal(bundle, File.ReadAllBytes(saved));
 
                 string root = ABConfig.GetCurPlatformABDownRootPath();
                 Directory.CreateDirectory(root);
                 File.Copy(Path.Combine(game.DataPath, "ABResources", "ResUpdateInfo.json"), ABConfig.GetDownUpdateInfoPath(), true);
                 ABManager.Init();
-                Assert.True(ABManager.IsABAsset("prefab/ui/popui/helpui.prefab"));
+                Assert.True(ABManager.IsABAsset("helpui"));
                 Assert.False(ABManager.IsABAsset("prefab/scene/logoscene.prefab"));
             }
         }
