@@ -436,6 +436,32 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheServersWorldFileGivesANewRoleTheShopFriendsPlantsAndIncubator()
+        {
+            var server = new StandInServer(0, 0);
+            Program.LoadReplies(server, System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "world.json")));
+            using (var game = EnterGarden(server))
+            {
+                game.Do("click shop_btn");
+                game.WaitFor("name_lb [Sandwich]", 10f);
+                game.Do("click ShopScene/outdoor_btn");
+                game.WaitFor("\n  OutdoorScene", 10f);
+                game.Wait(1f);
+                game.Do("click friend_btn");
+                game.WaitFor("plot_lb [2/2]", 10f);
+                game.Do("click FriendPlotUI/close_btn");
+                game.Do("click plant_btn");
+                game.Wait(0.5f);
+                game.Do("click plant_root/1");
+                Assert.Equal("5", Label(game.WaitFor("PlantUI", 10f), "PlantUI/num_lb"));
+                game.Do("click PlantUI/cancel_btn");
+                game.Do("click MenuUICM/incubater_btn");
+                game.WaitFor("egg_count_root [40]", 10f);
+                Assert.DoesNotContain("Exception", game.Output);
+            }
+        }
+
         // ------------------------------------------------------------------ rules
 
         /// <summary>Makes the garden the current scene in this process.</summary>
