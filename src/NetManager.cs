@@ -82,9 +82,6 @@ public class NetManager : GlobalMonoSingleton<NetManager>
             if (state == NetWorkState.CONNECTED)
             {
                 NetDelayHandler.Init();
-                // Nothing sent on an older connection is answered on this one, so the waiting
-                // mask's count (lost requests, the reconnect's own open) starts again from 0.
-                GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.MaskUI);
             }
             else if (state == NetWorkState.ERROR)
             {
@@ -93,6 +90,9 @@ public class NetManager : GlobalMonoSingleton<NetManager>
                 MessageBoxHelper.HandleLogDelay(LanguageModel.GetLabel(376), null, () =>
                 {
                     Reconnect();
+                    // Nothing sent on the old connection is answered on the new one: the waiting
+                    // mask's count (lost requests, the reconnect's own open) starts again from 0.
+                    GlobalMonoSingleton<WindowManager>.Instance.CloseWindow(WindowDef.MaskUI);
                     if (LoginModel.IsLogin())
                     {
                         LoginModel.Relogin();
