@@ -107,7 +107,7 @@ namespace GameServer
                 {
                     new
                     {
-                        bundleName = asset, md5 = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant(),
+                        bundleName = asset, md5 = StandInServer.Md5(bytes),
                         size = bytes.Length, assetType = 1, relativePath = name, lastWritTime = "", dependentBundles = new string[0],
                         assetsInfo = new[] { new { assetPath = asset, bundleRelativePath = name } }, bDown = false,
                     },

@@ -238,7 +238,13 @@ namespace GameServer
 
         private static string Md5(string text)
         {
-            return Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(text))).ToLowerInvariant();
+            return Md5(Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>The MD5 of the bytes in lower-case hex, as the game compares it.</summary>
+        public static string Md5(byte[] bytes)
+        {
+            return Convert.ToHexString(MD5.HashData(bytes)).ToLowerInvariant();
         }
 
         /// <summary>Registers (once) an account made from a sign-in's own id, and hands it out.</summary>
@@ -266,7 +272,7 @@ namespace GameServer
                     if (UpdateApk != null)
                         Files.TryGetValue(UpdateApk, out apk);
                     return Json(new Dictionary<string, object> { { "bNeedUpdate", apk != null }, { "UpdateUrl", apk != null ? "http://gate.pelsalia.example/Res/" + UpdateApk : "" },
-                        { "ApkMd5", apk != null ? Convert.ToHexString(MD5.HashData(apk)).ToLowerInvariant() : "" }, { "bLink2Store", false } });
+                        { "ApkMd5", apk != null ? Md5(apk) : "" }, { "bLink2Store", false } });
                 case "Version/HotFixUpdateInfo":
                     return Json(new Dictionary<string, object> { { "ResInfoMd5", Md5(ResUpdateInfo) }, { "ResUrl", "http://gate.pelsalia.example/Res/" } });
                 case "Res/ResUpdateInfo.json":
