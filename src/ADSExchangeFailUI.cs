@@ -74,6 +74,7 @@ public class ADSExchangeFailUI : PopUIBase
       else {
          boxparam.content = LanguageModel.GetLabel(295);
       }
+      GlobalMonoSingleton<WindowManager>.Instance.OpenWindow( WindowDef.MessageBoxUI, boxparam );
    }
 
    IEnumerator OnClick_close_btn( Hashtable param )

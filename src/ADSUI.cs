@@ -224,6 +224,7 @@ public class ADSUI : PopUIBase {
         }else {
             msgbox.content = LanguageModel.GetLabel(295);
         }
+        GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.MessageBoxUI, msgbox);
     }
 
     /// 点击关闭按钮

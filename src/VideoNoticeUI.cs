@@ -83,6 +83,7 @@ public class VideoNoticeUI : PopUIBase
         }else{
             confirmData.content = LanguageModel.GetLabel(295);
         }
+        GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.MessageBoxUI, confirmData);
     }
 
     IEnumerator OnClick_close_btn(Hashtable param)
