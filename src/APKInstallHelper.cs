@@ -21,10 +21,25 @@ public class APKInstallHelper
             //构建URI类
             AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
 
+            AndroidJavaClass versionClass = new AndroidJavaClass("android.os.Build$VERSION");
+            if (versionClass.GetStatic<int>("SDK_INT") >= 24)
+            {
+                //允许以文件URI启动安装界面
+                AndroidJavaObject vmPolicy = new AndroidJavaObject("android.os.StrictMode$VmPolicy$Builder").Call<AndroidJavaObject>("build");
+                new AndroidJavaClass("android.os.StrictMode").CallStatic("setVmPolicy", vmPolicy);
+            }
+
             AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("fromFile", fileObject);
             intentObject.Call<AndroidJavaObject>("setDataAndType", uriObject, "application/vnd.android.package-archive");
             intentObject.Call<AndroidJavaObject>("addFlags", FLAG_ACTIVITY_NEW_TASK);
-            intentObject.Call<AndroidJavaObject>("setClassName", "com.android.packageinstaller", "com.android.packageinstaller.PackageInstallerActivity");
+            AndroidJavaObject installerProbe = new AndroidJavaObject("android.content.Intent");
+            installerProbe.Call<AndroidJavaObject>("setClassName", "com.android.packageinstaller", "com.android.packageinstaller.PackageInstallerActivity");
+            AndroidJavaObject packageManager = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity").Call<AndroidJavaObject>("getPackageManager");
+            AndroidJavaObject installerInfo = installerProbe.Call<AndroidJavaObject>("resolveActivityInfo", packageManager, 0);
+            if (installerInfo != null && installerInfo.Get<bool>("exported"))
+            {
+                intentObject.Call<AndroidJavaObject>("setClassName", "com.android.packageinstaller", "com.android.packageinstaller.PackageInstallerActivity");
+            }
 
             AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");

@@ -415,6 +415,11 @@ namespace UnityEngine
             return Plain<T>(fieldName);
         }
 
+        public T Get<T>(string fieldName)
+        {
+            return Plain<T>(fieldName);
+        }
+
         /// <summary>A Java object asked for is a plain one named after what gave it; other values are defaults.</summary>
         private static T Plain<T>(string name)
         {
