@@ -39,6 +39,7 @@ public class AndroidShare : MonoBehaviour
     private static IEnumerator ShareCoroutine(string msgTitle, string msgText, string url, string imgPath)
     {
         m_isProcessing = true;
+        m_isFocus = false;
         m_ajc.CallStatic("doShare", msgTitle, msgText, url, imgPath);
         // Waits for the app to regain focus after the native dialog; Succ is reported however the
         // user left it.
