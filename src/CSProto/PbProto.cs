@@ -121,6 +121,7 @@ namespace CSProto {
 
   [global::ProtoBuf.ProtoContractAttribute()]
   public class C2S_Msg_BlastballPass_Req {
+    [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"BlastMoney", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int BlastMoney { get; set; }
   }
   
