@@ -102,15 +102,15 @@ public class CoinController : MonoBehaviour
                 transform.localPosition = oldPos +
                                           new Vector3(xSpeed, 0, 0) * Time.deltaTime;
                 // The first landing launches the coin at yDefaultSpeed. Each later landing scales
-                // ySpeed by desRate. ySpeed is negative at that point, so the value stays negative
-                // and the next step moves the coin below the floor again.
+                // ySpeed by desRate. ySpeed is negative at that point, so its sign is flipped
+                // and the coin bounces upward with less speed.
                 if (landTimes == 0)
                 {
                     ySpeed = yDefaultSpeed;
                 }
                 else
                 {
-                    ySpeed = ySpeed * desRate;
+                    ySpeed = -ySpeed * desRate;
                     // The coin stops once either speed drops under 5. bComplete then stops Update,
                     // so WaitForDes starts only once.
                     if (Mathf.Abs(xSpeed) < 5f 
