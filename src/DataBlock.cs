@@ -124,9 +124,10 @@ public class Package : DataBlockBase
     /// <param name="gid"></param>
     public void RemoveByGid(int gid)
     {{
-            // Find may return null here, and Remove reads item.type with no null check.
+            // Find returns null when no container holds the gid; then nothing is removed.
             var item = Find(gid);
-            Remove(item);
+            if (item != null)
+                Remove(item);
         }
     }
 
