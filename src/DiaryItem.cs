@@ -44,6 +44,10 @@ public class DiaryItem : Item
         }
         var item = new DiaryItem(gid);
         var cfg = GameConfig.Diary(cfgIndex, cfgOffset);
+        if (cfg == null)
+        {
+            return null;
+        }
 
         item.count = 1;
         item.contentLbid = cfg.DesLbId;
@@ -67,6 +71,10 @@ public class DiaryItem : Item
             return null;
         }
         var cfg = GameConfig.Diary(cfgIndex, cfgOffset);
+        if (cfg == null)
+        {
+            return null;
+        }
 
         item.count = 1;
         item.contentLbid = cfg.DesLbId;

@@ -56,6 +56,10 @@ public class DiaryModel
 
                     // Only the id and the like flag are copied from each server entry.
                     DiaryItem item = DiaryItem.Create(curItem.DiaryId);
+                    if (item == null)
+                    {
+                        continue;
+                    }
                     item.bLike = curItem.bLike;
 
                     Singleton<PlayerData>.Instance.dairyData.Add(item);
@@ -126,8 +130,6 @@ public class DiaryModel
             {
                 item.bLike = ret.DiaryItem.bLike;
             }
-
-            Singleton<PlayerData>.Instance.dairyData.Add(item);
         }
 
         if (OnDairyLike != null)
