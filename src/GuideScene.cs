@@ -64,6 +64,8 @@ public class GuideScene : SceneBase
         else
         {
             MessageBoxHelper.HandleErr(err);
+            GetNode("page2").SetActive(false);
+            SetNextTips(true);
         }
     }
 
