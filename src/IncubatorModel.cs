@@ -302,7 +302,7 @@ public class IncubatorModel
     {
         IncubatorItem item = GetIncubator(index);
         // Level 0 means locked.
-        return item.incubatorLv != 0;
+        return item != null && item.incubatorLv != 0;
     }
 
     public static int GetLockIncuPrice()
