@@ -146,6 +146,12 @@ public class IndoorScene : SceneBase
         var role = ResourcesMgr.LoadAsset<GameObject>(RolePath + status + ".prefab");
         if (role != null)
         {
+            var exist = parent.Find(role.name);
+            if (exist != null)
+            {
+                m_roleTrans = exist;
+                return;
+            }
             var go = GameObject.Instantiate(role) as GameObject;
             go.transform.parent = parent;
             go.transform.name = role.name;
