@@ -335,7 +335,7 @@ public class FoodItem : GoodsItem
 			FoodItem item = GoodsItem.Create<FoodItem>(gid, count);
 			// The type is set explicitly because Create<T> uses the parameterless constructor,
 			// which leaves the type unset.
-			item.type = ItemType.Food;
+			if (item != null) item.type = ItemType.Food;
 			return item;
 		}
 	}
@@ -383,7 +383,7 @@ public class LuckItem : GoodsItem
 			LuckItem item = GoodsItem.Create<LuckItem>(gid, count);
 			// The type is set explicitly because Create<T> uses the parameterless constructor,
 			// which leaves the type unset.
-			item.type = ItemType.Luck;
+			if (item != null) item.type = ItemType.Luck;
 			return item;
 		}
 	}
@@ -431,7 +431,7 @@ public class ToolsItem : GoodsItem
 			ToolsItem item = GoodsItem.Create<ToolsItem>(gid, count);
 			// The type is set explicitly because Create<T> uses the parameterless constructor,
 			// which leaves the type unset.
-			item.type = ItemType.Tools;
+			if (item != null) item.type = ItemType.Tools;
 			return item;
 		}
 	}
@@ -496,6 +496,7 @@ public class IncubatorItem : EncryptData
 		// These assignments go through the property setters, so the encrypted fields hold encoded
 		// values from the start. The egg starts as gid 0 rather than null.
 		incubatorLv = 0;
+		lastCount = 0;
 		curSpriteEgg = new SpriteItem(0);
 		lastEggCheckTime = 0L;
 		var bridge = _c__Hotfix0_ctor;
