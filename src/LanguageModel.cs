@@ -22,7 +22,7 @@ public class LanguageModel
     public static LanguageType languageType
     {
         get { return m_nowType; }
-        set { m_nowType = value; }
+        set { if (m_nowType != value) m_keywords = null; m_nowType = value; }
     }
 
     /// <summary>
