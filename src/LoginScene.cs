@@ -129,7 +129,7 @@ public class LoginScene : SceneBase
         param.type = MessageBoxType.MB_Ok;
         if(succ)
         {
-            param.content = "err";
+            param.content = "Reset password succ !!!";
         }
         else
         {
