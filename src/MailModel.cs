@@ -159,9 +159,12 @@ public class MailModel
         // The uid is also removed from the list stored under "mail_data" and saved at once, so the
         // stored list matches the removal.
         LongList list = JsonUtility.FromJson<LongList>(PlayerPrefs.GetString("mail_data"));
-        list.list.Remove(uid);
-        PlayerPrefs.SetString("mail_data", JsonUtility.ToJson(list));
-        PlayerPrefs.Save();
+        if (list != null)
+        {
+            list.list.Remove(uid);
+            PlayerPrefs.SetString("mail_data", JsonUtility.ToJson(list));
+            PlayerPrefs.Save();
+        }
     }
 
     public static bool IsMailEmpty()
