@@ -78,7 +78,13 @@ public class MaskUI : PopUIBase
 
     IEnumerator DelayCloseIE()
     {
-        // Waits in 0.5 second steps while the root is still shown before closing.
+        // Stops the pending show and hides the root, so a mask that has already shown closes too;
+        // the loop then waits in 0.5 second steps while the root is still shown before closing.
+        StopCoroutine("DelayShow");
+        if (m_rootNode != null)
+        {
+            m_rootNode.active = false;
+        }
         while (m_rootNode != null && m_rootNode.active)
         {
             yield return new WaitForSeconds(0.5f);
