@@ -48,9 +48,10 @@ public class NetManager : GlobalMonoSingleton<NetManager>
         if (m_netClient != null)
         {
             m_netClient.Disconnect();
-            // After this m_netClient is null, and Connect, Reconnect, SendPkg and Process
-            // dereference it without a check.
-            m_netClient = null;
+            // After this m_netClient is a fresh client, as after Init, so Connect, Reconnect,
+            // SendPkg and Process can still dereference it without a check.
+            m_netClient = new ClientNet();
+            m_netClient.ClearAll();
         }
     }
 
