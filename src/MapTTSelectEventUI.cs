@@ -310,6 +310,7 @@ public class MapTTUI : PopUIBase
         if (timer != -1)
         {
             // 确保充值后最后对话会马上显示
+            this.CancelInvoke("Refresh");
             this.Invoke("Refresh", TimeUtil.Ms2Seconds(timer));
         }
         // Makes the item list match data.Count before items are filled by index.

@@ -350,6 +350,7 @@ public class OutdoorScene : SceneBase
 
         // Moves the elf to a new place after the interval. GetSSPrizeInterval is in minutes, so it
         // is multiplied by 60 to get seconds for Invoke.
+        this.CancelInvoke("FreshElf");
         this.Invoke("FreshElf", OutdoorModel.GetSSPrizeInterval() * 60);
     }
 
