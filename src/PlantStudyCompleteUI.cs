@@ -58,7 +58,7 @@ public class PlantStudyCompleteUI : PopUIBase
         ribbonEff = (Transform)GetNode("RibbonEff");
         openBtn = (Transform)GetNode("open_btn");
         revBtn = (Transform)GetNode("rev_btn");
-        bg = (Transform)GetNode("bg1");
+        bg = (Transform)GetNode("bg_1");
     }
 
     public override void Open(object[] param)
@@ -219,8 +219,12 @@ public class PlantStudyCompleteUI : PopUIBase
             }
         }
 
-        // Count for the last row, from 1 to lineCount. With no items lineNum is 0 and the row
-        // maths works on a negative row.
+        // Count for the last row, from 1 to lineCount. With no items lineNum is 0 and there is no
+        // last row to lay out.
+        if (lineNum == 0)
+        {
+            return;
+        }
         int lineCountLeft = itemList.Count - lineCount * (lineNum - 1);
         if (lineCountLeft % 2 == 0)
         {
