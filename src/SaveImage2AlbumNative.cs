@@ -12,6 +12,7 @@ public class SaveImage2AlbumNative
         // Supersize factor 2 gives a capture at twice the screen resolution.
         Texture2D textured = ScreenCapture.CaptureScreenshotAsTexture(2);
         DoSaveImage(textured, null);
+        UnityEngine.Object.Destroy(textured);
     }
 
     public static void DoSaveImage(Texture2D texture, Action<SaveImageStatus> saveCallback = null)
