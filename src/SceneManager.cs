@@ -166,21 +166,25 @@ public class SceneManager : GlobalMonoSingleton<SceneManager>
         m_curScene.gameObject.SetActive(true);
         m_curScene.Open();
         m_asyncLoadScene = null;
+        var scene = m_curScene;
+        var onComplete = m_onLoadSceneComplete;
+        m_onLoadSceneComplete = null;
         // Loading is unlocked before the delay and the callbacks, so a new LoadScene may start
         // from inside SceneChangeOver or the completion callback.
         m_sceneLoading = false;
 
         yield return new WaitForSeconds(0.2f);
-        m_curScene.PlaySceneChangeAnimation(true, null);
+        if (m_sceneLoading || m_curScene != scene)
+            yield break;
+        scene.PlaySceneChangeAnimation(true, null);
         MsgManager.BroadCast(MsgDef.SceneChangeOver, m_param);
 
         yield return new WaitForEndOfFrame();
 
         // The callback runs one frame after SceneChangeOver, once the entry animation has started.
-        if (m_onLoadSceneComplete != null)
+        if (onComplete != null)
         {
-            m_onLoadSceneComplete();
-            m_onLoadSceneComplete = null;
+            onComplete();
         }
     }
 
