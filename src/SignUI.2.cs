@@ -712,9 +712,10 @@ public partial class SignUI : BasePanel
             Debug.LogWarning("月卡玩家可以补签");
             //非付费持有玩家 
 
-            if (NetAdapter.Instance.loginData.reissue.Count <= 1)
+            int reissueCount = NetAdapter.Instance.loginData.reissue == null ? 0 : NetAdapter.Instance.loginData.reissue.Count;
+            if (reissueCount <= 1)
             {
-                txt_ReissueSurplusCount.text = "补签剩余次数: " + (7 - NetAdapter.Instance.loginData.reissue.Count);
+                txt_ReissueSurplusCount.text = "补签剩余次数: " + (7 - reissueCount);
 
             }
             else
