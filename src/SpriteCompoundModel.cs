@@ -212,11 +212,11 @@ public class SpriteCompoundModel
             Compound(item.Gid, item.Lv - 1);
         }
 
-        // The event only fires when the reply carries a result sprite, so a failed merge without
-        // one raises no event at all and listeners never hear of the failure.
-        if (OnSpriteCompoundOver != null && ret.spItem != null)
+        // The event fires on every reply; without a result sprite the uid is -1 and the status is
+        // the default value.
+        if (OnSpriteCompoundOver != null)
         {
-            OnSpriteCompoundOver(ret.bSucc, ret.ErrorMsg, ret.ReqSp1Uid, ret.ReqSp2Uid, ret.spItem.UID, (SpriteSceneStatus)ret.spItem.Status);
+            OnSpriteCompoundOver(ret.bSucc, ret.ErrorMsg, ret.ReqSp1Uid, ret.ReqSp2Uid, ret.spItem != null ? ret.spItem.UID : -1, ret.spItem != null ? (SpriteSceneStatus)ret.spItem.Status : default(SpriteSceneStatus));
         }
     }
 
