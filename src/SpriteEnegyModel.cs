@@ -201,7 +201,7 @@ public class SpriteEnegyModel
 	{
 		int flay = 0;
 		var listNedd = Singleton<PlayerData>.Instance.spriteStudyDate.taskSpriteEnergyGid;
-		var allList = GetAllSpriteEengy();
+		var allList = DeepCopyUtil.DeepCopy_S(GetAllSpriteEengy()) as List<SpriteEnegyItem>;
 		//下层循环下标
 		for (int i = listNedd.Count - 1; i >= 0; i--)
 		{
