@@ -79,6 +79,10 @@ public class SpritePackageUICM : CommonUIBase {
 
     public override void Close() {
         SpriteCompoundModel.OnGetSpritePackageInfo -= GetSpritePackDataOver;
+        m_animation.DOKill(true);
+        if (m_bOpen) {
+            m_animation.localPosition = m_startPos;
+        }
         base.Close();
     }
 
