@@ -208,6 +208,7 @@ public class SpriteStudyUI : PopUIBase
     {
         if (bSucc)
         {
+            isAccomplish = false;
             // 请求研究进度信息
             SpriteStudyModel.GetSpriteResearchInfoReq();
             RefreshSpriteStudy();
