@@ -31,6 +31,7 @@ public class SpriteView : MonoBehaviour
         }
 
         ChangeStatus(SpriteStatus.Idle);
+        tabGroup.SetTab(curStatus.ToString().ToLower());
 
     }
 
