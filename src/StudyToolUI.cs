@@ -132,8 +132,8 @@ public class StudyToolUI : PopUIBase
         // 获取 道具ID
         int toolId = int.Parse(UtilTools.GetParam(ptran.name, 0));
 
-        // The price is always looked up under type 1, whatever type RefreshMachine was given.
-        var cfg = GameConfig.StudyTool(1, toolId);
+        // The price is looked up under the type RefreshMachine was given.
+        var cfg = GameConfig.StudyTool(m_toolType, toolId);
 
         // 检测：popupbox、小黄鸭值是否够
         // 是否可以选择
