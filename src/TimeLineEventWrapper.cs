@@ -51,9 +51,8 @@ public class TimeLineEventWrapper
                 return true;
             }
         }
-        // Every other type, including two identical non-Sign events, is unequal to anything, even
-        // itself.
-        return false;
+        // Every other type is equal only to the same instance.
+        return ReferenceEquals(this, obj);
     }
 
     public override int GetHashCode()
