@@ -1424,6 +1424,16 @@ namespace TinyJSON
                 return i;
             }
             
+            private static DelegateBridge __Hotfix0_AsULong;
+            protected override ulong AsULong()
+            {
+                DelegateBridge hotfix = __Hotfix0_AsULong;
+                if (hotfix != null)
+                    return hotfix.__Gen_Delegate_Imp108(this);
+                
+                return i;
+            }
+            
             protected ushort i;
         }
         
@@ -1566,6 +1576,18 @@ namespace TinyJSON
                     return hotfix.__Gen_Delegate_Imp89(this);
                 
                 return i;
+            }
+            
+            private static DelegateBridge __Hotfix0_AsULong;
+            protected override ulong AsULong()
+            {
+                DelegateBridge hotfix = __Hotfix0_AsULong;
+                if (hotfix != null)
+                    return hotfix.__Gen_Delegate_Imp108(this);
+                
+                if (i >= 0)
+                    return (ulong)i;
+                throw new InvalidCastException();
             }
             
             protected int i;
