@@ -21,6 +21,10 @@ public class UserData : DataBlockBase
     [UnityEngine.SerializeField]
     private int m_vipTimescale;
 
+    // True while the marked fields hold the unmasked form written for a save.
+    [NonSerialized]
+    private bool m_plainForSave;
+
     public bool autoHarvest = false;
 
     // 自动收获的总收益
@@ -41,8 +45,8 @@ public class UserData : DataBlockBase
     /// </summary>
     public int vipTime
     {
-        get { return m_vipTimescale.ExXor(); }
-        set { m_vipTimescale = value.ExXor(); }
+        get { EnsureMasked(); return m_vipTimescale.ExXor(); }
+        set { EnsureMasked(); m_vipTimescale = value.ExXor(); }
     }
 
     public int autoTotalMoney
@@ -79,6 +83,30 @@ public class UserData : DataBlockBase
     public bool HaveFirstCharge()
     {
         return bFirstCharge;
+    }
+
+    public override void OnBeforeSerialize()
+    {
+        if (!m_plainForSave)
+        {
+            base.OnBeforeSerialize();
+            m_plainForSave = true;
+        }
+    }
+
+    public override void OnAfterDeserialize()
+    {
+        base.OnAfterDeserialize();
+        m_plainForSave = false;
+    }
+
+    private void EnsureMasked()
+    {
+        if (m_plainForSave)
+        {
+            Xor();
+            m_plainForSave = false;
+        }
     }
 }
 
