@@ -359,10 +359,21 @@ public class WindowManager : GlobalMonoSingleton<WindowManager>
                 
                 StartCoroutine(OpenWindowAsyncIE(windowType, (obj) =>
                 {
-                    windowObj = obj;
-                    // 初始化
-                    var ui = InitLoadWindows(windowType, windowObj);
-                    OpenWindowUsual(windowType, windowObj, true, param);
+                    PopUIBase ui;
+                    windowObj = GetWindow(windowType);
+                    if (windowObj != null)
+                    {
+                        // 加载期间已被同步打开，丢弃新对象，使用已有窗口
+                        Destroy(obj);
+                        ui = OpenWindowUsual(windowType, windowObj, true, param);
+                    }
+                    else
+                    {
+                        windowObj = obj;
+                        // 初始化
+                        ui = InitLoadWindows(windowType, windowObj);
+                        OpenWindowUsual(windowType, windowObj, true, param);
+                    }
                     // The name is removed only on success. If OpenWindowAsyncIE breaks off on a
                     // null object, this callback never runs and the name stays in m_loadAsyncList,
                     // so later async opens of that window are dropped.
