@@ -25,16 +25,16 @@ namespace XLua.CSObjectWrap
 
 			// Scripts call these exact strings. Renaming a C# method does not rename its Lua
 			// entry, so both sides must change together.
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetWindowDef", _m_SetWindowDef);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "SetDestoryEvent", _m_SetDestoryEvent);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Init", _m_Init);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Open", _m_Open);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Refresh", _m_Refresh);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Close", _m_Close);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "UnInit", _m_UnInit);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "GetDepth", _m_GetDepth);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "PlayPopAnimation", _m_PlayPopAnimation);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "KillPopAnimation", _m_KillPopAnimation);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetWindowDef", _m_SetWindowDef);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "SetDestoryEvent", _m_SetDestoryEvent);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", _m_Init);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Open", _m_Open);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Refresh", _m_Refresh);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Close", _m_Close);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "UnInit", _m_UnInit);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "GetDepth", _m_GetDepth);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "PlayPopAnimation", _m_PlayPopAnimation);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "KillPopAnimation", _m_KillPopAnimation);
 			
 			
 			// Registering the same name in the getter and setter tables lets scripts read and
