@@ -141,11 +141,12 @@ namespace ZENRIREN.ABHotUpdate
         public static void UnloadAllAsset()
         {
             // Unloads every bundle and its loaded objects, including ones not tracked here;
-            // m_abTagDic is left as is, so later tag unloads find nothing loaded for those paths.
+            // m_abTagDic is cleared too, so later loads count tags afresh.
             AssetBundle.UnloadAllAssetBundles(true);
             
             m_assetLoadedDic.Clear();
             m_abLoadedDic.Clear();
+            m_abTagDic.Clear();
         }
 
         /// <summary>
@@ -324,7 +325,7 @@ namespace ZENRIREN.ABHotUpdate
 
             // Bundle entries are stored under their full project path, so the manifest-relative
             // assetPath is prefixed before lookup.
-            string assetResourceFilePath = Path.Combine("Assets/ResourcesAssetBundle", assetPath);
+            string assetResourceFilePath = Path.Combine("Assets/ResourcesAssetBundle", assetPath).Replace('\\', '/');
             if (!wrap.assetBundle.Contains(assetResourceFilePath))
             {
                 return null;
@@ -514,7 +515,7 @@ namespace ZENRIREN.ABHotUpdate
             }
 
             AssetBundleWrap wrap = m_abLoadedDic[abPath];
-            string assetResourceFilePath = Path.Combine("Assets/ResourcesAssetBundle", assetPath);
+            string assetResourceFilePath = Path.Combine("Assets/ResourcesAssetBundle", assetPath).Replace('\\', '/');
             AssetBundle ab = wrap.assetBundle;
             if (!ab.Contains(assetResourceFilePath))
             {
@@ -586,8 +587,12 @@ namespace ZENRIREN.ABHotUpdate
                     yield return ABMainThreadEventProxy.PlayCoroutine(LoadBundleFromFileAysnc(abInfo));
                 }
 
-                // If the file load failed no entry exists here, so this lookup throws; callers
-                // depend on the bundle having been cached.
+                // If the file load failed no entry exists here, so the tag is not recorded and
+                // callers see the bundle as absent.
+                if (!m_abLoadedDic.ContainsKey(abPath))
+                {
+                    yield break;
+                }
                 AssetBundleWrap wrap = m_abLoadedDic[abPath];
                 SetABTag(tag, wrap);
             }
