@@ -235,6 +235,10 @@ namespace ZENRIREN.ABHotUpdate
         {
             try
             {
+                if (m_abUpdateInfo == null)
+                {
+                    m_abUpdateInfo = ABCommon.GetABUpdateInfo(ABConfig.GetDownUpdateInfoPath());
+                }
                 ABInfo abInfo = m_abUpdateInfo.absInfo.Find((ABInfo info) => { return info.relativePath == relativePath; });
                 string downUrl = GetDownUrl(abInfo.relativePath);
                 ABDownload.Down(downUrl, (bytes) =>
@@ -254,8 +258,7 @@ namespace ZENRIREN.ABHotUpdate
                     }
                     else
                     {
-                        m_updateInfoQueue.Enqueue(abInfo);
-                        ProcessDown();
+                        DownNMAB(relativePath, onComplete);
                         Debug.LogErrorFormat("DownNMAB md5 verify failed!!!{0}", relativePath);
                     }
                     
@@ -264,6 +267,10 @@ namespace ZENRIREN.ABHotUpdate
             catch (Exception e)
             {
                 Debug.LogErrorFormat("[ABUpdateMgr]DownNMAB path : {0}, err : {1}", relativePath, e);
+                if (onComplete != null)
+                {
+                    onComplete();
+                }
             }
         }
 
