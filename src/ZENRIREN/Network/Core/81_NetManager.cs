@@ -373,6 +373,11 @@ namespace ZENRIREN.Network.Core
                         try
                         {
                             asyncState.EndConnect(result);
+                            if (asyncState != this.m_socket)
+                            {
+                                asyncState.Close();
+                                return;
+                            }
                             this.NetworkChanged(NetWorkState.CONNECTED);
                             // Receiving starts only after a successful connect.
                             this.Receive(asyncState);
@@ -381,7 +386,10 @@ namespace ZENRIREN.Network.Core
                         {
                             // A failed asynchronous connect reports ERROR. A failure while
                             // creating the socket reports INVALID.
-                            this.NetworkChanged(NetWorkState.ERROR);
+                            if (asyncState == this.m_socket)
+                            {
+                                this.NetworkChanged(NetWorkState.ERROR);
+                            }
                             Debug.LogError($"{(int) exception.SocketErrorCode}{exception.Message},trace={exception.StackTrace}");
                         }
                     }, this.m_socket);
