@@ -208,9 +208,9 @@ public class IncubatorScene : SceneBase
 
     #region response from server
 
-    public void GetIncubatorInfo(bool bscuu, string err, float ClickCount)
+    public void GetIncubatorInfo(bool bSucc, string err, float ClickCount)
     {
-        if (bscuu)
+        if (bSucc)
         {
             // CheckEggData must run first, because m_remainTime is derived from m_maxRemainTime.
             // For a locked incubator it keeps the previous page's value.
@@ -227,9 +227,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void UnLockIncubator(bool bscuu, string err)
+    public void UnLockIncubator(bool bSucc, string err)
     {
-        if (bscuu)
+        if (bSucc)
         {
             RefreshPage(m_incubatorIndex);
         }
@@ -239,9 +239,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void UpgradIncubator(bool sbcuu, string err)
+    public void UpgradIncubator(bool bSucc, string err)
     {
-        if (sbcuu)
+        if (bSucc)
         {
             IncuLvUpSucc();
         }
@@ -251,9 +251,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void SetIncubatorSprite(bool sbcuu, string err)
+    public void SetIncubatorSprite(bool bSucc, string err)
     {
-        if (sbcuu)
+        if (bSucc)
         {
             RefreshPage(m_incubatorIndex);
         }
@@ -263,9 +263,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void HitEgg(bool sbcuu, string err)
+    public void HitEgg(bool bSucc, string err)
     {
-        if (sbcuu)
+        if (bSucc)
         {
         }
         else
@@ -274,9 +274,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void BreakIncubator(bool sbcuu, string err, int index)
+    public void BreakIncubator(bool bSucc, string err, int index)
     {
-        if (sbcuu)
+        if (bSucc)
         {
         }
         else
@@ -295,9 +295,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void UseHammerToEgg(bool sbcuu, string err)
+    public void UseHammerToEgg(bool bSucc, string err)
     {
-        if (sbcuu)
+        if (bSucc)
         {
             RefreshHammerCount();
             RefreshEggCount();
@@ -308,9 +308,9 @@ public class IncubatorScene : SceneBase
         }
     }
 
-    public void GetGoodsCount(bool sbcuu, string err, Dictionary<int, int> gidList)
+    public void GetGoodsCount(bool bSucc, string err, Dictionary<int, int> gidList)
     {
-        if (sbcuu)
+        if (bSucc)
         {
         }
         else
@@ -469,8 +469,8 @@ public class IncubatorScene : SceneBase
     {
         // The sound name uses the hammer index as a suffix, so each hammer needs a matching clip.
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("IncubatorScene/egg_click_hammer" + m_hammerIndex);
-        int hitdam = 0;
-        IncubatorModel.UseHammer(m_incubatorIndex, m_hammerIndex, ref hitdam);
+        int hitDamage = 0;
+        IncubatorModel.UseHammer(m_incubatorIndex, m_hammerIndex, ref hitDamage);
         int gid = IncubatorModel.CheckGainSprite(m_incubatorIndex);
         if (Item.IsValidGid(gid))
         {
@@ -503,7 +503,7 @@ public class IncubatorScene : SceneBase
         }
 
         RefreshDownRoot();
-        ShowHammerDamage(hitdam);
+        ShowHammerDamage(hitDamage);
     }
 
     void ShowEggHammerHit()
@@ -1020,9 +1020,9 @@ public class IncubatorScene : SceneBase
         Transform trans = m_clickEggEffPool.Get();
         trans.position = UICamera.lastWorldPosition;
         trans.ExSetActive(true);
-        FrameAnimationAtlasBetter faab = trans.ExComponet<FrameAnimationAtlasBetter>();
-        faab.Play();
-        faab.onCompleteCallback = delegate
+        FrameAnimationAtlasBetter frameAnim = trans.ExComponet<FrameAnimationAtlasBetter>();
+        frameAnim.Play();
+        frameAnim.onCompleteCallback = delegate
         {
             trans.ExSetActive(false);
             m_clickEggEffPool.Free(trans);
@@ -1477,8 +1477,8 @@ public class IncubatorScene : SceneBase
     void HammerHitEggSingle()
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("IncubatorScene/egg_click_hammer" + m_hammerIndex);
-        int hitdam = 0;
-        IncubatorModel.UseHammerSingle(m_incubatorIndex, m_hammerIndex, ref hitdam);
+        int hitDamage = 0;
+        IncubatorModel.UseHammerSingle(m_incubatorIndex, m_hammerIndex, ref hitDamage);
         RefreshEggCount();
         int gid = IncubatorModel.CheckGainSprite(m_incubatorIndex);
         if (Item.IsValidGid(gid))
@@ -1508,7 +1508,7 @@ public class IncubatorScene : SceneBase
         }
 
         RefreshDownRoot();
-        ShowHammerDamage(hitdam);
+        ShowHammerDamage(hitDamage);
     }
 
     public void HammerClickSingle()

@@ -268,10 +268,10 @@ public class IndoorScene : SceneBase
     // 购买旅行资格
     public void RoleBtn()
     {
-        var xiaofei = GameConfig.Common(1, 1).TravelMoney;
+        var travelMoney = GameConfig.Common(1, 1).TravelMoney;
         var ui = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<MessageBoxUI>(WindowDef.MessageBoxUI);
         string tipStr = LanguageModel.GetLabel(184);
-        tipStr = string.Format(tipStr, xiaofei, RoleModel.GetName());
+        tipStr = string.Format(tipStr, travelMoney, RoleModel.GetName());
         ui.Refresh(string.Empty, tipStr, MessageBoxType.MB_OkCancle);
         // The handler is added with +=, so it stacks on top of any handler already attached to the
         // returned box.

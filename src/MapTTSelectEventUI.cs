@@ -294,8 +294,8 @@ public class MapTTUI : PopUIBase
             var item = MapTTModel.GetPostcard();
             if (item != null)
             {
-                var ownership = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<PhotoDetailUI>();
-                ownership.Refresh(item);
+                var photoUI = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow<PhotoDetailUI>();
+                photoUI.Refresh(item);
             }
         };
         yield break;

@@ -16,10 +16,10 @@ public class SceneChangeAnimation
     {
         if(m_trans == null)
         {
-            var abgo = ResourcesMgr.LoadAsset<GameObject>(PrefabPath, null);
-            m_trans = GameObject.Instantiate(abgo).transform;
+            var prefab = ResourcesMgr.LoadAsset<GameObject>(PrefabPath, null);
+            m_trans = GameObject.Instantiate(prefab).transform;
             // Drop the "(Clone)" suffix so the object keeps the prefab's name.
-            m_trans.name = abgo.name;
+            m_trans.name = prefab.name;
 
             var uiRoot = UIRootMgr.GetUIRoot();
             m_trans.ExSetParent(uiRoot.transform);

@@ -559,9 +559,9 @@ public class SpriteCompoundScene : SceneBase
         SpriteCompoundModel.GetSpriteSceneBaseInfoReq();
     }
 
-    public void GetSpriteSceneBaseInfo(bool sbcuu, string err)
+    public void GetSpriteSceneBaseInfo(bool bSucc, string err)
     {
-        if (sbcuu)
+        if (bSucc)
         {
             List<SpriteCompoundItem> spList = SpriteCompoundModel.GetSpriteList();
             for (int i = 0; i < spList.Count; i++)
@@ -693,9 +693,9 @@ public class SpriteCompoundScene : SceneBase
         }
     }
 
-    public void OnReapSpriteOver(bool sbcuu, string err, int uid, int exp, SpriteEnegyItem item)
+    public void OnReapSpriteOver(bool bSucc, string err, int uid, int exp, SpriteEnegyItem item)
     {
-        if (sbcuu)
+        if (bSucc)
         {
             if (SpriteCompoundSceneObjCollection.spriteDic.ContainsKey(uid))
             {

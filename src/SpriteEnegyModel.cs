@@ -199,25 +199,25 @@ public class SpriteEnegyModel
 	/// <returns></returns>
 	public static bool speedEnegyVerify()
 	{
-		int flay = 0;
-		var listNedd = Singleton<PlayerData>.Instance.spriteStudyDate.taskSpriteEnergyGid;
+		int matched = 0;
+		var needList = Singleton<PlayerData>.Instance.spriteStudyDate.taskSpriteEnergyGid;
 		var allList = DeepCopyUtil.DeepCopy_S(GetAllSpriteEengy()) as List<SpriteEnegyItem>;
 		//下层循环下标
-		for (int i = listNedd.Count - 1; i >= 0; i--)
+		for (int i = needList.Count - 1; i >= 0; i--)
 		{
 			//上层循环下标
 			for (int j = allList.Count - 1; j >= 0; j--)
 			{
-				if (listNedd[i] == allList[j].gid && allList[j].count > 0)
+				if (needList[i] == allList[j].gid && allList[j].count > 0)
 				{
 					allList[j].count--; //符合条件后，将符合条件的item数量减一
-					flay++;
+					matched++;
 				}
 			}
 		}
 
 		// True only when every needed entry found a pack; an empty need list also yields true.
-		if (listNedd.Count - flay == 0)
+		if (needList.Count - matched == 0)
 		{
 			return true;
 		}

@@ -203,15 +203,15 @@ public class SpriteStudyModel
             Singleton<PlayerData>.Instance.postcards.Add(sp);
             Debug.Log("[SpriteStudyModel]SpriteReserchFinishNotify 研究完成 精灵明信片主题:"+ ret.postcard.Theme+"===="+ ret.postcard.plotIdx);
         }
-        var manatunelist = ret.ManuneList;
-        if (manatunelist != null)
+        var manureList = ret.ManuneList;
+        if (manureList != null)
         {
-            for (int i = 0, count = manatunelist.Count; i < count; i++)
+            for (int i = 0, count = manureList.Count; i < count; i++)
             {
                 // Each item gid is cast straight to SmallItemType, so item gids share numbering
                 // with that enum.
-                talist.Add(SmallItem.Create((SmallItemType)manatunelist[i].Gid, manatunelist[i].Count));
-                PackageModel.AddLuckItem(manatunelist[i].Gid, manatunelist[i].Count);
+                talist.Add(SmallItem.Create((SmallItemType)manureList[i].Gid, manureList[i].Count));
+                PackageModel.AddLuckItem(manureList[i].Gid, manureList[i].Count);
             }
         }
         if (OnSpriteReserchFinish != null)

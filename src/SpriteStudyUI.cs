@@ -426,11 +426,11 @@ public class SpriteStudyUI : PopUIBase
     /// <summary>
     /// 获取精灵能量的回调
     /// </summary>
-    /// <param name="sbucc"></param>
+    /// <param name="bSucc"></param>
     /// <param name="err"></param>
-    private void OnGetAllSpriteEnegyOver(bool sbucc, string err)
+    private void OnGetAllSpriteEnegyOver(bool bSucc, string err)
     {
-        if (sbucc)
+        if (bSucc)
         {
         }
         else

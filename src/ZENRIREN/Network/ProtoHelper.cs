@@ -37,13 +37,13 @@ namespace ZENRIREN.Network
             foreach (var enumItem in enumValues)
 			{
 
-                int comdCode = (int)enumItem;
+                int cmdCode = (int)enumItem;
 				// Builds the class name from enum and member, e.g. member GetAdDataInfo_Req gives
 				// "CSProto.C2S_Msg_GetAdDataInfo_Req". If no class resolves, the entry is kept
 				// with a null type.
 				string name = tp.ToString() + "_" + Enum.GetName(tp,enumItem);
                 m_protoList.Add(new PkgCmd() {
-					cmd = comdCode, 
+					cmd = cmdCode, 
 					type = System.Type.GetType(name)
 				});
 			}
@@ -56,10 +56,10 @@ namespace ZENRIREN.Network
             foreach (var enumItem in enumValues)
 			{
 
-                int comdCode = (int)enumItem;
+                int cmdCode = (int)enumItem;
 				string name = tp.ToString() + "_" + Enum.GetName(tp,enumItem);
                 m_protoList.Add(new PkgCmd() {
-					cmd = comdCode, 
+					cmd = cmdCode, 
 					type = System.Type.GetType(name)
 				});
 			}
