@@ -20,8 +20,7 @@ public class SpriteHelper
         ItemModel.GetCfgIndex(gid, ref index, ref id);
         if (id == -1 || index == -1)
             return null;
-        cfg_SpriteEgg cfg = GameConfig.SpriteEgg(index, id);
-        return cfg;
+        return GameConfig.SpriteEgg(index, id);
     }
 
     /// <summary>

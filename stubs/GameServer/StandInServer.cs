@@ -312,10 +312,10 @@ namespace GameServer
             {
                 int cmd = ProtoHelper.GetCmd(message.GetType().ToString());
                 byte[] body = (byte[])typeof(ProtoHelper).GetMethod("Encode").MakeGenericMethod(message.GetType()).Invoke(null, new[] { message });
-                var frame = new byte[4 + body.Length];
+                var frame = new byte[NetPackageHead.HEAD_LENGTH + body.Length];
                 BytesHelper.WriteUShort(0, (ushort)body.Length, frame);
-                BytesHelper.WriteUShort(2, (ushort)cmd, frame);
-                BytesHelper.WriteBytes(body, 0, frame, 4, body.Length);
+                BytesHelper.WriteUShort(NetPackageHead.BODY_LENGTH_SIZE, (ushort)cmd, frame);
+                BytesHelper.WriteBytes(body, 0, frame, NetPackageHead.HEAD_LENGTH, body.Length);
                 lock (m_writeLock)
                 {
                     try
@@ -351,11 +351,11 @@ namespace GameServer
                 heartbeat = new Timer(_ => session.Send(new S2C_Msg_Heartbeat_Req()), null, TimeSpan.FromSeconds(m_heartbeat), TimeSpan.FromSeconds(m_heartbeat));
             try
             {
-                var head = new byte[4];
+                var head = new byte[NetPackageHead.HEAD_LENGTH];
                 while (await ReadExactly(session.stream, head))
                 {
                     var body = new byte[BytesHelper.ReadUShort(0, head)];
-                    int cmd = BytesHelper.ReadUShort(2, head);
+                    int cmd = BytesHelper.ReadUShort(NetPackageHead.BODY_LENGTH_SIZE, head);
                     if (!await ReadExactly(session.stream, body))
                         break;
                     Type type = ProtoHelper.GetType(cmd);
