@@ -270,6 +270,40 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void ARejectedRoleNameCanBeChosenAgain()
+        {
+            var server = new StandInServer(0, 0);
+            server.Replies["C2S_Msg_CreateNewRole_Req"] = (q, r) =>
+            {
+                var ret = (S2C_Msg_CreateNewRole_Ret)r;
+                ret.bSucc = ((C2S_Msg_CreateNewRole_Req)q).Name != "Bob";
+                ret.ErrorMsg = ret.bSucc ? "" : "name taken";
+            };
+            using (GameSession game = Start(server))
+            {
+                Register(game, "abc123", "secret1");
+                game.Do("click confirm_btn");
+                Reach(game, "GuideScene");
+                game.Do("click page1");
+                game.WaitFor("RenameUI", Slow);
+                game.Do("input m_nameInput Bob");
+                game.Do("click RenameUI/ok_btn");
+                game.WaitFor("name taken", Slow);
+                game.Do("click MessageBoxUI/ok_btn");
+
+                game.Do("click page1");
+                game.WaitFor("RenameUI", Slow);
+                game.Do("input m_nameInput Ann");
+                game.Do("click RenameUI/ok_btn");
+                WaitForReceived<C2S_Msg_GetRoleBaseInfo_Req>(game, 1);
+                Assert.Equal(new[] { "Bob", "Ann" }, server.Received.OfType<C2S_Msg_CreateNewRole_Req>().Select(c => c.Name));
+                game.Wait(3f);
+                game.Do("click page1");
+                game.WaitFor("OutdoorScene", Slow);
+            }
+        }
+
         // ------------------------------------------------------------------ session
 
         [Fact]
@@ -336,6 +370,36 @@ namespace Game.Tests
                     game.WaitFor("The server is not responding. Please log in again.", 4f);
                     game.Do("click MessageBoxUI/ok_btn");
                     game.WaitFor("LoadingScene", Slow);
+                }
+            }
+            finally
+            {
+                hold.Set();
+            }
+        }
+
+        [Fact]
+        public void AReplySlowerThanASecondTakesTheShownMaskAwayWithoutATimeout()
+        {
+            var hold = new ManualResetEventSlim();
+            var server = new StandInServer(0, 0);
+            server.Replies["C2S_Msg_ChangePsd_Req"] = (q, r) => hold.Wait(30000);
+            try
+            {
+                using (GameSession game = Start(server))
+                {
+                    Register(game, "abc123", "secret1");
+                    game.Do("input npassword secret2");
+                    game.Do("click reset_password_btn");
+                    game.Wait(2f);
+                    Assert.Contains("MaskUI\n    root", game.Screen().Replace("\r", ""));
+                    hold.Set();
+                    game.WaitFor("MessageBoxUI", Slow);
+                    game.Do("click MessageBoxUI/ok_btn");
+                    game.Wait(16f);
+                    string screen = game.Screen();
+                    Assert.DoesNotContain("The server is not responding", screen);
+                    Assert.DoesNotContain("MaskUI", screen);
                 }
             }
             finally
