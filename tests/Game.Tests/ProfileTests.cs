@@ -524,6 +524,8 @@ namespace Game.Tests
                 ((S2C_Msg_GetDairyInfo_Ret)r).DiaryList = new List<Proto_DiaryItem>
                 {
                     new Proto_DiaryItem { DiaryId = 600001 },
+                    // A page this client has no config for (a newer one) is left out.
+                    new Proto_DiaryItem { DiaryId = 600099 },
                     new Proto_DiaryItem { DiaryId = 600002, bLike = true },
                 };
             using (var game = EnterGarden(server))
@@ -533,6 +535,8 @@ namespace Game.Tests
                 Show(game, "DiaryScene");
                 string all = Show(game, "Today I planted my first seed.");
                 Assert.Contains("A sprite visited the garden today.", all);
+                Assert.Contains("0_p_600001_p_item", all);
+                Assert.DoesNotContain("600099", all);
                 game.Do("click like_tab");
                 string favourites = game.Screen();
                 Assert.DoesNotContain("Today I planted my first seed.", favourites);

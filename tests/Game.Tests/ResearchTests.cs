@@ -186,7 +186,7 @@ namespace Game.Tests
             server.Replies["C2S_Msg_GetSpriteSceneBaseInfo_Req"] = (q, r) =>
                 ((S2C_Msg_GetSpriteSceneBaseInfo_Ret)r).SpriteTrainerLv = 3;
             server.Replies["C2S_Msg_GetAllSpriteEnegy_Req"] = (q, r) =>
-                ((S2C_Msg_GetAllSpriteEnegy_Ret)r).GoodsList = Goods(Spark, 30, Glow, 12, Dew, 8);
+                ((S2C_Msg_GetAllSpriteEnegy_Ret)r).GoodsList = Goods(Spark, 31, Glow, 12, Dew, 8);
             server.Replies["C2S_Msg_GetSpriteResearchInfo_Req"] = (q, r) =>
             {
                 var ret = (S2C_Msg_GetSpriteResearchInfo_Ret)r;
@@ -237,9 +237,16 @@ namespace Game.Tests
                 Assert.Equal(new[] { Spark, Spark, Glow, Spark }, start.SpEnegy.Select(e => e.Gid));
                 Assert.Equal(1, (int)start.ReaSearchTool);
 
+                // One spark is left after the filling (31 less 3 x 10), enough for the task; looking at
+                // the task twice leaves it there, so the accept button is not masked either time.
                 game.WaitFor("speedUp_btn");
                 game.Do("click speedUp_btn");
-                game.WaitFor("StudyTaskUI");
+                string task = game.WaitFor("StudyTaskUI");
+                Assert.DoesNotContain("mask", task.Substring(task.IndexOf("StudyTaskUI")));
+                game.Do("click StudyTaskUI/close_btn");
+                game.Do("click speedUp_btn");
+                task = game.WaitFor("StudyTaskUI");
+                Assert.DoesNotContain("mask", task.Substring(task.IndexOf("StudyTaskUI")));
                 game.Do("click accept_btn");
                 game.Wait(1f);
                 Assert.Equal(1, Count<C2S_Msg_SpeedUpSp_Req>(server));
