@@ -178,6 +178,17 @@ namespace Game.Tests
                 Assert.Empty(log);
                 Assert.Same(again, Scenes.GetCurScene());
                 Assert.Equal("LoginScene", Scenes.GetLastSceneName());
+
+                // A load asked for in the short wait after a swap still swaps and then calls back.
+                Scenes.LoadScene(SceneType.LoginScene);
+                RunUntil(() => again == null);
+                login = Scenes.GetCurScene<LoginScene>();
+                Engine.RunFor(0.12f);
+                log.Clear();
+                Scenes.LoadScene(SceneType.GuideScene, () => log.Add("next"));
+                RunUntil(() => log.Contains("next"));
+                Assert.True(login == null);
+                Assert.True(Scenes.GetCurScene<GuideScene>().gameObject.activeSelf);
             }
             finally
             {

@@ -271,6 +271,8 @@ namespace Game.Tests
                 // Shot-down balls split (more balls than the two that came) and left coins.
                 Assert.Contains("ball_3", game.Output);
                 Assert.True(game.Server.Received.OfType<C2S_Msg_BlastballPass_Req>().Any());
+                // The money earned in the round reaches the server.
+                Assert.True(game.Server.Received.OfType<C2S_Msg_BlastballPass_Req>().Last().BlastMoney > 0);
                 Assert.Matches(@"BlastBallGameSucUI\n    score_lb \[[1-9]", screen);
             }
         }

@@ -417,6 +417,9 @@ namespace Game.Tests
                 screen = game.WaitFor("VideoNoticeUI");
                 Assert.Contains("You earned 50 ad points.", screen);
                 Assert.Contains("AdsPoint [300]", screen);
+                // The result of the video is shown in a message box.
+                Assert.Matches(@"MessageBoxUI(.|\n)*Thanks for watching! Your ad points were added\.", screen);
+                game.Do("click MessageBoxUI/ok_btn");
                 Assert.Single(server.Received.OfType<C2S_Msg_FinishLookAds_Req>());
                 game.Do("click VideoNoticeUI/close_btn");
 
@@ -439,6 +442,7 @@ namespace Game.Tests
                 game.WaitFor("ADSExchangeFailUI");
                 game.Do("click nextVideo_btn");
                 screen = game.WaitFor("VideoNoticeUI");
+                Assert.Contains("Thanks for watching! Your ad points were added.", screen);
                 Assert.Single(server.Received.OfType<C2S_Msg_ExchangeAdGiftBox_Req>());
                 Assert.Equal(2, Count<C2S_Msg_FinishLookAds_Req>(server));
             });
