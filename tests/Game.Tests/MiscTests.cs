@@ -85,7 +85,7 @@ namespace Game.Tests
             return server.Received.OfType<C2S_Msg_GuideFinish_Req>().Select(m => (GuideType)m.Type).ToList();
         }
 
-        // ------------------------------------------------------------------ tutorials (K3)
+        // ------------------------------------------------------------------ tutorials
 
         [Fact]
         public void LotteryGuideLeadsFromTheGardenToTheDrawAndIsFinishedOnTheServer()
@@ -193,7 +193,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ debug menu (M)
+        // ------------------------------------------------------------------ debug menu
 
         [Fact]
         public void DebugMenuSkipsEveryGuideLeft()
@@ -233,7 +233,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ ball mini-game (L)
+        // ------------------------------------------------------------------ ball mini-game
 
         private static StandInServer BlastBallServer(float atk)
         {
@@ -355,7 +355,7 @@ namespace Game.Tests
             Assert.True(half.ySpeed > 0);
         }
 
-        // ------------------------------------------------------------------ forced update (B2)
+        // ------------------------------------------------------------------ forced update
 
         [Fact]
         public void NeededUpdateIsDownloadedCheckedAndHandedToTheInstaller()
@@ -379,7 +379,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ platform services (J, D7)
+        // ------------------------------------------------------------------ platform services
 
         [Fact]
         public void GoingToTheBackgroundSchedulesTheComeBackAndGrassPushesAndComingBackCancelsThem()

@@ -122,7 +122,7 @@ namespace Game.Tests
             return screen;
         }
 
-        // ------------------------------------------------------------------ sign-in (F1)
+        // ------------------------------------------------------------------ sign-in
 
         [Fact]
         public void SigningInGivesTheDaysRewardInGainUIAndDrawsTheDaysLuck()
@@ -174,7 +174,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ profile, titles, renaming (F2, F4, F5)
+        // ------------------------------------------------------------------ profile, titles, renaming
 
         [Fact]
         public void ProfileShowsTheStatisticsChangesTheTitleAndRenames()
@@ -236,7 +236,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ mail (F3)
+        // ------------------------------------------------------------------ mail
 
         [Fact]
         public void NewMailIsListedReadTakenOneByOneAndAllTogether()
@@ -298,7 +298,7 @@ namespace Game.Tests
             Assert.Empty(JsonUtility.FromJson<LongList>(PlayerPrefs.GetString("mail_data")).list);
         }
 
-        // ------------------------------------------------------------------ settings (K1, K2)
+        // ------------------------------------------------------------------ settings
 
         [Fact]
         public void SettingsKeepTheVolumesSendFeedbackAndSwitchTheLanguage()
@@ -346,7 +346,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ friends (E11, E12 FriendChat)
+        // ------------------------------------------------------------------ friends
 
         [Fact]
         public void FriendsPlotsPlayAsAChatAndTheirStoryIntroAndLetterOpen()
@@ -422,7 +422,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ collections (E8, E9, E10, E12 Diary)
+        // ------------------------------------------------------------------ collections
 
         /// <summary>Two animal sounds (the first a favourite) and a special one.</summary>
         private static void ServeSounds(StandInServer server)
