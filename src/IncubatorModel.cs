@@ -238,15 +238,15 @@ public class IncubatorModel
         {
             // All three hammer slots are zeroed before the server counts are added back, so the
             // reply replaces the stock instead of adding to it.
-            for (int i = 0; i < 3; ++i)
+            for (int i = 0; i < IncubatorData.HammerTypeCount; ++i)
             {
                 PlayerData.Instance.incubatorData.hammerCount[i] = 0;
             }
             // Gids 200 to 202 are the three hammer types. Slot i maps to gid 200 + i, the same
             // mapping UseHammer uses when it sends a request.
-            ItemModel.AddItem(200, ret.Gid2Count.GetValue(200));
-            ItemModel.AddItem(201, ret.Gid2Count.GetValue(201));
-            ItemModel.AddItem(202,ret.Gid2Count.GetValue(202));
+            ItemModel.AddItem((int)SmallItemType.Hammer0, ret.Gid2Count.GetValue((int)SmallItemType.Hammer0));
+            ItemModel.AddItem((int)SmallItemType.Hammer1, ret.Gid2Count.GetValue((int)SmallItemType.Hammer1));
+            ItemModel.AddItem((int)SmallItemType.Hammer2,ret.Gid2Count.GetValue((int)SmallItemType.Hammer2));
         }
         if(OnGetGoodsCount != null)
         {
@@ -625,7 +625,7 @@ public class IncubatorModel
         IncubatorItem item = GetIncubator(incuIndex);
         item.lastCount += damage;
         item.lastCount = item.lastCount < 0 ? 0 : item.lastCount;
-        UseHammerToEggReq(incuIndex, hammerIndex + 200);
+        UseHammerToEggReq(incuIndex, hammerIndex + (int)SmallItemType.Hammer0);
         return true;
     }
     /// <summary>

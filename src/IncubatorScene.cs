@@ -1310,13 +1310,12 @@ public class IncubatorScene : SceneBase
 
     void RefReshHammer()
     {
+        // These are the goods ids for the three hammers. The reply's counts are not read in
+        // GetGoodsCount.
         List<int> hammerid = new List<int>()
             {
-                200, 201, 202
-            }
-            // These are the goods ids for the three hammers. The reply's counts are not read in
-            // GetGoodsCount.
-            ;
+                (int)SmallItemType.Hammer0, (int)SmallItemType.Hammer1, (int)SmallItemType.Hammer2
+            };
         IncubatorModel.GetGoodsCountReq(hammerid);
     }
 

@@ -56,15 +56,15 @@ public class ItemModel
         ItemType type = GetTypeByGid(gid);
         // Types without their own table use index 1.
         index = 1;
-        id = gid - (int)type * 100000;
+        id = gid - (int)type * Item.ItemIndexLp;
         if (type == ItemType.Food || type == ItemType.Luck || type == ItemType.Tools)
         {
             index = (int)type;
         }
-        else if (type == ItemType.Sound && id >= 50000)
+        else if (type == ItemType.Sound && id >= SoundItem.SoundIndexLp)
         {
             index = 2;
-            id = id - 50000;
+            id = id - SoundItem.SoundIndexLp;
         }
     }
 
@@ -75,7 +75,7 @@ public class ItemModel
     {
         // Integer division drops the low five digits. For example, 312345 / 100000 is 3, and any
         // gid under 100000 maps to type 0.
-        return (ItemType)(gid / 100000);
+        return (ItemType)(gid / Item.ItemIndexLp);
     }
 
     /// <summary>

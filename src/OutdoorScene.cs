@@ -2058,7 +2058,7 @@ public class OutdoorScene : SceneBase
         var plantList = PlantModel.GetPlantList();
         // The notice shows when a seed is available and fewer than 22 plants exist, or when some
         // plant is still growing and manure is in stock.
-        if (PlantModel.HaveSeed() && plantList.Count < 22)
+        if (PlantModel.HaveSeed() && plantList.Count < Plant.MaxPlantCount)
         {
             isShow = true;
         }
