@@ -75,19 +75,19 @@ namespace Game.Tests
             using (TcpClient peer = listener.AcceptTcpClient())
             {
                 NetworkStream stream = peer.GetStream();
-                byte[] first = Frame(20007, ProtoHelper.Encode(new S2C_Msg_RenameRole_Ret { bSucc = true, NewName = "Lily" }));
+                byte[] first = Frame((int)S2C_Msg.RenameRole_Ret, ProtoHelper.Encode(new S2C_Msg_RenameRole_Ret { bSucc = true, NewName = "Lily" }));
                 stream.Write(first, 0, 3);
                 stream.Flush();
                 Thread.Sleep(100);
                 Assert.Null(client.PopReceive());
-                byte[] second = Frame(20000, new byte[0]);
+                byte[] second = Frame((int)S2C_Msg.Heartbeat_Req, new byte[0]);
                 stream.Write(first.Skip(3).Concat(second).ToArray());
 
                 NetPackage a = null, b = null;
                 RunUntil(() => (a = a ?? client.PopReceive()) != null && (b = b ?? client.PopReceive()) != null);
-                Assert.Equal(20007, a.head.cmd);
+                Assert.Equal((int)S2C_Msg.RenameRole_Ret, a.head.cmd);
                 Assert.Equal("Lily", ProtoHelper.Decode<S2C_Msg_RenameRole_Ret>(a.body).NewName);
-                Assert.Equal(20000, b.head.cmd);
+                Assert.Equal((int)S2C_Msg.Heartbeat_Req, b.head.cmd);
                 Assert.Empty(b.body);
             }
             client.Disconnect();
@@ -111,7 +111,7 @@ namespace Game.Tests
                 using (TcpClient peer = listener.AcceptTcpClient())
                 {
                     byte[] unknown = Frame(12345, new byte[] { 8, 1 });
-                    byte[] known = Frame(20007, ProtoHelper.Encode(new S2C_Msg_RenameRole_Ret { bSucc = false, ErrorMsg = "taken" }));
+                    byte[] known = Frame((int)S2C_Msg.RenameRole_Ret, ProtoHelper.Encode(new S2C_Msg_RenameRole_Ret { bSucc = false, ErrorMsg = "taken" }));
                     peer.GetStream().Write(unknown.Concat(known).ToArray());
                     RunUntil(() => renamed != null);
                 }
