@@ -369,8 +369,8 @@ namespace Game.Tests
         {
             var server = ServerWithRole();
             var incubator = new Incubator(server) { lv = 1, egg = LeafEgg, clickCount = 50.9f };
-            incubator.hammers[200] = 2;
-            incubator.hammers[202] = 1;
+            incubator.hammers[(int)SmallItemType.Hammer0] = 2;
+            incubator.hammers[(int)SmallItemType.Hammer2] = 1;
             using (var game = EnterIncubator(server))
             {
                 game.WaitFor("have_egg");
@@ -382,7 +382,7 @@ namespace Game.Tests
                 game.Do("click hammer_2");
                 game.Do("click hammer_click");
                 string gain = game.WaitFor("GainSpriteUI", 10f);
-                Assert.Equal(202, server.Received.OfType<C2S_Msg_UseHammerToEgg_Req>().Single().HammerGid);
+                Assert.Equal((int)SmallItemType.Hammer2, server.Received.OfType<C2S_Msg_UseHammerToEgg_Req>().Single().HammerGid);
                 Assert.Contains("[Leaf sprite]", gain);
             }
         }

@@ -162,7 +162,7 @@ namespace Game.Tests
         {
             var server = Garden();
             server.Replies["C2S_Msg_GetGoodsCount_Req"] = (q, r) =>
-                ((S2C_Msg_GetGoodsCount_Ret)r).Gid2Count = new Dictionary<int, int> { { 100, 5 }, { 150, 2 }, { 151, 1 }, { 152, 0 } };
+                ((S2C_Msg_GetGoodsCount_Ret)r).Gid2Count = new Dictionary<int, int> { { (int)SmallItemType.Seed, 5 }, { (int)SmallItemType.Manure1, 2 }, { (int)SmallItemType.Manure2, 1 }, { (int)SmallItemType.Manure3, 0 } };
             // Plot 1 a daisy far from ripe, plot 2 a tulip ripe in two seconds.
             server.Replies["C2S_Msg_GrowPlant_Req"] = (q, r) =>
             {
@@ -194,7 +194,7 @@ namespace Game.Tests
             {
                 game.Do("click plant_btn");
                 game.Wait(0.5f);
-                Assert.Equal(new[] { 100 }, Sent<C2S_Msg_GetGoodsCount_Req>(server).Single().GidList);
+                Assert.Equal(new[] { (int)SmallItemType.Seed }, Sent<C2S_Msg_GetGoodsCount_Req>(server).Single().GidList);
                 Assert.Equal("1", Label(game.Screen(), "gardener_level/lv"));
 
                 foreach (int plot in new[] { 1, 2 })
@@ -228,7 +228,7 @@ namespace Game.Tests
                 game.Wait(3f);
                 var fert = Sent<C2S_Msg_FertilizePlant_Req>(server).Single();
                 Assert.Equal(1, fert.PlantPosIndex);
-                Assert.Equal(150, fert.ManureGid);
+                Assert.Equal((int)SmallItemType.Manure1, fert.ManureGid);
                 Assert.StartsWith("00:00:0", Label(game.Screen(), "plant_collect_fert/timer"));
 
                 // Plot 2 has ripened: collected alone, its flowers are shown.
