@@ -30,7 +30,7 @@ public class BlastBallScene : SceneBase
         Singleton<PlayerData>.Instance.blastBallData.score = 0;
 
         var manager = GlobalMonoSingleton<BlastBallGameManager>.Instance;
-        manager.transform.SetParent((Transform)GetNode("game_root"), false);
+        manager.transform.SetParent(GetNode("game_root"), false);
         manager.state = BlastBallGameState.ToStart;
 
         Refresh();
@@ -60,7 +60,7 @@ public class BlastBallScene : SceneBase
     /// </summary>
     public void ShakeScreenAtLv(int lv)
     {
-        Transform root = (Transform)GetNode("game_root");
+        Transform root = GetNode("game_root");
         root.DOKill(true);
         root.DOShakePosition(0.2f, 4f * lv);
     }

@@ -63,7 +63,7 @@ public class GuideUI : PopUIBase
             }
         }
         m_target = target;
-        Transform bg = (Transform)GetNode("bg");
+        Transform bg = GetNode("bg");
         bg.gameObject.SetActive(target != null);
         if (target == null)
         {
