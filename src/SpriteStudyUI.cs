@@ -208,6 +208,7 @@ public class SpriteStudyUI : PopUIBase
     {
         if (bSucc)
         {
+            isAccomplish = false;
             // 请求研究进度信息
             SpriteStudyModel.GetSpriteResearchInfoReq();
             RefreshSpriteStudy();
@@ -425,11 +426,11 @@ public class SpriteStudyUI : PopUIBase
     /// <summary>
     /// 获取精灵能量的回调
     /// </summary>
-    /// <param name="sbucc"></param>
+    /// <param name="bSucc"></param>
     /// <param name="err"></param>
-    private void OnGetAllSpriteEnegyOver(bool sbucc, string err)
+    private void OnGetAllSpriteEnegyOver(bool bSucc, string err)
     {
-        if (sbucc)
+        if (bSucc)
         {
         }
         else

@@ -85,7 +85,7 @@ namespace Game.Tests
             return server.Received.OfType<C2S_Msg_GuideFinish_Req>().Select(m => (GuideType)m.Type).ToList();
         }
 
-        // ------------------------------------------------------------------ tutorials (K3)
+        // ------------------------------------------------------------------ tutorials
 
         [Fact]
         public void LotteryGuideLeadsFromTheGardenToTheDrawAndIsFinishedOnTheServer()
@@ -193,7 +193,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ debug menu (M)
+        // ------------------------------------------------------------------ debug menu
 
         [Fact]
         public void DebugMenuSkipsEveryGuideLeft()
@@ -233,7 +233,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ ball mini-game (L)
+        // ------------------------------------------------------------------ ball mini-game
 
         private static StandInServer BlastBallServer(float atk)
         {
@@ -271,6 +271,8 @@ namespace Game.Tests
                 // Shot-down balls split (more balls than the two that came) and left coins.
                 Assert.Contains("ball_3", game.Output);
                 Assert.True(game.Server.Received.OfType<C2S_Msg_BlastballPass_Req>().Any());
+                // The money earned in the round reaches the server.
+                Assert.True(game.Server.Received.OfType<C2S_Msg_BlastballPass_Req>().Last().BlastMoney > 0);
                 Assert.Matches(@"BlastBallGameSucUI\n    score_lb \[[1-9]", screen);
             }
         }
@@ -353,7 +355,7 @@ namespace Game.Tests
             Assert.True(half.ySpeed > 0);
         }
 
-        // ------------------------------------------------------------------ forced update (B2)
+        // ------------------------------------------------------------------ forced update
 
         [Fact]
         public void NeededUpdateIsDownloadedCheckedAndHandedToTheInstaller()
@@ -377,7 +379,7 @@ namespace Game.Tests
             }
         }
 
-        // ------------------------------------------------------------------ platform services (J, D7)
+        // ------------------------------------------------------------------ platform services
 
         [Fact]
         public void GoingToTheBackgroundSchedulesTheComeBackAndGrassPushesAndComingBackCancelsThem()
