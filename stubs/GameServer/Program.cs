@@ -108,7 +108,7 @@ namespace GameServer
                     new
                     {
                         bundleName = asset, md5 = StandInServer.Md5(bytes),
-                        size = bytes.Length, assetType = 1, relativePath = name, lastWritTime = "", dependentBundles = new string[0],
+                        size = bytes.Length, assetType = (int)ZENRIREN.ABHotUpdate.AssetsType.Must, relativePath = name, lastWritTime = "", dependentBundles = new string[0],
                         assetsInfo = new[] { new { assetPath = asset, bundleRelativePath = name } }, bDown = false,
                     },
                 },
