@@ -181,8 +181,7 @@ public static class S2CDataStructSW
                     if (eventItem.Ticket != null)
                     {
                         fTicket = (int)eventItem.Ticket;
-                        // The ticket amount is credited through the same AddMoeney call as money.
-                        CurrencyModel.AddMoeney(fTicket);
+                        CurrencyModel.AddTicket(fTicket);
                     }
 
 

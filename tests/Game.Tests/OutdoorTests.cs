@@ -317,17 +317,24 @@ namespace Game.Tests
         public void TheEventFeedOpensEachEventsWindowInTurn()
         {
             var server = Garden();
-            Refresh(server, r => r.OutDoorUpdateData.EventList = new List<Proto_EventItem>
+            Refresh(server, r =>
             {
-                new Proto_EventItem { type = Proto_EventType.GainGift, Money = 30, SeedNum = 2 },
-                new Proto_EventItem { type = Proto_EventType.GainPlantGift, GoodsList = new List<Proto_GoodsItem> { new Proto_GoodsItem { Gid = 200001, Count = 1 } } },
-                new Proto_EventItem { type = Proto_EventType.GainDairy, Diary = new Proto_DiaryItem { DiaryId = 600001 } },
-                new Proto_EventItem { type = Proto_EventType.MysteryShopCome },
+                r.money = 530;
+                r.Ticket = 7;
+                r.OutDoorUpdateData.EventList = new List<Proto_EventItem>
+                {
+                    new Proto_EventItem { type = Proto_EventType.GainGift, Money = 30, Ticket = 2, SeedNum = 2 },
+                    new Proto_EventItem { type = Proto_EventType.GainPlantGift, GoodsList = new List<Proto_GoodsItem> { new Proto_GoodsItem { Gid = 200001, Count = 1 } } },
+                    new Proto_EventItem { type = Proto_EventType.GainDairy, Diary = new Proto_DiaryItem { DiaryId = 600001 } },
+                    new Proto_EventItem { type = Proto_EventType.MysteryShopCome },
+                };
             });
             using (var game = EnterGarden(server))
             {
                 string screen = game.Screen();
                 Assert.Equal(((int)TipsType.GainGift).ToString(), TipsTab(screen));
+                // The gift's coins and tickets, added on their own, match the server's balances.
+                Assert.DoesNotContain("不同步", game.Output);
                 game.Do("click TipsUI/bg");
                 screen = game.Screen();
                 Assert.Contains("count_lb [x2]", Node(screen, "NGainGiftUI/gift_grid"));
