@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 using ZENRIREN.ABHotUpdate;
@@ -61,6 +62,19 @@ namespace Game.Tests
                 Assert.True(ABManager.IsABAsset("helpui"));
                 Assert.False(ABManager.IsABAsset("prefab/scene/logoscene.prefab"));
             }
+        }
+
+        [Fact]
+        public void ABundleThatCannotBeWrittenLeavesTheLaterOnesToBeSaved()
+        {
+            string dir = Directory.CreateTempSubdirectory().FullName;
+            string notAFolder = Path.Combine(dir, "file");
+            File.WriteAllBytes(notAFolder, new byte[1]);
+            var saved = new ManualResetEventSlim();
+            ABSave.Save(Path.Combine(notAFolder, "a.ab"), new byte[] { 1 }, () => { });
+            ABSave.Save(Path.Combine(dir, "b.ab"), new byte[] { 2 }, saved.Set);
+            Assert.True(saved.Wait(5000));
+            Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(dir, "b.ab")));
         }
     }
 }

@@ -56,9 +56,9 @@ namespace ZENRIREN.ABHotUpdate
 
         static void SaveProcess()
         {
-            try
+            while (m_running)
             {
-                while (m_running)
+                try
                 {
                     SaveInfo info = null;
                     lock (m_lock)
@@ -86,16 +86,16 @@ namespace ZENRIREN.ABHotUpdate
 
                     Thread.Sleep(10);
                 }
-            }
-            catch(Exception e)
-            {
-                if(e is ThreadAbortException)
+                catch(Exception e)
                 {
-                    Debug.Log("[ABSave]存储线程正常关闭");
-                }
-                else
-                {
-                    Debug.LogError(e);
+                    if(e is ThreadAbortException)
+                    {
+                        Debug.Log("[ABSave]存储线程正常关闭");
+                    }
+                    else
+                    {
+                        Debug.LogError(e);
+                    }
                 }
             }
         }
