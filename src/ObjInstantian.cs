@@ -148,7 +148,6 @@ public class ObjInstantian
     }
     public Vector3 GetFirstChildLocalPosition()
     {
-        // Returns the template's world position despite the name.
-        return m_tempObj.transform.position;
+        return m_tempObj.transform.localPosition;
     }
 }
