@@ -69,7 +69,7 @@ public class LoginModel
     byte[] bytes = Encoding.UTF8.GetBytes(Singleton<AppConfig>.Instance.versionName);
     WWW www = new WWW(gateUrl, bytes);
     while (!www.isDone)
-      ;
+      System.Threading.Thread.Sleep(1);
     if (!string.IsNullOrEmpty(www.error))
     {
       string error = www.error;
